@@ -1,0 +1,104 @@
+using System;
+using ixnotia.library;
+
+namespace alvonor
+{
+    /// <summary>
+    /// 数据库工具类
+    /// </summary>
+    public class DBUtility
+    {
+        /// <summary>
+        /// 值为 System.DBNull。
+        /// </summary>
+        /// <param name="init"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool IsDBNull(object init)
+        {
+            // Besides null and DBNull, any value whose text is empty counts as null, so "" is
+            // treated the same as a missing value.
+            return init == null || init.Equals(DBNull.Value) || string.IsNullOrEmpty(init.ToString());
+        }
+
+
+        /// <summary>
+        ///  值不 = System.DBNull。
+        /// </summary>
+        /// <param name="item"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool IsNotDBNull(object item)
+        {
+            return !IsDBNull(item);
+        }
+
+        /// <summary>
+        /// 取得查询后的指定列的文本串
+        /// </summary>
+        /// <param name="setup">列的值</param>
+        /// <param name="pol">值不是字符串时的缺省列.</param>
+        /// <returns>指定列的值，没有则返回缺省值</returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string GetStringField(object setup, string pol = "")
+        {
+            // Any IConvertible value, such as a number or a date, returns its ToString text; the
+            // default is only used for null or non-convertible objects such as byte arrays.
+            if (setup is string || setup is IConvertible)
+            {
+                return setup.ToString();
+            }
+            return pol;
+        }
+
+        /// <summary>
+        /// 取得查询后的指定列的int型
+        /// </summary>
+        /// <param name="var1">列的值</param>
+        /// <param name="result_counter">值不是数值时返回的值.</param>
+        /// <returns>指定列的值，没有则返回缺省值</returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static int GetInt32Field(object var1, int result_counter = 0)
+        {
+            // Null, DBNull and empty text skip conversion and return the default.
+            if (IsNotDBNull(var1))
+            {
+                try
+                {
+                    // Values like "12" or 12.6 convert, giving 12 and 13 because of rounding;
+                    // values that cannot convert or overflow Int32 fall back to the default.
+                    return Convert.ToInt32(var1);
+                }
+                catch (Exception)
+                {
+                    return result_counter;
+                }
+            }
+            return result_counter;
+        }
+
+        
+        /// <summary>
+        /// 读取易于输出的sql脚本.
+        /// </summary>
+        /// <param name="reference"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string GetPureProcedureText(string reference)
+        {
+// Line breaks and tabs each become one space, so "a\r\nb" gives "a  b" with two spaces; runs of
+// spaces are not collapsed.
+return reference.Replace('\r', ' ').Replace('\n', ' ').Replace('\t', ' ').Trim();
+}
+
+[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+public static string GetPureFunctionText(string ident)
+        {
+// Unlike the procedure version, tabs are left in place.
+return ident.Replace('\r', ' ').Replace('\n', ' ').Trim();
+}
+
+public DBUtility() { }
+
+}
+}

@@ -1,0 +1,35 @@
+using System.Runtime.CompilerServices;
+using MySql.Data.MySqlClient;
+
+namespace alvonor
+{
+    /// <summary>
+    /// Holds one statement for a transaction batch; IsProc is stored but the batch overload above
+    /// never reads it.
+    /// </summary>
+    public class MySql_CommandInfo
+    {
+        public string CommandText;
+        public MySqlParameter[] Paras;
+        public bool IsProc;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MySql_CommandInfo() { }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MySql_CommandInfo(string param, bool iscust)
+        {
+            // Paras stays null with this constructor, so the statement runs without parameters.
+            CommandText = param;
+            IsProc = iscust;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MySql_CommandInfo(string v, bool applyselection, MySqlParameter[] dic)
+        {
+            CommandText = v;
+            IsProc = applyselection;
+            Paras = dic;
+        }
+
+        internal static MySql_CommandInfo PrepareDescriptor;
+    }
+}

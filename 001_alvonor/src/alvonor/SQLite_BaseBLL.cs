@@ -1,0 +1,215 @@
+using System.Collections.Generic;
+using alvonor.Annotations;
+using alvonor.Definitions;
+using System.Data.SQLite;
+
+namespace alvonor
+{
+    /// <summary>
+    /// 数据访问基类，用于操作数据库
+    /// </summary>
+    /// <typeparam name="T"></typeparam>
+    public class SQLite_BaseBLL<T> :SQLite_BQuery<T> where T :class 
+    {
+        #region 使用_BLL还是_DAL
+
+        private SQLite_BaseDAL<T> _Attribute;
+
+
+        #endregion
+
+        #region 继承实现添加方法操作
+
+        /// <summary>
+        /// 继承实现添加的增，只返回bool类型.添加类型
+        /// </summary>
+        /// <param name="last"></param>
+        /// <param name="connection"></param>
+        /// <returns></returns>
+        public bool Add(T last, string connection)
+        {
+            try
+            {
+                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
+                return _Attribute.Add(last, connection) > 0;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// 继承实现添加的增，返回影响行数
+        /// </summary>
+        /// <param name="item"></param>
+        /// <param name="attr"></param>
+        /// <param name="template"></param>
+        /// <returns></returns>
+        public int Add<M>(M item, string attr, ERetunType template = ERetunType.ReturnNormal)
+        {
+            try
+            {
+                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
+                return _Attribute.Add(item, attr, template);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// 继承实现添加的增，返回自增ID
+        /// </summary>
+        /// <param name="var1"></param>
+        /// <param name="pol"></param>
+        /// <returns></returns>
+        public int AddReturnId(T var1, string pol)
+        {
+            return Add(var1, pol, ERetunType.ReturnAutoInc);
+        }
+
+        /// <summary>
+        ///  继承实现批量添加的方法
+        /// </summary>
+        /// <param name="item"></param>
+        /// <param name="selection"></param>
+        /// <returns></returns>
+        public bool AddList(List<T> item, string selection)
+        {
+            try
+            {
+                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
+                return _Attribute.AddList(item, selection);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        #endregion
+
+        #region 继承实现更新方法操作
+
+        /// <summary>
+        /// 继承实现更新的改
+        /// </summary>
+        /// <param name="i"></param>
+        /// <param name="ord"></param>
+        /// <returns></returns>
+        public bool Update(T i, string ord)
+        {
+            try
+            {
+                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
+                return _Attribute.Update(i, ord);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+
+        /// <summary>
+        /// 继承实现对象更新的改
+        /// </summary>
+        /// <param name="spec"></param>
+        /// <param name="reg"></param>
+        /// <returns></returns>
+        public bool Update<M>(M spec, string reg)
+        {
+            try
+            {
+                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
+                return _Attribute.Update(spec, reg);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// 继承实现带where条件更新的改
+        /// </summary>
+        /// <param name="def"></param>
+        /// <param name="ord"></param>
+        /// <param name="control"></param>
+        /// <param name="paras"></param>
+        /// <returns></returns>
+        public bool Update(T def, string ord, string control, params SQLiteParameter[] paras)
+        {
+            try
+            {
+                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
+                return _Attribute.Update(def, ord, control, paras);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        /// <summary>
+        /// 继承实现对象带where条件更新的改
+        /// </summary>
+        /// <param name="init"></param>
+        /// <param name="reg"></param>
+        /// <param name="comp"></param>
+        /// <param name="paras"></param>
+        /// <returns></returns>
+        public bool Update<M>(M init, string reg, string comp, params SQLiteParameter[] paras)
+        {
+            try
+            {
+                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
+                return _Attribute.Update<M>(init, reg, comp, paras);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        /// <summary>
+        /// 继承实现的批量更新
+        /// </summary>
+        /// <param name="param"></param>
+        /// <param name="pred"></param>
+        /// <param name="state"></param>
+        /// <returns></returns>
+        public bool UpdateList(List<T> param, string pred, string state = "")
+        {
+            try
+            {
+                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
+                return _Attribute.UpdateList(param, pred, state);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        #endregion
+
+        #region 继承实现删除方法操作
+        /// <summary>
+        /// 继承实现删除的删
+        /// </summary>
+        /// <param name="next_key"></param>
+        /// <returns></returns>
+        public bool Delete(int next_key)
+        {
+            try
+            {
+                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
+                return _Attribute.Delete(next_key);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,558 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using alvonor.Definitions;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using ixnotia.Cores;
+using alvonor.States;
+
+namespace alvonor
+{
+    public partial class SqlServerMetaHelper
+    {
+        #region 函数
+
+        /// <summary>
+        /// Only objects of xtype 'FN' are listed; other function xtypes are not included.
+        /// </summary>
+        public static List<string> GetFuncList(string asset)
+        {
+            string sql = @"SELECT name FROM sysobjects WHERE xtype='FN'";
+            using (SqlConnection connection = new SqlConnection(asset))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.CommandType = CommandType.Text;
+                List<string> list = new List<string>();
+                DataTable rows = new DataTable();
+                // The adapter still uses the same command object after Dispose, and the query runs
+                // on the open connection.
+                command.Dispose();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                foreach (DataRow row in rows.Rows)
+                {
+                    list.Add((row["name"]).ToString());
+                }
+                return list;
+            }
+        }
+
+        public static bool ExistFuncName(string init, string result)
+        {
+            // The match is exact and case-sensitive, and every call queries the whole list again.
+            return GetFuncList(init).Any(p => p == result);
+        }
+
+        public static List<string> GetFuncParams(string spec, string connection)
+        {
+            string sql = @"select B.name from sys.all_sql_modules as A 
+                           inner join
+                           sys.all_parameters as B on(A.object_id = B.object_id)
+                           where A.object_id = OBJECT_ID(@name)";
+            using (SqlConnection connection_1 = new SqlConnection(connection))
+            {
+                connection_1.Open();
+                SqlCommand command = new SqlCommand(sql, connection_1);
+                command.CommandType = CommandType.Text;
+                // A null name is sent as an empty string, since AddWithValue with null would leave
+                // the parameter without a value.
+                command.Parameters.AddWithValue("@name", spec ?? string.Empty);
+                List<string> list = new List<string>();
+                DataTable rows = new DataTable();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                foreach (DataRow row in rows.Rows)
+                {
+                    list.Add((row["name"]).ToString());
+                }
+                return list;
+            }
+        }
+
+        public static string GetFuncDefineText(string def, string pol)
+        {
+            string sql = @"select C.text from sys.all_sql_modules as A 
+                            inner join 
+                            sys.all_objects as B on(A.object_id = B.object_id)
+                            inner join 
+                            sys.syscomments as C on(B.object_id = C.id)
+                            where A.object_id = OBJECT_ID(@name)";
+            using (SqlConnection connection = new SqlConnection(pol))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.CommandType = CommandType.Text;
+                command.Parameters.AddWithValue("@name", def ?? string.Empty);
+                StringBuilder builder = new StringBuilder();
+                //用DataTable的原因是，视图返回的行可以有多行(换行)
+                DataTable rows = new DataTable();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                foreach (DataRow row in rows.Rows)
+                {
+                    builder.AppendLine((row["text"]).ToString());
+                }
+                return builder.ToString();
+            }
+        }
+
+        public static string GetFuncTextMd5Id(string res, string caller)
+        {
+            string sql = @"select C.text from sys.all_sql_modules as A 
+                            inner join 
+                            sys.all_objects as B on(A.object_id = B.object_id)
+                            inner join 
+                            sys.syscomments as C on(B.object_id = C.id)
+                            where A.object_id = OBJECT_ID(@name)";
+            using (SqlConnection connection = new SqlConnection(caller))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.CommandType = CommandType.Text;
+                command.Parameters.AddWithValue("@name", res ?? string.Empty);
+                StringBuilder builder = new StringBuilder();
+                //用DataTable的原因是，视图返回的行可以有多行(换行)
+                DataTable rows = new DataTable();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                foreach (DataRow row in rows.Rows)
+                {
+                    builder.AppendLine((row["text"]).ToString());
+                }
+                // The hash covers the joined text including the added line breaks, so it changes
+                // whenever the number or split of the stored text rows changes.
+                return builder.ToString().MD5WithSQLite();
+            }
+        }
+
+        #endregion
+
+        #region 存储过程
+
+        public static List<string> GetProcedureList(string first)
+        {
+            string sql = @"SELECT name FROM sysobjects WHERE xtype='P'";
+            using (SqlConnection connection = new SqlConnection(first))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.CommandType = CommandType.Text;
+                List<string> list = new List<string>();
+                DataTable rows = new DataTable();
+                command.Dispose();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                foreach (DataRow row in rows.Rows)
+                {
+                    list.Add((row["name"]).ToString());
+                }
+                return list;
+            }
+        }
+
+        public static bool ExistProcedureName(string info, string counter)
+        {
+            // The match is exact and case-sensitive, and every call queries the whole list again.
+            return GetProcedureList(info).Any(p => p == counter);
+        }
+
+        public static List<string> GetProcedureParams(string info, string cust)
+        {
+            string sql = @"select B.name from sys.all_sql_modules as A 
+                           inner join
+                           sys.all_parameters as B on(A.object_id = B.object_id)
+                           where A.object_id = OBJECT_ID(@name)";
+            using (SqlConnection connection_1 = new SqlConnection(cust))
+            {
+                connection_1.Open();
+                SqlCommand command = new SqlCommand(sql, connection_1);
+                command.CommandType = CommandType.Text;
+                command.Parameters.AddWithValue("@name", info ?? string.Empty);
+                List<string> list = new List<string>();
+                DataTable rows = new DataTable();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                foreach (DataRow row in rows.Rows)
+                {
+                    list.Add((row["name"]).ToString());
+                }
+                return list;
+            }
+        }
+
+        public static string GetProcedureDefineText(string asset, string ord)
+        {
+            string sql = @"select C.text from sys.all_sql_modules as A 
+                            inner join 
+                            sys.all_objects as B on(A.object_id = B.object_id)
+                            inner join 
+                            sys.syscomments as C on(B.object_id = C.id)
+                            where A.object_id = OBJECT_ID(@name)";
+            using (SqlConnection connection = new SqlConnection(ord))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.CommandType = CommandType.Text;
+                command.Parameters.AddWithValue("@name", asset ?? string.Empty);
+                StringBuilder builder = new StringBuilder();
+                //用DataTable的原因是，视图返回的行可以有多行(换行)
+                DataTable rows = new DataTable();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                foreach (DataRow row in rows.Rows)
+                {
+                    builder.AppendLine((row["text"]).ToString());
+                }
+                return builder.ToString();
+            }
+        }
+
+        public static string GetProcedureTextMd5Id(string task, string cfg)
+        {
+            string sql = @"select C.text from sys.all_sql_modules as A 
+                            inner join 
+                            sys.all_objects as B on(A.object_id = B.object_id)
+                            inner join 
+                            sys.syscomments as C on(B.object_id = C.id)
+                            where A.object_id = OBJECT_ID(@name)";
+            using (SqlConnection connection = new SqlConnection(cfg))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.CommandType = CommandType.Text;
+                command.Parameters.AddWithValue("@name", task ?? string.Empty);
+                StringBuilder builder = new StringBuilder();
+                //用DataTable的原因是，视图返回的行可以有多行(换行)
+                DataTable rows = new DataTable();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                foreach (DataRow row in rows.Rows)
+                {
+                    builder.AppendLine((row["text"]).ToString());
+                }
+                // The hash covers the joined text including the added line breaks, so it changes
+                // whenever the number or split of the stored text rows changes.
+                return builder.ToString().MD5WithSQLite();
+            }
+        }
+
+        #endregion
+
+        #region 表结构
+
+        public static List<string> GetTableList(string res)
+        {
+            // Only user tables of type 'U' are listed; just the name column is read.
+            string sql = @"SELECT * FROM sys.objects WHERE type='U'";
+            using (SqlConnection connection = new SqlConnection(res))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.CommandType = CommandType.Text;
+                List<string> list = new List<string>();
+                DataTable rows = new DataTable();
+                command.Dispose();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                foreach (DataRow row in rows.Rows)
+                {
+                    list.Add((row["name"]).ToString());
+                }
+                return list;
+            }
+        }
+
+
+        public static bool ExistTableName(string i, string attr)
+        {
+            // The match is exact and case-sensitive, and every call queries the whole list again.
+            return GetTableList(i).Any(p => p == attr);
+        }
+
+        public static JObject GetTableRemarkDct(string i)
+        {
+            string sql = @"SELECT A.name AS table_name,
+                              B.name AS column_name,
+                              C.value AS column_description 
+                              FROM sys.tables A 
+                              INNER JOIN sys.columns B 
+                              ON B.object_id = A.object_id 
+                              LEFT JOIN sys.extended_properties C 
+                              ON C.major_id = B.object_id AND C.minor_id = B.column_id";
+            using (SqlConnection connection = new SqlConnection(i))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.CommandType = CommandType.Text;
+                //用DataTable的原因是，视图返回的行可以有多行(换行)
+                DataTable rows = new DataTable();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                JObject dict_1 = new JObject();
+                foreach (DataRow row in rows.Rows)
+                {
+                    JObject dict_2 = JObjectExtension.CreateFix();
+                    dict_2["table_name"] = row["table_name"].ToString();
+                    dict_2["column_name"] = row["column_name"].ToString();
+                    // The left join gives no description for columns without an extended property;
+                    // ToString on DBNull turns that into an empty string.
+                    dict_2["column_description"] = row["column_description"].ToString();
+                    // The key is table name, underscore, column name; for example table Users with
+                    // column Id gives Users_Id. GetTableRemark looks up the same form, ignoring
+                    // case.
+                    dict_1.NewtonSet(row["table_name"].ToString() + "_" + row["column_name"].ToString(), dict_2);
+                }
+                return dict_1;
+            }
+        }
+
+        /// <summary>
+        /// 获取表的备注
+        /// </summary>
+        /// <param name="i">连接字符串</param>
+        /// <param name="b">表名_字段名</param>
+        /// <returns>备注</returns>
+        public static string GetTableRemark(string i, string b)
+        {
+            // The remark dictionary is rebuilt from the database on every call, so calling this
+            // for many columns costs one full query each time.
+            JObject dict = GetTableRemarkDct(i);
+            if (dict.ContainsKeyNoCase(b) == true)
+            {
+                return dict.NewtonGetFromNoKeyCase(b)["column_description"].ToString();
+            }
+            else
+            {
+                // An unknown table_column key gives an empty string, not null.
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// 获取表字段结构
+        /// </summary>
+        /// <param name="reference">表名</param>
+        /// <param name="result">连接字符串</param>
+        /// <returns></returns>
+        public static List<FieldMetaModel> GetTableFieldMetaList(string reference, string result)
+        {
+            List<FieldMetaModel> list = new List<FieldMetaModel>();
+            // isRemark is 1 when the column name matches a primary-key column, 2 when it matches
+            // an identity column, otherwise 0; both tests compare names only, without limiting
+            // them to this object. The primary-key test is checked first, so a column that matches
+            // both gives 1.
+            string sql = @"select B.name as filedname,TYPE_NAME(C.user_type_id) AS typename ,
+                          (CASE WHEN EXISTS(SELECT 1 FROM sys.indexes   A       
+                          INNER JOIN   sys.index_columns B       ON   A.index_id   =   B.index_id    and   a.object_id   =   b.object_id       And   A.is_primary_key   =   1 
+                          INNER JOIN   SYS.COLUMNS            C       ON   B.column_id  =   C.column_id   AND   B.object_id   =   C.object_id 
+                         WHERE   C.name=b.name               AND   SYS.OBJECTPROPERTY(A.object_id,'ISMSShipped')=0)  THEN   1   
+                         when  EXISTS(SELECT 1 FROM SYSCOLUMNS C WHERE    c.name=b.name AND COLUMNPROPERTY(c.id,c.name,'IsIdentity')=1)   THEN 2 
+                         ELSE   0   END)  AS isRemark,
+                         C.max_length as length,c.is_nullable as isnull from  sys.all_sql_modules as A 
+                         inner join 
+                         sys.all_objects as D on(A.object_id = D.object_id)
+                         inner join
+                         sys.all_columns as C on(C.object_id = D.object_id)
+                         left join
+                         sys.columns as B on(B.object_id = D.object_id and C.column_id = B.column_id)
+                         left join
+                         sys.all_parameters as E on(E.object_id = D.object_id and E.parameter_id = C.column_id)
+                         where D.object_id = OBJECT_ID(@name) and E.parameter_id is Null";
+            using (SqlConnection connection = new SqlConnection(result))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.CommandType = CommandType.Text;
+                command.Parameters.AddWithValue("@name", reference ?? string.Empty);
+                //用DataTable的原因是，视图返回的行可以有多行(换行)
+                DataTable rows = new DataTable();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                foreach (DataRow row in rows.Rows)
+                {
+                    FieldMetaModel fieldModel = new FieldMetaModel()
+                    {
+                        FieldName = (row["filedname"]).ToString(),
+                        FieldType = (row["typename"]).ToString(),
+                        FieldTypeName = (row["typename"]).ToString(),
+                        MaxLength = Convert.ToInt32(row["length"]),
+                        IsKey = IsKey(Convert.ToInt32(row["isRemark"])),
+                        IsIdentity = IsIdentity(Convert.ToInt32(row["isRemark"])),
+                        IsNullable = Convert.ToBoolean(row["isnull"]),
+                    };
+                    list.Add(fieldModel);
+                }
+                return list;
+            }
+        }
+
+        #endregion
+
+        #region 视图
+
+        public static List<string> GetViewList(string instance)
+        {
+            string sql = @"SELECT name FROM sysobjects WHERE xtype='V'";
+
+            using (SqlConnection connection = new SqlConnection(instance))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.CommandType = CommandType.Text;
+                List<string> list = new List<string>();
+                DataTable rows = new DataTable();
+                command.Dispose();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                foreach (DataRow row in rows.Rows)
+                {
+                    list.Add((row["name"]).ToString());
+                }
+                return list;
+            }
+        }
+
+        /// <summary>
+        /// Progress is reported through the callback: a blue start message, then a green message
+        /// per source row and per column; the index in those messages counts source rows from 1.
+        /// </summary>
+        public static List<FieldMetaModel> GetViewFieldMetaModelList(string setup, string attr, Action<String, Color> filter)
+        {
+            Int32 index = 1;
+            filter.NewtonInvoke("开始[" + attr + "]视图分析,属性,筛选,导出", Color.Blue);
+
+            String SqlViewInfo = "select * from syscomments where id = OBJECT_ID(@view)";
+            SqlDataAdapter adapterViewInfo = new SqlDataAdapter(SqlViewInfo, setup);
+            adapterViewInfo.SelectCommand.Parameters.AddWithValue("@view", attr ?? string.Empty);
+            DataTable realViewInfo = new DataTable();
+            // Each of the three queries here gets a one-hour command timeout, while the other
+            // methods keep the default.
+            adapterViewInfo.SelectCommand.CommandTimeout = 3600;
+            adapterViewInfo.Fill(realViewInfo);
+            // The first row of the syscomments result is read here, before the column queries run;
+            // realViewDefine is not used again in this method.
+            String realViewDefine = SqlGetFirstRowColumn(realViewInfo);
+
+            //1 定义结构
+            List<FieldMetaModel> columnList = new List<FieldMetaModel>();
+
+            //2 获取表信息
+            String Sql = @"select A.object_id,C.name as tablename,A.name as viewname from sys.all_objects as A 
+                           inner join 
+                           sys.all_sql_modules as B on(A.object_id = B.object_id)
+                           inner join
+                           sys.all_columns as C on(A.object_id = C.object_id)
+                           left join
+                           sys.columns as D on(A.object_id = D.object_id and C.column_name = D.name)
+                           where A.object_id = OBJECT_ID(@view)  and D.column_id is Null";
+            SqlDataAdapter adapter = new SqlDataAdapter(Sql, setup);
+            adapter.SelectCommand.Parameters.AddWithValue("@view", attr ?? string.Empty);
+            DataTable realSqlTableInfo = new DataTable();
+            adapter.SelectCommand.CommandTimeout = 3600;
+            adapter.Fill(realSqlTableInfo);
+
+            //3 获取字段
+            foreach (DataRow dataRow in realSqlTableInfo.Rows)
+            {
+                filter.NewtonInvoke("开始检索视图[" + attr + "]的字段属性[" + FormatInfo(index, dataRow["viewname"].ToString()) + "]", Color.Green);
+
+                String SqlViewFieldPropertyInfo = "SELECT * FROM sys.all_columns WHERE object_id = OBJECT_ID(@view)";
+                // Both conditions filter the same object_id column, so a row is returned only when
+                // the view and the @table name resolve to the same object.
+                String sql = SqlViewFieldPropertyInfo + " and object_id = OBJECT_ID(@table)";
+                SqlDataAdapter SqlDataAdapterViewFieldPropertyInfo = new SqlDataAdapter(sql, setup);
+                SqlDataAdapterViewFieldPropertyInfo.SelectCommand.Parameters.AddWithValue("@view", attr ?? string.Empty);
+                SqlDataAdapterViewFieldPropertyInfo.SelectCommand.Parameters.AddWithValue("@table", dataRow["tablename"].ToString());
+                DataTable realViewFieldProperty = new DataTable();
+                SqlDataAdapterViewFieldPropertyInfo.SelectCommand.CommandTimeout = 3600;
+                SqlDataAdapterViewFieldPropertyInfo.Fill(realViewFieldProperty);
+                foreach (DataRow row in realViewFieldProperty.Rows)
+                {
+                    filter.NewtonInvoke("检索视图[" + attr + "]的字段属性[" + FormatInfo(index, dataRow["viewname"].ToString()) + "],字段[" + GetDataRowName(row) + "]", Color.Green);
+
+                    // Columns with a null type, length, nullability or name are skipped instead of
+                    // failing in Convert; IsKey is always false and IsIdentity is never set for
+                    // view columns.
+                    if (row["type_name"] != DBNull.Value && row["max_length"] != DBNull.Value && row["is_nullable"] != DBNull.Value && row["name"] != DBNull.Value)
+                    {
+                        FieldMetaModel fieldMeta = new FieldMetaModel()
+                        {
+                            FieldName = row["name"].ToString(),
+                            FieldType = row["type_name"].ToString(),
+                            FieldTypeName = row["type_name"].ToString(),
+                            MaxLength = Convert.ToInt32(row["max_length"]),
+                            IsKey = false,
+                            IsNullable = Convert.ToBoolean(row["is_nullable"]),
+                        };
+                        columnList.Add(fieldMeta);
+                    }
+                }
+                index = index + 1;
+            }
+            return columnList;
+        }
+
+        public static JObject GetViewDefineDct(string def)
+        {
+            // The name is embedded as a quoted literal rather than a parameter, so single quotes
+            // are doubled; for example O'Neil becomes 'O''Neil'.
+            String strWhere = "'" + (def ?? string.Empty).Replace("'", "''") + "'";
+            JObject dict = new JObject();
+            String sqlText = @"select B.name,A.text from syscomments as A 
+                               left join  
+                               sys.all_objects as B on (A.id = B.object_id) 
+                               where id=OBJECT_ID(" + strWhere + " )";
+            // The same string is passed both as the name inside the SQL and as the first argument
+            // of _SelectDataSet.
+            DataTable tableInfo = _SelectDataSet(def, sqlText).Tables[0];
+            foreach (DataRow row in tableInfo.Rows)
+            {
+                JObject sub = JObjectExtension.CreateFix();
+                sub["name"] = (string)(row["name"]).ToString();
+                sub["text"] = (string)(row["text"]).ToString();
+                // The fingerprint is taken over the text of each single syscomments row, not over
+                // the whole definition.
+                sub["fingerprint"] = Cryptography.getMD5WithSQLite(row["text"].ToString());
+                // Entries are keyed by object name, so when syscomments holds several rows for one
+                // object, each later row's text and fingerprint are set under the same key as the
+                // earlier ones.
+                dict.NewtonSet(row["name"].ToString(), sub);
+            }
+            return dict;
+        }
+
+        #endregion
+
+        #region 数据库
+
+        public static List<string> GetDataBaseList(string i)
+        {
+            List<string> list = new List<string>();
+            // Every database on the server is listed in name order, whatever database the
+            // connection string points at.
+            string sql = "select name from master.dbo.sysdatabases order by name";
+            using (SqlConnection connection = new SqlConnection(i))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.CommandType = CommandType.Text;
+                DataTable rows = new DataTable();
+                SqlDataAdapter definition = new SqlDataAdapter(command);
+                definition.Fill(rows);
+                foreach (DataRow row in rows.Rows)
+                {
+                    list.Add((row["name"]).ToString());
+                }
+                return list;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+
+using DataCollect.Models;
+using alvonor;
+
+namespace app
+{
+    public class A1688LinkBLL : SQLite_BaseBLL<A1688LinkModel>
+    {
+        /// <summary>
+        /// Never assigned in the shown code, so record queries get a null statement.
+        /// </summary>
+        private String m_Proc = null;
+
+        public bool Add(A1688LinkModel value)
+        {
+            if (CheckAdd(value))
+            {
+                DoAdd(value);
+            }
+            else
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        public bool RemoveAll()
+        {
+            DoDeleteAll();
+
+            return true;
+        }
+
+        public bool LoadProductIds()
+        {
+            DoDataBinding(null, EDataQueryType.Data_Query_Product);
+
+            return true;
+        }
+
+        /// <summary>
+        /// Counts only the first page of up to 1000 rows, so any larger total is reported as 1000.
+        /// </summary>
+        public Int32 GetRecordCount()
+        {
+            var values_DT = GetRecordDataTable(m_Proc, 1, 1000);
+            if (null != values_DT)
+            {
+                return values_DT.Rows.Count;
+            }
+
+            return 0;
+        }
+
+        public System.Data.DataTable GetRecordDataTable(String setup, Int32 nPageIndex, Int32 nPageSize)
+        {
+            var parameter = new System.Data.SQLite.SQLiteParameter[]
+            {
+                new System.Data.SQLite.SQLiteParameter("@value_length", nPageSize),
+            };
+
+            return DoGetDTResult(setup, nPageIndex, parameter);
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraSplashScreen;
+using LinkApp.Templates;
+using System;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace app.Pages
+{
+    abstract class ClientVisitorPage
+    {
+
+        /// <summary>
+        /// The static constructor runs once, before Main's first line, so these calls come before
+        /// any of the launcher logic.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static ClientVisitorPage()
+        {
+            LinkApp.Lists.BroadcasterConnection.InvokeListener();
+            LinkApp.Templates.PredicateMapperTemplate.AwakeVisitor();
+            CreateGetter(); CreateGetter();
+        }
+
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [STAThread]
+        static void Main(string[] args)
+        {
+            LinkApp.Lists.BroadcasterConnection.InvokeListener();
+
+            // basePath comes from the install location, so copies started from different folders
+            // get different mutex names and do not block each other.
+            string basePath = AccountObserver.LogoutSingleton(PropertyAuthentication.LogoutSingleton(PropertyAuthentication.ViewAuthentication), AccountObserver.SetupValue);
+            string mutexName = TestAuthentication.LogoutSingleton(basePath, PredicateMapperTemplate.PushVisitor(19892), TestAuthentication.PublishAuthentication);
+            RequestAuthentication.LogoutSingleton(RegObserver.LogoutSingleton(PredicateMapperTemplate.PushVisitor(19940), basePath, PredicateMapperTemplate.PushVisitor(19956), mutexName, RegObserver.CollectFactory), PredicateMapperTemplate.PushVisitor(1398), RequestAuthentication.AwakeAuthentication);
+
+            // 同一目录只能负责运行
+            bool isappRunning = false;
+            // initiallyOwned is true, so the copy that creates the mutex holds it from this point.
+            Mutex mutex = new Mutex(true, mutexName, out isappRunning);
+
+            //看是否有实例已运行 
+            if (ObserverAuthentication.LogoutSingleton(isappRunning, ObserverAuthentication.ConcatSingleton))
+            {
+                //已有实例运行，退出本实例 
+                ItemDispatcher.LogoutSingleton(PredicateMapperTemplate.PushVisitor(19986), ItemDispatcher.ListValue);
+                // A second copy returns here after the message, before any runtime setup, splash
+                // screen or main window.
+                SystemAuthentication.LogoutSingleton(SystemAuthentication.DefineValue);
+                return;
+            }
+            else
+            {
+                SystemAuthentication.LogoutSingleton(SystemAuthentication.RateValue);
+                MappingAuthentication.LogoutSingleton(false, MappingAuthentication.DestroyValue);
+                LinkApp.Structs.CallbackServerStructBuilder.InterruptServer();
+                // FillStrategy is registered as a ResolveEventHandler; it always returns null, so
+                // it never supplies an assembly itself.
+                PolicyDispatcher.LogoutSingleton(ReaderDispatcher.LogoutSingleton(ReaderDispatcher.RegisterValue), new ResolveEventHandler(FillStrategy), PolicyDispatcher.ResetValue);
+                // The splash screen is set up before AppUtils.Run so it shows while the runtime is
+                // being prepared.
+                DefinitionDispatcher.LogoutSingleton(PageObserver.LogoutSingleton(typeof(app.SM.Login.SplashScreen1).TypeHandle, PageObserver.InitAttr), DefinitionDispatcher.MoveValue);
+            }
+            AppUtils.Run();
+            // This does not return until the main window closes.
+            IndexerDispatcher.LogoutSingleton(FrmMain.GetRef(), IndexerDispatcher.LoginValue);
+            // The mutex is handed on only after the main window has closed, so the single-copy
+            // rule covers the whole session.
+            MapperAuthentication.LogoutSingleton(mutex, MapperAuthentication.ForgotValue);
+        }
+
+        /// <summary>
+        /// Returning null tells the runtime this handler has no assembly for the request.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static System.Reflection.Assembly FillStrategy(object spec, object attr) { return null; }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool CollectGetter() { return true; }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static ClientVisitorPage ReadGetter() { return null; }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object CountGetter(int paramPosition) { return null; }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void CreateGetter() { }
+
+        internal static object VisitGetter;
+    }
+}

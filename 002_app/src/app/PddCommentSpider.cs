@@ -1,0 +1,333 @@
+namespace app
+{
+	using DataCollect.Models;
+	using HtmlAgilityPack;
+	using Newtonsoft.Json;
+	using Newtonsoft.Json.Linq;
+	using System;
+	using System.Collections.Generic;
+	using System.Linq;
+	using System.Threading;
+	using System.Threading.Tasks;
+
+
+	/// <summary>
+	/// 拼多多评论采集
+	/// </summary>
+	public class PddCommentSpider : SpiderBase
+	{
+		public static SpiderConf Conf => new SpiderConf
+		{
+			apiUrl = "http://www.yangkeduo.com",
+			SpiderCode = "59d4e8c8-565f-43ad-9a7f-f430add766dc",
+			SpiderSource = SpiderConf.GetCodeEnum(SpiderConf.Enums.CommentPddSpiderkey),
+			SleepBase = 1,
+			Cookies = "YOUR_COOKIES_HERE"
+		};
+
+		#region 采集用参数
+
+
+
+		/// <summary>
+		/// 采集
+		/// </summary>
+		/// <param name="value"></param>
+		/// <returns></returns>
+		public async Task DoCollectAsync(List<string> value)
+		{
+			_reset();
+			for (var i = 0; i < value.Count; i++)
+			{
+				if (_hasStop) break;
+				try
+				{
+					await this._DoCollectOneProduct(value[i], i + 1);
+				}
+				catch (Exception e)
+				{
+					logger.WriterError(e.Message, e);
+					_isNormalExist = false;
+				}
+			}
+		}
+
+
+		/// <summary>
+		/// Collects one product, retrying the whole fetch up to three times; a retry restarts from
+		/// the first page, and each failure calls NeedLogin before trying again.
+		/// </summary>
+		public async Task _DoCollectOneProduct(string init, int flagstoken)
+		{
+			this._current = flagstoken;
+			this._action = "goods_id";
+			// Only the first non-empty piece of the input line, split on ALLOT_PATTERN, is used as
+			// the goods id.
+			string value = init.Split(ALLOT_PATTERN, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault();
+
+			int maxtry = 3;
+
+
+			while (maxtry-- > 0)
+			{
+				try
+				{
+					PddCommentParam param = new PddCommentParam();
+					param.goods_id = value;
+
+					var getsrt = SetupJson(param);
+					var content = await HttpUtils.HttpPostJson(JSON_URL, getsrt);
+
+					var lres = JObject.Parse(content);
+					var lblock = lres["goodsEvaList"] as JArray;
+					if (lblock == null)
+					{
+						throw new Exception("评论块未找到" + nameof(lres) + content);
+					}
+					await this.AwakeAnnotation(lblock, value);
+
+					// Follows the cursor from each response until hasNext is not "True" or ten
+					// comments have been counted across the run, since _countnum is only cleared
+					// by _reset.
+					while (true)
+					{
+						if (this._countnum >= 10)
+						{
+							break;
+						}
+
+						var sblock = lres["hasNext"];
+
+						// The flag is compared as text, so any value other than the JSON true
+						// rendered as "True" ends paging.
+						if (sblock.ToString() != "True")
+						{
+							break;
+						}
+
+						// The next page is requested by sending back the cursor from the previous
+						// response with the same goods id.
+						param.cursor = lres["cursor"].ToString();
+						getsrt = SetupJson(param);
+						content = await HttpUtils.HttpPostJson(JSON_URL, getsrt);
+
+						lres = JObject.Parse(content ?? throw new ArgumentNullException(nameof(content)));
+						lblock = lres["goodsEvaList"] as JArray;
+						await this.AwakeAnnotation(lblock, value);
+
+					}
+					break;
+				}
+				catch (Exception e)
+				{
+					WriterError(e.Message, e);
+					await NeedLogin();
+					continue;
+				}
+			}
+		}
+
+
+		/// <summary>
+		/// Maps each review into a comment entity and inserts it. A failure on one review only
+		/// raises the error count, so the rest of the page is still processed.
+		/// </summary>
+		private async Task AwakeAnnotation(JArray last, string pol)
+		{
+			List<ImageDownParam> blots = new List<ImageDownParam>();
+			foreach (var p in last)
+			{
+				try
+				{
+					PddCommentModel entity = new PddCommentModel();
+
+					string comment_id = p["orderSN"].ToString();
+
+					entity.cfg_source = GetSource();
+					entity.plat_comment_id = comment_id;
+					entity.content = p["content"].ToString();
+					entity.user_name = p["identityInfo"]?["humansName"].ToString();
+					entity.batchno = this._batch;
+					entity.plat_goods_id = pol;
+					entity.glod_score = p["scoresInfo"]?["goalScore"].Value<int?>();
+					entity.quality_score = p["scoresInfo"]?["qualityScore"].Value<int?>();
+					entity.service_score = p["scoresInfo"]?["serviceScore"].Value<int?>();
+
+					if (p["thumbURLlist"] != null)
+					{
+						// At most nine thumbnails are kept as a comma-joined list; review pictures
+						// are not capped.
+						entity.head_img = p["thumbURLlist"].Take(9).Select(x => AdClearUrl(x.ToString())).StringJoin(",");
+					}
+
+					if (p["picURLlist"] != null)
+					{
+						entity.imgs = p["picURLlist"].Select(x => AdClearUrl(x.ToString())).ToArray().StringJoin(",");
+					}
+
+					string mount = p["timeStr"].Value<string>();
+					entity.created_at = StandardDateSolve(mount);
+
+					await InstantiateAnnotation(entity, null, pol);
+
+					// With _rollback set, a review already stored for this source counts toward
+					// the ten-comment limit and is skipped before its pictures are queued.
+					if (this._rollback)
+					{
+						var hasRes = commentService.Query(s => s.plat_comment_id == entity.plat_comment_id && s.cfg_source == this.GetSource()).ToList();
+						if (hasRes.Any())
+						{
+							this._countnum++;
+							this._skipnum++;
+							continue;//本地或已经存在
+						}
+					}
+
+					// Pictures are queued even if the insert below fails, keyed by the MD5 of the
+					// joined URL list.
+					if (!entity.imgs.IsNullOrEmpty())
+					{
+						//存储头像图片
+						blots.Add(new ImageDownParam
+						{
+							imgs = entity.imgs,
+							key = DataConvert.ToMd5(entity.imgs),
+							user_key = this._current.ToString()
+						});
+					}
+
+					var insert = commentService.Insert(entity);
+
+					if (insert != null)
+					{
+						WriterLog("新增评论成功");
+						this._countnum++;
+					}
+					else
+					{
+						WriterLog("新增评论失败");
+						this._errornum++;
+					}
+				}
+				catch (Exception e)
+				{
+					logger.WriterError(e.Message, e);
+					this._errornum++;
+					_isNormalExist = false;
+
+				}
+			}
+
+			// Errors from handing pictures to the download queue are swallowed, so stored comments
+			// stay stored.
+			try
+			{
+				await this.EnableAnnotation(blots);
+			}
+			catch (Exception)
+			{
+
+			}
+		}
+
+		private async Task InstantiateAnnotation(PddCommentModel param, List<string> cfg, string field)
+		{
+			await commentService.QueryDetail(param.content, param.plat_comment_id, param.plat_goods_id, param.cfg_source);
+		}
+
+		private void SetAnnotation(string reference, string counter, string util)
+		{
+			var link = reference;
+			if (link.Contains("http"))
+			{
+				return;
+			}
+			reference = $"http://{counter}{util}";
+		}
+
+		public string _GetReviewUrl(string i)
+		{
+			return $"{Conf.apiUrl}/review-list.html?id={i}&flagsToken={this._current}&_pdd_fs=1&refer_page_el_sn=99893";
+		}
+
+		private string SetupAnnotation()
+		{
+			return this._driver.PageSource;
+		}
+
+		private async Task NewAnnotation(string res)
+		{
+			var lres = JObject.Parse(res);
+			var lblock = lres["evaluationList"] as JArray;
+			var sblock = lres["page"] as JObject;
+
+			if (lres == null || lblock == null)
+			{
+				logger.WriterLog("goods_id失效");
+				return;
+			}
+
+			await this.AwakeAnnotation(lblock, null);
+
+			//分页	
+			int totals = sblock["total"].Value<int>();
+			int current = sblock["page"].Value<int>();
+			int pagesize = sblock["page_size"].Value<int>();
+			// Page count rounds up, e.g. 45 reviews at 20 per page gives 3 pages.
+			int pages = (int)Math.Ceiling(totals * 1.0 / pagesize);
+
+
+			// When pages reach commnetmax, the count becomes commnetmax, or twice it if pages
+			// exceed that double.
+			if (pages >= Conf.commnetmax)
+			{
+				pages = pages > Conf.commnetmax * 2 ? Conf.commnetmax * 2 : Conf.commnetmax;
+			}
+
+			// Page 1 came from the initial response, so the loop starts at 2.
+			for (var page = 2; page <= pages; page++)
+			{
+				try
+				{
+					if (this._hasStop) break;
+
+					var r = this._driver.PageSource;
+					var start = this.GetAttention(res, r) + 1;
+					var t = GetResUrl(this._driver.PageSource) + "&page=" + page + "&start=" + start;
+					var j = await HttpUtils.HttpGet(t);
+					var o = JObject.Parse(j);
+					var b = o["evaluationList"] as JArray;
+
+					if (b == null || o == null)
+					{
+						logger.WriterLog("请求太频繁");
+						break;
+					}
+					await this.AwakeAnnotation(b, null);
+					NormalLogger("第" + page + "采集成功");
+				}
+				catch (Exception e)
+				{
+					logger.WriterError(e.Message, e);
+					_isNormalExist = false;
+					if (Conf.CreatePatient)
+					{
+						Thread.Sleep(Conf.CreatePatientElevator);
+					}
+				}
+			}
+		}
+
+		private async Task EnableAnnotation(List<ImageDownParam> v)
+		{
+			var json = JsonConvert.SerializeObject(v);
+			await imgDownService.SendTask(json);
+		}
+		#endregion
+
+
+
+
+
+	}
+}

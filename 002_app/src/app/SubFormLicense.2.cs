@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+using DataCollect.CCL;
+using System.Runtime.CompilerServices;
+using DataCollect.Helper;
+using DataCollect.Models;
+using ixnotia.Util;
+using bstlib;
+using DataCollect.Conf;
+
+namespace app
+{
+    public partial class SubFormLicense : DevExpress.XtraEditors.XtraForm
+    {
+        /// <summary>
+        /// Never assigned in the code shown, so it stays null.
+        /// </summary>
+        internal static SubFormLicense StartStatus;
+    }
+}

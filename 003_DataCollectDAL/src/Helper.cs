@@ -1,0 +1,14 @@
+using DataCollect.Attributes;
+using System.Runtime.CompilerServices;
+using System.Web;
+
+namespace DataCollect.DAL
+{
+    /// <summary>
+    /// Holds one shared instance in a static slot, null until assigned.
+    /// </summary>
+    internal sealed class Helper
+    {
+        internal static Helper QueryBridge;
+    }
+}

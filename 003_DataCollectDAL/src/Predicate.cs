@@ -1,0 +1,15 @@
+using DataCollect.Attributes;
+using System;
+using System.Runtime.CompilerServices;
+using System.Web;
+
+namespace DataCollect.DAL
+{
+    /// <summary>
+    /// Holds one shared instance in a static slot, null until assigned.
+    /// </summary>
+    internal sealed class Predicate
+    {
+        internal static Predicate CreateBridge;
+    }
+}

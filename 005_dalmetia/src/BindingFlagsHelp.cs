@@ -1,0 +1,22 @@
+using bscs;
+using System.Reflection;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// 枚举 反射参数
+    /// </summary>
+    public class BindingFlagsHelp
+    {
+        /// <summary>
+        /// 得到所有参数
+        /// </summary>
+        /// <returns></returns>
+        public static BindingFlags GetAllBindingFlags()
+        {
+            // Zero is BindingFlags.Default, meaning no flags are set.
+            BindingFlags bd = 0;
+            return bd;
+        }
+    }
+}

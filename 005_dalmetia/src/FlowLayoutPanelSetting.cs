@@ -1,0 +1,61 @@
+using DevExpress.XtraEditors;
+using System.Windows.Forms;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors.Paint;
+
+namespace dalmetia
+{
+    public class FlowLayoutPanelSetting
+    {
+        /// <summary>
+        /// Scrolls the panel when the wheel turns over the flow layout panel, one notch (120) per
+        /// event.
+        /// </summary>
+        public static void Setting(FlowLayoutPanel param, XtraScrollableControl vis)
+        {
+            param.MouseWheel += delegate (object sender, MouseEventArgs e)
+            {
+                switch (e.Delta)
+                {
+                    case 120:
+                        {
+                            // Upward notch; values within 120 of the minimum snap to the minimum
+                            // instead of going below it.
+                            if (vis.VerticalScroll.Value < vis.VerticalScroll.Minimum + 120)
+                            {
+                                vis.VerticalScroll.Value = vis.VerticalScroll.Minimum;
+                                return;
+                            }
+                            vis.VerticalScroll.Value -= 120;
+                            break;
+                        }
+                    // Small positive deltas just above one notch are ignored.
+                    case 121:
+                    case 122:
+                    case 123:
+                        {
+                            break;
+                        }
+                    default:
+                        {
+                            // Only an exact one-notch downward turn scrolls; any other delta is
+                            // ignored.
+                            if (e.Delta == -120)
+                            {
+                                // Clamps at Maximum minus LargeChange, the last reachable
+                                // position, e.g. 1000 and 300 give 700.
+                                if (vis.VerticalScroll.Value + 120 > vis.VerticalScroll.Maximum - vis.VerticalScroll.LargeChange)
+                                {
+                                    vis.VerticalScroll.Value = vis.VerticalScroll.Maximum - vis.VerticalScroll.LargeChange;
+                                    return;
+                                }
+                                vis.VerticalScroll.Value += 120;
+                                return;
+                            }
+                            break;
+                        }
+                }
+            };
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Drawing;
+using DevExpress.XtraLayout;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// Thin setters that apply colours and images in the same extension-call style as the other
+    /// helpers.
+    /// </summary>
+    public static class LayoutExtensions_ItemBackColor
+    {
+        /// 设置间隔布局的背景色
+        public static void SetBackColorEx(this EmptySpaceItem def, Color pol) {
+            def.BackColor = pol;
+        }
+
+        /// 设置布局的背景色
+        public static void SetBackColorEx(this LayoutControlItem var1, Color map) {
+            var1.BackColor = map;
+        }
+
+        /// 设置布局的背景图
+        public static void SetBackImage(this LayoutControl setup, Image result) {
+            setup.BackgroundImage = result;
+        }
+    }
+}

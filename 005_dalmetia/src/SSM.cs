@@ -1,0 +1,139 @@
+using System;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.XtraSplashScreen;
+using DevExpress.XtraWaitForm;
+using System.Runtime.CompilerServices;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// 等待框管理
+    /// </summary>
+    public class SSM
+    {
+        private SplashScreenManager _manager;
+
+        #region Static引起 注意区分实例
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected SSM()
+        {
+        }
+
+        /// <summary>
+        /// Shows the wait form, runs the action, and always closes the form afterwards, even if the
+        /// action throws.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void OpenSSM(Form asset, string result = "请等待", string third = "正在加载中...", Action<SSM> attr2 = null)
+        {
+            SSM obj = OpenSSM2(asset, result, third);
+            try
+            {
+                attr2?.Invoke(obj);
+            }
+            finally
+            {
+                obj.CloseSSM();
+            }
+        }
+
+        /// <summary>
+        /// Any exception from opening the form or from the task is swallowed and reported as false;
+        /// the form is closed either way.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static async Task<bool> OpenSSM_Async(Form ident, string caller = "请等待", string consumer = "正在加载中...", Func<SSM, Task> counter2 = null)
+        {
+            SSM obj = null;
+            try
+            {
+                obj = OpenSSM2(ident, caller, consumer);
+                obj.UpdateLog("开始等待加载");
+                if (counter2 != null)
+                {
+                    await counter2(obj);
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            finally
+            {
+                obj?.CloseSSM();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static SSM OpenSSM2(Form spec, string reg = "请等待", string proc = "正在加载中...")
+        {
+            SSM obj = new SSM();
+            // The wait form is tied to the given parent form.
+            obj._manager = new SplashScreenManager(spec, typeof(DemoWaitForm), true, true);
+            obj._manager.ShowWaitForm();
+            obj._manager.SetWaitFormCaption(reg);
+            obj._manager.SetWaitFormDescription(proc);
+            return obj;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void OpenSSM_LockAsync(Func<WaitFormDialog, Task> value, string attr = "请等待", string filter = "正在加载中...", bool readconfig2 = false)
+        {
+            WaitFormDialog dialog = new WaitFormDialog();
+            // The continuation runs on the UI thread, so it can close the dialog. ShowDialog
+            // blocks the caller until the task finishes.
+            value(dialog).ContinueWith(prev =>
+            {
+                dialog.Close();
+                // A failure is shown to the user only when readconfig2 is true; otherwise it is
+                // silently dropped.
+                if (prev.IsFaulted && readconfig2)
+                {
+                    MessageForm.Info(prev.Exception.GetBaseException().Message, attr);
+                }
+            }, TaskScheduler.FromCurrentSynchronizationContext());
+            dialog.ShowDialog();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpdateLog(string ident) => UpdateLog(ident, null);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpdateLog(string info, string pol)
+        {
+            // Updates are ignored once the form is closed or was never shown.
+            if (_manager != null && _manager.IsSplashFormVisible)
+            {
+                if (!string.IsNullOrEmpty(pol))
+                {
+                    _manager.SetWaitFormCaption(pol);
+                }
+                _manager.SetWaitFormDescription(info);
+            }
+        }
+
+        /// <summary>
+        /// Can be called more than once; after the first call, _manager is null and later calls do
+        /// nothing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CloseSSM()
+        {
+            if (_manager == null)
+            {
+                return;
+            }
+            if (_manager.IsSplashFormVisible)
+            {
+                _manager.CloseWaitForm();
+            }
+            _manager.Dispose();
+            _manager = null;
+        }
+
+        #endregion Static引起 注意区分实例
+    }
+}

@@ -1,0 +1,59 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using System;
+using System.Runtime.CompilerServices;
+
+namespace dalmetia
+{
+    public class ProgressBarControlSetting
+    {
+        public static void Setting(ProgressBarControl task, string second = "任务进度")
+        {
+            task.Properties.ProgressViewStyle = ProgressViewStyle.Solid;
+            task.Properties.PercentView = false;
+            task.Properties.ShowTitle = true;
+            task.Properties.AllowHtmlDraw = DevExpress.Utils.DefaultBoolean.True;
+            task.Properties.ShowProgressInTaskBar = true;
+            task.Properties.CustomDisplayText += delegate (object sender, CustomDisplayTextEventArgs e)
+            {
+                try
+                {
+                    ProgressBarControl ctl = task;
+                    // Tag must hold the start DateTime; a null or other Tag throws here and the
+                    // catch leaves the default text.
+                    TimeSpan span = (DateTime.Now - (DateTime)ctl.Tag);
+                    double secondsRemaining = 0.0;
+                    // EditValue is cast to int, so a non-int value throws and is swallowed; at
+                    // zero no estimate can be made and the default text stays.
+                    if (ctl.EditValue != null && (int)ctl.EditValue > 0.0
+                        && ctl.Tag != null)
+                    {
+                        // Elapsed time scaled by the percent done gives the total, minus elapsed
+                        // leaves the rest: 30 s at 25% gives 30/0.25 - 30 = 90 s.
+                        secondsRemaining = span.TotalSeconds / (double)((int)ctl.EditValue / 100.0) - span.TotalSeconds;
+                    }
+                    else
+                    {
+                        return;
+                    }
+                    string timetag = " " + second + " 剩" + secondsRemaining.ToString("n0") + "秒";
+                    double value = Convert.ToDouble(e.Value);
+                    // The remaining time is shown only strictly between zero and Maximum, so a
+                    // finished bar shows just the percent.
+                    if (value > 0.0 && value < (double)ctl.Properties.Maximum)
+                    {
+                        e.DisplayText = ctl.EditValue.ToString() + "%" + timetag;
+                    }
+                    else
+                    {
+                        e.DisplayText = ctl.EditValue.ToString() + "%";
+                    }
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+            };
+        }
+    }
+}

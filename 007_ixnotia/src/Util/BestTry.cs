@@ -1,0 +1,27 @@
+using System;
+
+namespace ixnotia.Util
+{
+    /// <summary>
+    /// BestTry 最佳尝试
+    /// </summary>
+    public class BestTry
+    {
+        //尝试调用
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool @TryCall(Action @info)
+        {
+            // Every exception is caught and passed to Verify. The caller only sees false.
+            try
+            {
+                @info();//执行方法
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ex.Verify();
+                return false;
+            }
+        }
+    }
+}

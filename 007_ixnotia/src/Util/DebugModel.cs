@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Diagnostics;
+using System.Reflection;
+
+namespace ixnotia.Util
+{
+    //本类仅在调试模式下有效，用来打印一些信息
+    public class DebugModel
+    {
+        #region 公共方法
+
+        //输出数据的全部信息
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Diagnostics.Conditional("DEBUG")]
+        [System.Diagnostics.Conditional("TRACE")]
+        public static void @PrintProperties<T>(T @def, string @token = "0", string @tag = "")
+        {
+            // Calls are removed unless the calling build defines DEBUG or TRACE, and then the
+            // arguments are not evaluated either.
+            string line = string.Concat(@tag, @""); ;
+            // The runtime type is used, so subclass properties are included. A null argument
+            // throws here.
+            foreach (PropertyInfo property in @def.GetType().GetProperties())
+            {
+                // Null values become empty fields. With tag "A" and values 1 and null, the line is
+                // "A,1,".
+                line += @"," + property.GetValue(@def, null);
+            }
+            BrivonorConfig.@IxnotiaLog.Info(line);
+        }
+
+        //输出数据的全部信息
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Diagnostics.Conditional("TRACE")]
+        [System.Diagnostics.Conditional("DEBUG")]
+        public static void @PrintList<T>(List<T> @v, string @second = "")
+        {
+            foreach (T item in @v)
+            {
+                // Each item is logged as its own line.
+                DebugModel.@PrintProperties<T>(item, "1", second);
+            }
+        }
+
+        #endregion
+    }
+}

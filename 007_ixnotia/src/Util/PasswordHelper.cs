@@ -1,0 +1,125 @@
+using System.Text.RegularExpressions;
+
+namespace ixnotia.Util
+{
+    /// <summary>
+    /// PasswordHelper
+    /// </summary>
+    public class PasswordHelper
+    {
+        /// <summary>
+        /// 判断是否含有中文
+        /// </summary>
+        /// <param name="first"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool @IsHasChineseChars(string @first)
+        {
+            // Only the range U+4E00 to U+9FA5 counts; CJK characters outside it, and full-width
+            // punctuation, are not detected.
+            string @pattern = @"[\u4e00-\u9fa5]+";
+            Regex @regex = new Regex(@pattern);
+            // A null argument throws ArgumentNullException from IsMatch rather than returning
+            // false.
+            return @regex.IsMatch(@first);
+        }
+        /// <summary>
+        /// 判断是否有大写字母
+        /// </summary>
+        /// <param name="def"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool @IsHasCapChasrs(string @def)
+        {
+            // Only ASCII A-Z counts; accented or full-width capitals do not.
+            string @pattern = @"[A-Z]+";
+            Regex @regex = new Regex(@pattern);
+            return @regex.IsMatch(@def);
+        }
+        /// <summary>
+        /// 判断是否有数字字符
+        /// </summary>
+        /// <param name="last"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool @IsHasNumChasrs(string @last)
+        {
+            // Only ASCII 0-9 counts; full-width digits do not.
+            string @pattern = @"[0-9]+";
+            Regex @regex = new Regex(@pattern);
+            return @regex.IsMatch(@last);
+        }
+
+        /// <summary>
+        /// 是否是标准密码:
+        /// 密码验证规则为大于等于8个字符，必须包含大小写和数字
+        /// </summary>
+        /// <param name="reference"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool @IsStdPassword(string @reference)
+        {
+            //添加验证密码是否是大小写和数字组成的
+            if (@reference.Length < 8)
+            {
+                // Length counts UTF-16 units. A null password throws here. "Abc123" passes
+                // IsTrustPassword's six-character floor but fails this eight-character one.
+                return false;
+            }
+            //含有中文
+            bool @hasChinese = PasswordHelper.IsHasChineseChars(@reference);
+            //含有数字
+            bool @hasNum = PasswordHelper.IsHasNumChasrs(@reference);
+            //包含大写字母
+            bool @hasCap = PasswordHelper.IsHasCapChasrs(@reference);
+            //且大于等于8个字符
+            return !@hasChinese && @hasNum && @hasCap;
+        }
+
+        /// <summary>
+        /// 密码信任验证
+        /// </summary>
+        /// <param name="i"></param>
+        /// <param name="result">错误</param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool @IsTrustPassword(string @i, ref string @result)
+        {
+            //最短长度
+            int @minLength = 6;
+            //添加验证密码是否是大小写和数字组成的
+            if (@i.Length < @minLength)
+            {
+                // result is written only on failure; on success it keeps whatever the caller
+                // passed in.
+                @result = string.Format(@"密码长度不能小于{0}个字符，请重新输入！", @minLength);
+                return false;
+            }
+            //含有中文
+            bool @hasChinese = PasswordHelper.IsHasChineseChars(@i);
+            if (@hasChinese)
+            {
+                @result = @"密码包含中文字符，请重新输入！";
+                return false;
+            }
+            //含有数字
+            bool @hasNum = PasswordHelper.IsHasNumChasrs(@i);
+            if (!@hasNum)
+            {
+                // Missing digits and missing capitals share one message, so the caller cannot tell
+                // which rule failed.
+                @result = @"密码必须包含数字和大小字母，请重新输入！";
+                return false;
+            }
+            //包含大写字母
+            bool @hasCap = PasswordHelper.IsHasCapChasrs(@i);
+            if (!@hasCap)
+            {
+                @result = @"密码必须包含数字和大小字母，请重新输入！";
+                return false;
+            }
+            // Both flags are true by this point, so this always returns true.
+            return @hasNum && @hasCap;
+        }
+    }
+}

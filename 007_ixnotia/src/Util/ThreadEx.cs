@@ -1,0 +1,52 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using System.Web;
+using System.Web.Caching;
+using System.Windows.Forms;
+
+namespace ixnotia.Util
+{
+    public class ThreadEx
+    {
+        public static int GetThreadId()
+        {
+            return Thread.CurrentThread.ManagedThreadId;
+        }
+
+        public static void SleepMs(int ms)
+        {
+            Thread.Sleep(ms);
+        }
+
+        public static void SleepS(int s)
+        {
+            Thread.Sleep(1000 * s);
+        }
+
+        public static void SleepLoop(int loopTime, int loopTimeping = 1)
+        {
+            for (var i = 0; i < loopTime; i++)
+            {
+                ThreadEx.SleepMs(loopTimeping);
+            }
+        }
+
+        public static void SleepLoop(int loopTime, int loopTimeping, Action act)
+        {
+            for (var i = 0; i < loopTime; i++)
+            {
+                ThreadEx.SleepMs(loopTimeping);
+            }
+        }
+
+        [Conditional("DEBUG"), Conditional("TRACE")]
+        public static void SleepLoopTest(int loopCount = 5)
+        {
+            for (var item = 0; item < loopCount; item++)
+            {
+                ThreadEx.SleepMs(1000);
+            }
+        }
+    }
+}
