@@ -1,4 +1,3 @@
-using ixnotia.Extensions;
 using Newtonsoft.Json;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;

@@ -25,3 +25,17 @@ namespace ixnotia.Util
         }
     }
 }
+
+namespace ixnotia.Util
+{
+    public static class BestTryExtensions
+    {
+        /// <summary>
+        /// Receives the exception that TryCall caught; it is only traced.
+        /// </summary>
+        public static void Verify(this Exception ex)
+        {
+            System.Diagnostics.Trace.WriteLine(ex);
+        }
+    }
+}

@@ -32,3 +32,8 @@ namespace ixnotia.Util
         public static bool IsCommon(string config, string cfg) { return config.Trim().ToLower().EndsWith(cfg); }
     }
 }
+
+namespace ixnotia.Util
+{
+    public enum EExtType { Unknown, XLSX, XLS, CSV, TXT }
+}

@@ -487,3 +487,8 @@ namespace ixnotia.Util
 
     #endregion
 }
+
+namespace ixnotia.Util
+{
+    public enum FileSortBy { SortByName, SortByCreated }
+}

@@ -29,7 +29,7 @@ namespace ixnotia.Util
             {
                 return null;
             }
-            string s = FileConfer.ReadFileString(last);
+            string s = FileSystemEx.ReadFile(last);
             if (s == null)
             {
                 return null;
@@ -47,7 +47,8 @@ namespace ixnotia.Util
 
         public static bool WriteStr(string path, string pred)
         {
-            return FileConfer.WriteFile(pred, path, false);
+            FileSystemEx.WriteFile(path, pred);
+            return true;
         }
 
         /// <summary>
@@ -56,7 +57,7 @@ namespace ixnotia.Util
         /// </summary>
         public static bool WriteConf(string spec, Newtonsoft.Json.Linq.JToken attr)
         {
-            if (!Lang.IsAnyObjectNotNull(attr))
+            if (attr == null)
             {
                 return false;
             }

@@ -18,6 +18,7 @@ namespace ixnotia.Util
         {
             _level = LogLevel.DEBUG;
             _path = info;
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(info)));
             // The file stays open until Destroy is called.
             _writer = File.AppendText(info);
         }
@@ -78,6 +79,20 @@ namespace ixnotia.Util
             _writer.WriteLine(ret);
             _writer.Flush();
             return ret;
+        }
+    }
+}
+
+namespace ixnotia.Attributes
+{
+    public static class BaseConstructer
+    {
+        /// <summary>
+        /// Full path of a file name under the application base directory.
+        /// </summary>
+        public static string GetFilePath(string name)
+        {
+            return System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, name);
         }
     }
 }

@@ -28,3 +28,14 @@ namespace ixnotia.Util
         }
     }
 }
+
+namespace ixnotia.Util
+{
+    public static class ProcessInfo
+    {
+        /// <summary>
+        /// 服务端进程名
+        /// </summary>
+        public const string zVtcSvrDlg = nameof(zVtcSvrDlg);
+    }
+}
