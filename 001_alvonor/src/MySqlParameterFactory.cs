@@ -1,4 +1,3 @@
-using MySql.Data.MySqlClient;
 
 /// <summary>
 /// 创建产生SqlParameter的工厂类，

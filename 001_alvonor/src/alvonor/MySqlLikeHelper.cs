@@ -1,4 +1,3 @@
-using ixnotia.library;
 using Newtonsoft.Json;
 
 namespace alvonor

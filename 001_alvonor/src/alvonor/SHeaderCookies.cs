@@ -116,5 +116,12 @@ namespace alvonor
                 _token = value;
             }
         }
+
+        public void Clear()
+        {
+            _superName = _os = _connectStr = _token = null;
+            _czyId = 0;
+            _remoteHelp = false;
+        }
     }
 }

@@ -184,6 +184,10 @@ namespace alvonor
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { m_Strategy = value; }
         }
+
+        public string InsertSql { get => CommandText; set => CommandText = value; }
+        public string DeleteSql { get => CommandText; set => CommandText = value; }
+        public SQLiteParameter[] Parameters { get => ParameterArray; set => ParameterArray = value; }
         #endregion
 
         /// <summary>

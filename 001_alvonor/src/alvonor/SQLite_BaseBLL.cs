@@ -1,4 +1,8 @@
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Threading.Tasks;
+using ixnotia.Util;
 using alvonor.Annotations;
 using alvonor.Definitions;
 using System.Data.SQLite;
@@ -13,7 +17,12 @@ namespace alvonor
     {
         #region 使用_BLL还是_DAL
 
-        private SQLite_BaseDAL<T> _Attribute;
+        private SQLite_BaseDAL<T> m_Dal;
+
+        /// <summary>
+        /// 数据访问对象，与本对象共用 HeaderCookies（含连接串）
+        /// </summary>
+        private SQLite_BaseDAL<T> _Attribute { get { return m_Dal; } set { m_Dal = value; m_Dal.HeaderCookies = HeaderCookies; } }
 
 
         #endregion
@@ -209,6 +218,65 @@ namespace alvonor
             {
                 throw;
             }
+        }
+        #endregion
+
+        #region 继承类使用的方法
+
+        /// <summary>
+        /// 添加前检查：带 CharsCountLimit(n)（n>0）的字段不超过 n 个字符
+        /// </summary>
+        public bool CheckAdd(T value)
+        {
+            return value != null && typeof(T).GetProperties().All(p =>
+            {
+                var limit = p.GetCustomAttributes(typeof(CharsCountLimitAttribute), true).FirstOrDefault() as CharsCountLimitAttribute;
+                return limit == null || limit.Count <= 0 || (p.GetValue(value, null)?.ToString().Length ?? 0) <= limit.Count;
+            });
+        }
+
+        /// <summary>
+        /// 添加一条记录（主键由数据库分配）
+        /// </summary>
+        public bool DoAdd(T value)
+        {
+            return Add(value, null);
+        }
+
+        /// <summary>
+        /// 物理删除全部记录，返回删除行数
+        /// </summary>
+        public int DoDeleteAll()
+        {
+            return ExecuteNonQueryBySql(SQLite_CreateSql.GetDeleteSql<T>("1=1"), null);
+        }
+
+        /// <summary>
+        /// 按查询类型读出记录；target 有 DataSource 属性时绑定到它
+        /// </summary>
+        public DataTable DoDataBinding(object target, EDataQueryType type)
+        {
+            DataTable dt = GetList(null, CommandType.Text, "select * from {0}.{1}".FormatWith(GetDbName(), GetTableName()) + GetDeletedSql("where", type));
+            target?.GetType().GetProperty("DataSource")?.SetValue(target, dt, null);
+            return dt;
+        }
+
+        /// <summary>
+        /// 分页查询：sql 为空时取有效记录，每页 @value_length 条，第 nPageIndex 页（从 1 起，参数 @value_index）
+        /// </summary>
+        public DataTable DoGetDTResult(string sql, int nPageIndex, SQLiteParameter[] paras)
+        {
+            if (string.IsNullOrEmpty(sql))
+                sql = "select * from {0}.{1}".FormatWith(GetDbName(), GetTableName()) + GetDeletedSql("where", EDataQueryType.ValidData) + " limit @value_length offset (@value_index-1)*@value_length";
+            return GetList(null, CommandType.Text, sql, (paras ?? new SQLiteParameter[0]).Concat(new[] { new SQLiteParameter("@value_index", nPageIndex) }).ToArray());
+        }
+
+        /// <summary>
+        /// 有效记录数；sWhere 为空或 "where ..." 条件
+        /// </summary>
+        public Task<int> GetDataCount(string sWhere)
+        {
+            return Task.Run(() => GetCount(sWhere, null));
         }
         #endregion
     }

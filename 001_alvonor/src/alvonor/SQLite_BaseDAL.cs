@@ -34,7 +34,7 @@ namespace alvonor
         public int Add<M>(M instance, string pol, ERetunType res = ERetunType.ReturnNormal)
         {
             SQLite_SqlModel sqlModel = SQLite_CreateSql.GetInsertSqlModel<M>(instance, pol, res);
-            int rows=ExecuteNonQueryBySql(sqlModel.InsertSql, sqlModel.Parameters);
+            int rows=res == ERetunType.ReturnAutoInc ? System.Convert.ToInt32(ExecuteNonQueryScalarBySql(sqlModel.InsertSql, sqlModel.Parameters)) : ExecuteNonQueryBySql(sqlModel.InsertSql, sqlModel.Parameters);
             
             return rows;
         }
@@ -311,7 +311,7 @@ namespace alvonor
         {
             string strSql = "update {0}.{1} set {2} where {3}";
             strSql = strSql.FormatWith(base.GetDbName(), base.GetTableName(), GetUpdateFields(spec), "Id=@Id");
-            List<SQLiteParameter> lstParam = new List<SQLiteParameter>();
+            List<SQLiteParameter> lstParam = GetAllSqlPar(spec);
             lstParam.Add(new SQLiteParameter("@Id",cont));
             
             return ExecuteNonQueryBySql(strSql,lstParam.ToArray()) > 0;

@@ -64,7 +64,7 @@ namespace alvonor
                     }
                     if (role == ERetunType.ReturnAutoInc)
                     {
-                        strSql += ";select @@Identity";
+                        strSql += ";select last_insert_rowid()";
                     }
                 }
                 else
@@ -74,6 +74,10 @@ namespace alvonor
                         strSql = strSql.FormatWith(F.DBName, tableName, fields, fieldValues);
                     }
                 }
+            }
+            else
+            {
+                strSql = strSql.FormatWith(F.DBName, tableName, fields, fieldValues);
             }
             SQLite_SqlModel sqlModel = new SQLite_SqlModel();
             

@@ -2,9 +2,6 @@ using System;
 using System.Data.SqlClient;
 using ixnotia;
 using alvonor.Definitions;
-using alvonor.Interface;
-using alvonor.DataFunction;
-using alvonor.Compose;
 using System.Reflection.Emit;
 
 namespace alvonor

@@ -12,14 +12,16 @@ namespace alvonor
 	}
 
 	/// <summary>
-	/// The values run 1 to 3, so 0 means unclassified. Inserting a member in the middle shifts the
+	/// The values run 1 to 4, so 0 means unclassified. Inserting a member in the middle shifts the
 	/// numbers of those after it.
 	/// </summary>
 	public enum EDataExistType
 	{
 		ExistAndEffective = 1,
 		ExistButLogicDeleted,
-		NotExist
+		NotExist,
+		ExistValidData_ExistDeletedData,
+		NotExistAnyData = NotExist, ExistValidData = ExistAndEffective, ExistDeletedData = ExistButLogicDeleted
 	}
 
 	/// <summary>
@@ -30,7 +32,9 @@ namespace alvonor
 	{
 		AllData = 1,
 		ValidData,
-		LogicDeletedData
+		LogicDeletedData,
+		Data_Query_Product,
+		DeletedData = LogicDeletedData
 	}
 
 	/// <summary>
@@ -39,7 +43,8 @@ namespace alvonor
 	public enum EDeleteType
 	{
 		LogicalDelete = 1,
-		RealDelete
+		RealDelete,
+		PhysicalDelete = RealDelete
 	}
 
 	/// <summary>
@@ -48,7 +53,8 @@ namespace alvonor
 	public enum ERetunType
 	{
 		ReturnNormal = 1,
-		ReturnLastId
+		ReturnLastId,
+		ReturnAutoInc = ReturnLastId
 	}
 
 	/// <summary>

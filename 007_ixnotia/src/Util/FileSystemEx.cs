@@ -53,9 +53,8 @@ namespace ixnotia.Util
         /// <returns>true-成功，false-失败</returns>
         public static async Task<bool> WriteFileAsync(string fname, string content)
         {
-            // OpenWrite opens or creates the file without truncating it, so shorter content leaves
-            // the tail of the previous content in place.
-            using (FileStream fs = File.OpenWrite(fname))
+            // Create truncates an existing file, so no tail of the previous content is left.
+            using (FileStream fs = File.Create(fname))
             {
                 byte[] contentBinary = Encoding.UTF8.GetBytes(content);
                 await fs.WriteAsync(contentBinary, 0, contentBinary.Length);
@@ -260,7 +259,7 @@ namespace ixnotia.Util
                     string tail = String.Format("{0:00}", i);
                     // If all 128 candidates exist, the loop ends without break and the last name
                     // tried, suffix 127, is returned even though it exists.
-                    fullFileName = String.Format(dirPath + fileName + tail + ".cs");
+                    fullFileName = dirPath + fileName + tail + ".cs";
                     if (FileSystemEx.FileNotExist(fullFileName) == true)
                     {
                         //不存在，可以用
@@ -281,9 +280,8 @@ namespace ixnotia.Util
         /// <param name="content">文件内容(字符串，已抽象)</param>
         public static void WriteFile(string fname, string content)
         {
-            // Like WriteFileAsync, this does not truncate, so old bytes beyond the new length
-            // remain.
-            using (FileStream fs = File.OpenWrite(fname))
+            // Like WriteFileAsync, this truncates the file first.
+            using (FileStream fs = File.Create(fname))
             {
                 byte[] contentBinary = Encoding.UTF8.GetBytes(content);
                 fs.Write(contentBinary, 0, contentBinary.Length);

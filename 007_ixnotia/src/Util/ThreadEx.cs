@@ -37,6 +37,7 @@ namespace ixnotia.Util
             for (var i = 0; i < loopTime; i++)
             {
                 ThreadEx.SleepMs(loopTimeping);
+                act();
             }
         }
 

@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Threading.Tasks;
+using alvonor;
+using alvonor.Annotations;
+using alvonor.Definitions;
+using ixnotia.Util;
+using Xunit;
+
+namespace tests
+{
+    [Table("AlvItem")]
+    public class AlvItem
+    {
+        [SQLite_PrimaryKey(IsIdentity = true)]
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public int IsDeleted { get; set; }
+    }
+
+    [Table("AlvLink")]
+    [PrimaryKey("nId")]
+    public class AlvLink
+    {
+        public int nId { get; set; }
+        [CharsCountLimit(5)]
+        public string sProductId { get; set; }
+    }
+
+    public class AlvonorTests : IDisposable
+    {
+        private readonly string m_File = Path.Combine(Path.GetTempPath(), "alv_" + Guid.NewGuid().ToString("N") + ".db");
+
+        private SQLite_BaseBLL<T> NewBll<T>() where T : class
+        {
+            var bll = new SQLite_BaseBLL<T>();
+            bll.HeaderCookies.ConnectStr = "Data Source=" + m_File;
+            return bll;
+        }
+
+        public void Dispose()
+        {
+            SQLiteConnection.ClearAllPools();
+            File.Delete(m_File);
+        }
+
+        [Fact]
+        public void Crud_RoundTrip_WithLogicalAndRealDelete()
+        {
+            var bll = NewBll<AlvItem>();
+            int id = bll.AddReturnId(new AlvItem { Name = "a" }, null);
+            Assert.True(bll.Add(new AlvItem { Name = "b" }, null));
+            Assert.Equal(1, id);
+            Assert.Equal(2, bll.GetCount("where 1=1", null));
+
+            var item = bll.GetModelById(id, null);
+            item.Name = "a2";
+            Assert.True(bll.Update(item, "Id"));
+            Assert.Equal("a2", bll.GetModelById(id, null).Name);
+
+            Assert.True(bll.Delete(id));
+            Assert.Equal(new[] { "b" }, bll.GetModelList(null).ConvertAll(m => m.Name));
+            Assert.Equal("a2", Assert.Single(bll.GetDeletedModelList(null)).Name);
+            Assert.Equal(2, bll.GetModelList(null, EDataQueryType.AllData).Count);
+            Assert.Equal(EDataExistType.ExistDeletedData, bll.GetExistType("Name='a2'", null));
+            Assert.Equal(EDataExistType.ExistValidData, bll.GetExistType("Name='b'", null));
+            Assert.Equal(EDataExistType.NotExistAnyData, bll.GetExistType("Name='x'", null));
+
+            var dal = new SQLite_BaseDAL<AlvItem> { HeaderCookies = bll.HeaderCookies };
+            Assert.True(dal.SetRecordActive(new AlvItem { Name = "a3" }, id));
+            Assert.Equal("a3", bll.GetModel("where Id=@Id", null, new[] { new SQLiteParameter("@Id", id) }).Name);
+
+            Assert.True(dal.Delete(id, EDeleteType.PhysicalDelete));
+            Assert.Single(bll.GetModelList(null, EDataQueryType.AllData));
+        }
+
+        [Fact]
+        public void AddList_And_UpdateList_InOneTransaction()
+        {
+            var bll = NewBll<AlvItem>();
+            Assert.False(bll.AddList(new List<AlvItem>(), null));
+            Assert.True(bll.AddList(new List<AlvItem> { new AlvItem { Name = "x" }, new AlvItem { Name = "y" } }, null));
+            var items = bll.GetModelList(null);
+            items.ForEach(m => m.Name += "!");
+            Assert.True(bll.UpdateList(items, "Id"));
+            Assert.Equal(new[] { "x!", "y!" }, bll.GetModelList(null).ConvertAll(m => m.Name));
+        }
+
+        [Fact]
+        public async Task DerivedBllMembers_CheckAddCountPageBindDeleteAll()
+        {
+            var bll = NewBll<AlvLink>();
+            Assert.Equal(0, await bll.GetDataCount(""));
+            Assert.False(bll.CheckAdd(new AlvLink { sProductId = "123456" }));
+            for (int i = 1; i <= 3; i++)
+            {
+                var link = new AlvLink { sProductId = "p" + i };
+                Assert.True(bll.CheckAdd(link));
+                Assert.True(bll.DoAdd(link));
+            }
+            Assert.Equal(3, await bll.GetDataCount(""));
+            Assert.Equal(1, await bll.GetDataCount("where sProductId='p2'"));
+
+            var page2 = bll.DoGetDTResult(null, 2, new[] { new SQLiteParameter("@value_length", 2) });
+            Assert.Equal("p3", Assert.Single(page2.Select())["sProductId"]);
+
+            var grid = new BindingTarget();
+            Assert.Equal(3, bll.DoDataBinding(grid, EDataQueryType.Data_Query_Product).Rows.Count);
+            Assert.Equal(3, ((DataTable)grid.DataSource).Rows.Count);
+
+            Assert.Equal(3, bll.DoDeleteAll());
+            Assert.Equal(0, await bll.GetDataCount(""));
+        }
+
+        private class BindingTarget { public object DataSource { get; set; } }
+
+        [Fact]
+        public void Exist_WithBadCondition_ThrowsSQLiteException()
+        {
+            Assert.Throws<SQLiteException>(() => NewBll<AlvItem>().Exist("NoSuchColumn=1", null));
+        }
+
+        [Fact]
+        public void SqlConnectBuilder_BuildsIntegratedAndLoginStrings()
+        {
+            var b = new SqlConnectBuilder { ServerName = " srv ", DefaultDBName = "db" };
+            Assert.Equal("Server=srv;DataBase=db;Integrated Security=true", b.GetConnectString());
+            b.IntegratedSecurity = false;
+            b.User = "u";
+            Assert.Equal("Server=srv;DataBase=db;User Id=u;Password=", b.ToString());
+        }
+
+        [Fact]
+        public void DBUtility_ConvertsFieldsAndFlattensScripts()
+        {
+            Assert.True(DBUtility.IsDBNull(DBNull.Value));
+            Assert.True(DBUtility.IsDBNull(""));
+            Assert.Equal(13, DBUtility.GetInt32Field(12.6));
+            Assert.Equal(-1, DBUtility.GetInt32Field("x", -1));
+            Assert.Equal("def", DBUtility.GetStringField(new byte[0], "def"));
+            Assert.Equal("a  b c", DBUtility.GetPureProcedureText("a\r\nb\tc\n"));
+        }
+
+        [Theory]
+        [InlineData("*k*", true, "c Like '%'+@filtertag17+'%'")]
+        [InlineData("*k", false, "c Like '%'+@filter18")]
+        [InlineData("k*", true, "c Like @filtertag19+'%'")]
+        [InlineData("k", true, null)]
+        public void SqlLikeHelper_BuildsLikeClauses(string keyword, bool tag, string expected)
+        {
+            Assert.Equal(expected, SqlLikeHelper.GetLikeParamedSql("c", keyword, tag));
+        }
+
+        [Fact]
+        public void SqlLikeHelper_ReplacesReservedKeywords()
+        {
+            Assert.Equal(" ", SqlLikeHelper.GetSafedKeywrod(KeywordHelper.ALLKey));
+            Assert.Equal("ab", SqlLikeHelper.GetSafedKeywrod(" a b "));
+        }
+
+        [Fact]
+        public void SQLiteTypeHelper_MapsNvarcharOnly()
+        {
+            Assert.Equal("STRING", SQLiteTypeHelper.ChangeToCSharpType("nvarchar"));
+            Assert.Equal("integer", SQLiteTypeHelper.ChangeToCSharpType("integer"));
+        }
+    }
+}
