@@ -1,4 +1,3 @@
-using DataCollect.Attributes;
 using System.Runtime.CompilerServices;
 using System.Web;
 

@@ -417,11 +417,11 @@ namespace DataCollect.CCL
             internal void RestartRole(GatewayBLL_IService channel)
             {
                 // ResolveRole runs on the owning GatewayCCL before the service call, because
-                // HandleRequestAllocate receives this same _Context instance afterwards.
+                // AllocateReq receives this same _Context instance afterwards.
                 _Container.ResolveRole(_Context);
                 // The service's return value is kept in _Exporter. If the call throws, _Exporter
                 // keeps its previous value, which is 0 on a new instance.
-                _Exporter = channel.HandleRequestAllocate(_Context);
+                _Exporter = channel.AllocateReq(_Context);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -727,8 +727,8 @@ namespace DataCollect.CCL
         }
 
         /// <summary>
-        /// Per-call state for a product extension call: the owner, the model sent, and the integer
-        /// result in m_Ref.
+        /// Per-call state for a product extension call: the owner, the soft id sent in m_Ref, and the
+        /// model result in m_Global.
         /// </summary>
         private sealed class ProductExtCallState
         {
@@ -744,9 +744,9 @@ namespace DataCollect.CCL
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void UpdateRole(ProductExtBLL_IService channel)
             {
-                // The count returned by HandleProductExtIN for m_Global is stored in m_Ref. A
-                // failing call leaves m_Ref unchanged.
-                m_Ref = channel.HandleProductExtIN(m_Global);
+                // The record returned by GetProductExt for m_Ref is stored in m_Global. A
+                // failing call leaves m_Global unchanged.
+                m_Global = channel.GetProductExt(m_Ref);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,7 +6,6 @@ using alvonor;
 using DataCollect.DAL;
 using DataCollect.Models;
 using Cross.Models;
-using DataCollect.Helper;
 
 namespace DataCollect.BLL
 {

@@ -6,10 +6,7 @@ using alvonor;
 using DataCollect.States;
 using ixnotia;
 using DataCollect.DAL;
-using bstlib.Helpers;
-using DataCollect.Helper;
 using System.Runtime.CompilerServices;
-using alvonor.utils;
 
 namespace DataCollect.BLL
 {
