@@ -1,4 +1,3 @@
-using bscs;
 using System.Reflection;
 
 namespace dalmetia

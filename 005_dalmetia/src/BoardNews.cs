@@ -161,6 +161,7 @@ namespace dalmetia
             this.timerSwitch.Tick += new System.EventHandler(this.timer_Tick);
             this.timerRefresh.Enabled = true;
             this.timerRefresh.Interval = 30000;
+            this.timerRefresh.Tick += (s, e) => this.timerSwitch.Interval = SwitchInterval * 1000;
             this.lblIndex.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top 
                         | System.Windows.Forms.AnchorStyles.Right));
             this.lblIndex.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;

@@ -15,15 +15,14 @@ namespace dalmetia
 
         public string VersionStr { set { this.lblVersion.Text = value; } }
         /// <summary>
-        /// Shown in tomato red; background-thread callers are marshalled to the UI thread.
+        /// Shown in tomato red; callers on other threads are marshalled to the UI thread.
         /// </summary>
         public string LogMsg
         {
             set
             {
-                // Only background threads are marshalled; a non-background worker thread would
-                // call SetLog directly.
-                if (System.Threading.Thread.CurrentThread.IsBackground)
+                // Calls from a thread other than the widget's own are marshalled to it.
+                if (this.InvokeRequired)
                 {
                     this.BeginInvoke(new MethodInvoker(delegate { SetLog(value, Color.Tomato); }));
                 }
@@ -40,7 +39,7 @@ namespace dalmetia
         {
             set
             {
-                if (System.Threading.Thread.CurrentThread.IsBackground)
+                if (this.InvokeRequired)
                 {
                     this.BeginInvoke(new MethodInvoker(delegate { SetLog(value, Color.Black); }));
                 }
@@ -51,6 +50,8 @@ namespace dalmetia
             }
         }
         public string OfficeUrl { get; set; }
+        public event EventHandler Minimized;
+        public event EventHandler Restoring;
         /// <summary>
         /// Also stamps the current time and puts the full text in the control's tooltip.
         /// </summary>

@@ -47,7 +47,6 @@ namespace dalmetia
 
 		public static DialogResult GetInputText(string title, string tip, string defaultVal, out string newVal )
 		{
-            title = "";
 			var idlg = new InputDialog();
 			idlg.Title = title;
 			idlg.TipText = tip;

@@ -4,10 +4,7 @@ using System.Linq;
 using System.Data;
 using DevExpress.XtraEditors;
 using System.Data.Common;
-using bstnet;
 using System.Windows.Forms;
-using DevExpress.XtraRichEdit.Layout;
-using DevExpress.XtraRichEdit.Export.Rtf;
 using dalmetia.Configurations;
 
 namespace dalmetia
@@ -28,7 +25,7 @@ namespace dalmetia
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void SetContentList(this DevExpress.XtraEditors.MemoEdit res, List<string> b)
 		{
-			res.Text = b.Join(Environment.NewLine);
+			res.Text = string.Join(Environment.NewLine, b);
 		}
 
 		/// <summary>

@@ -1,11 +1,9 @@
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors;
 
 using System.Drawing;
 using ixnotia;
 using System.Resources;
-using ixnotia.tools;
 using DevExpress.XtraEditors.Controls;
 
 

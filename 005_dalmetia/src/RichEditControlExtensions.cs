@@ -1,11 +1,9 @@
 using System;
 using DevExpress.XtraEditors;
 using System.Data.Common;
-using bstnet;
 using System.Drawing;
 using DevExpress.XtraRichEdit;
 using dalmetia.Configurations;
-using DevExpress.Office;
 
 namespace dalmetia
 {
@@ -19,11 +17,14 @@ namespace dalmetia
 		public static void AddText(this DevExpress.XtraRichEdit.RichEditControl ident, string cont, Color dir = default(Color), float reg2 = 0, bool calclast3 = true)
 		{
 			// Each piece of text starts on a new line, so the document begins with an empty line.
-			ident.Document.AppendText(Environment.NewLine + cont);
+			DevExpress.XtraRichEdit.API.Native.DocumentRange added = ident.Document.AppendText(Environment.NewLine + cont);
 			if (dir != default(Color))
 			{
-				// The caret moves to the end only when a colour is given; the default colour
-				// leaves it where it is.
+				// A given colour is applied to the appended text and moves the caret to the end;
+				// the default colour leaves both as they are.
+				DevExpress.XtraRichEdit.API.Native.CharacterProperties props = ident.Document.BeginUpdateCharacters(added);
+				props.ForeColor = dir;
+				ident.Document.EndUpdateCharacters(props);
 				ident.Document.CaretPosition = ident.Document.Range.End;
 			}
 		}

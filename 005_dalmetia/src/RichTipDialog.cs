@@ -132,6 +132,8 @@ namespace dalmetia
 		{
 			this.components = new System.ComponentModel.Container();
 			this.m_Timer = new System.Windows.Forms.Timer(this.components);
+			this.m_Timer.Interval = 5000;
+			this.m_Timer.Tick += new EventHandler(this.m_BtnCancel_Click);
 			this.m_LayoutText = new LayoutControl();
 			this.m_LabText = new LabelControl();
 			this.m_LayoutTextGroup = new LayoutControlGroup();

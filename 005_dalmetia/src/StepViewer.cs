@@ -51,14 +51,12 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// Advances one step and wraps to -1 once CurrentStep reaches Count + 1. With 3 steps the
-        /// sequence is 0,1,2,3,4,-1. Throws if ListDataSource is null.
+        /// Advances one step and wraps to -1 once CurrentStep reaches Count. With 3 steps the
+        /// sequence is 0,1,2,3,-1. Throws if ListDataSource is null.
         /// </summary>
         public int NextStep()
         {
-            // The bound is Count + 1, not Count, so one extra increment past the last step happens
-            // before the wrap to -1.
-            if (_CurrentStep >= _ListDataSource.Count + 1)
+            if (_CurrentStep >= _ListDataSource.Count)
             {
                 _CurrentStep = -1;
             }
@@ -264,10 +262,8 @@ namespace dalmetia
                             {
                                 stringFormat6.LineAlignment = StringAlignment.Center;
                                 stringFormat6.Alignment = StringAlignment.Center;
-                                // The double expressions divide by i. With i = 0 this gives
-                                // +Infinity, not an exception, so the rectangle x is infinite.
                                 graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(0.75479771039144712 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 47.5), 80, 120, 15), stringFormat6);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(0.73 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 20.0 / (double)i + 50.0), 100, 150, 15), stringFormat6);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(0.73 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 50.0), 100, 150, 15), stringFormat6);
                             }
                         }
                         else if (i % 2 == 1)

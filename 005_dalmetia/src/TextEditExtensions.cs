@@ -1,7 +1,6 @@
 using System;
 using DevExpress.XtraEditors;
 using System.Data.Common;
-using bstnet;
 using dalmetia.Configurations;
 
 namespace dalmetia

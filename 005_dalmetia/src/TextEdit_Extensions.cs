@@ -1,20 +1,14 @@
 using DevExpress.LookAndFeel;
 using System;
-using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraEditors.Repository;
 using dalmetia;
-using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors;
-using DevExpress.Data;
 using DevExpress.Utils;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraLayout;
 using DevExpress.XtraBars;
-using dalmetia.Common;
 
 
 

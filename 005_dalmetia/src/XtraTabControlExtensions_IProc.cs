@@ -1,12 +1,9 @@
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using DevExpress.XtraTreeList;
 using DevExpress.XtraLayout;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.BandedGrid;
 
 using dalmetia;
 using DevExpress.XtraGrid.Columns;

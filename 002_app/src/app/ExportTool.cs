@@ -26,7 +26,7 @@ namespace app
     public class ExportTool
     {
         public SCrossPageData CrossPageData { get; set; }
-        private A1688LinkBLL m_CollectionBLL;
+        private A1688LinkBLL m_CollectionBLL = new A1688LinkBLL();
 
         public async Task ExportSaveAsync(string value, string pol = ".xlsx")
         {
@@ -105,8 +105,11 @@ namespace app
                 this.CrossPageData.actLog("loading " + (nCurrent + 1).ToString() + "/" + nTotal.ToString(), Color.Black);
             };
 
+            var done = new TaskCompletionSource<bool>();
             worker.RunWorkerCompleted += async delegate (object sender, RunWorkerCompletedEventArgs e)
             {
+              try
+              {
                 // The whole table is loaded even when the run was cancelled or failed.
                 DataTable dataTable = await DBInterface.GetDataSetFromDB(task, null);
                 if (e.Cancelled)
@@ -125,21 +128,6 @@ namespace app
                             dataTable.WriteXls(strSaveFile, ShowFieldList, jsnCaptionConf);
                             break;
 
-                        case ".csv":
-                            {
-                                StreamWriter streamWriter = new StreamWriter(strSaveFile, false, Encoding.UTF8);
-                                // Rows marked deleted are skipped, because their values cannot be
-                                // read through ItemArray.
-                                foreach (string line in from row in dataTable.Rows.Cast<DataRow>()
-                                                        where row.RowState != DataRowState.Deleted
-                                                        select string.Join(",", row.ItemArray))
-                                {
-                                    streamWriter.WriteLine(line);
-                                }
-                                streamWriter.Close();
-                                streamWriter.Dispose();
-                                break;
-                            }
                         case ".json":
                             dataTable.WriteJson(strSaveFile);
                             break;
@@ -148,9 +136,15 @@ namespace app
                             break;
                     }
                 }
+                done.TrySetResult(true);
+              }
+              catch (Exception ex)
+              {
+                done.TrySetException(ex);
+              }
             };
             worker.RunWorkerAsync();
-            await Task.Delay(1);
+            await done.Task;
         }
 
         public ExportTool()

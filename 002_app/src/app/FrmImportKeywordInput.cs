@@ -1,13 +1,8 @@
 using app.Messages;
 using DataCollect.CCL;
-using DataCollect.Conf;
-using DataCollect.Helper;
 using DataCollect.Models;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
-using LinkApp.Core;
-using LinkApp.Core.Kit;
 using log4net;
 using Newtonsoft.Json.Linq;
 using System;

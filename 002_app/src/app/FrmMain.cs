@@ -15,14 +15,14 @@ using System.Windows.Forms;
 using DataCollect.Helper;
 using System.Threading.Tasks;
 using DataCollect.CCL;
-using HtmlAgilityPack;
 using DataCollect.Models;
 using Newtonsoft.Json;
 using alvonor;
 using bstlib;
+using LogLevel = ixnotia.Util.Logger.LogLevel;
 
 namespace app {
-	public class FrmMain : DevExpress.XtraEditors.XtraForm {
+	public partial class FrmMain : DevExpress.XtraEditors.XtraForm {
 		public class XPageNameSpace {
 			public const string Name_业务爬虫页 = "拼多多评论";
 			public const string Name_运行日志 = "运行日志";
@@ -91,6 +91,8 @@ namespace app {
 		private DevExpress.XtraEditors.DropDownButton btnDropDown;
 
 		public FrmMain() {
+			InitializeComponent();
+			g_Instance = this;
 		}
 
 		/// <summary>
@@ -204,13 +206,11 @@ namespace app {
 		}
 
 		void FrmMain_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
-			// The status is reset while the form is closing, before the base closing logic runs.
+			// The status is reset while the form is closing.
 			SetLoginedStatus(false);
-			base.OnFormClosing(e);
 		}
 
 		void FrmMain_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
-			base.OnFormClosed(e);
 		}
 
 		void InitLayoutAndConfig() {
@@ -238,7 +238,7 @@ namespace app {
 						// member, including an empty or non-numeric value, and forces the login
 						// dialog.
 						if (int.TryParse(_Tbl.Rows[0]["vipstatus"].ToString(), out int _Expire) == false || _Expire != 1) {
-							SubFormLogin _LoginForm = new SubFormLogin(StaticData.JD_PRID, StaticData.ACCOUNT, StaticData.PASSWORD);
+							SubFormLicense _LoginForm = new SubFormLicense(StaticData.JD_PRID, StaticData.ACCOUNT, StaticData.PASSWORD);
 							_LoginForm.ShowDialog();
 							
 							StaticData.IsLogin = _LoginForm.IsLogin;
@@ -317,7 +317,7 @@ namespace app {
 				lblExpireTip.Caption = "";
 				return;
 			}
-			btnUser.Visibility = BarItemVisibility.Never;
+			btnUser.Visibility = BarItemVisibility.Always;
 			// When excludesetup is true, the user button keeps its current caption.
 			if (!excludesetup) {
 				btnUser.Caption = username + "(" + StaticData.ACCOUNT + ")";
@@ -348,7 +348,7 @@ namespace app {
 		/// </summary>
 		public void OpenQQ() {
 			try {
-				System.Diagnostics.Process.Start("http://wpa.qq.com/msgrd?v=3&uin=$0&site=qq&menu=yes");
+				System.Diagnostics.Process.Start("http://wpa.qq.com/msgrd?v=3&uin=" + MyContacts.客服QQ + "&site=qq&menu=yes");
 			}
 			catch {
 				MessageBox.Show("打开QQ失败，请手动添加联系", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -475,6 +475,7 @@ namespace app {
 		}
 
 		void Logout_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+			StaticData.Logout();
 			SetLoginedStatus(false);
 		}
 

@@ -177,6 +177,7 @@ namespace app
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "PayDialog";
+            this.Load += (s, e) => this.InitWindow();
             this.StartPosition = FormStartPosition.CenterParent;
             this.ResumeLayout(false);
             this.PerformLayout();

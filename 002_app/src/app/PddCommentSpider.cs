@@ -1,7 +1,6 @@
 namespace app
 {
 	using DataCollect.Models;
-	using HtmlAgilityPack;
 	using Newtonsoft.Json;
 	using Newtonsoft.Json.Linq;
 	using System;
@@ -54,8 +53,8 @@ namespace app
 
 
 		/// <summary>
-		/// Collects one product, retrying the whole fetch up to three times; a retry restarts from
-		/// the first page, and each failure calls NeedLogin before trying again.
+		/// Collects one product, retrying up to three times; a retry asks again for the page that
+		/// failed (the cursor is kept), and each failure calls NeedLogin before trying again.
 		/// </summary>
 		public async Task _DoCollectOneProduct(string init, int flagstoken)
 		{
@@ -66,15 +65,14 @@ namespace app
 			string value = init.Split(ALLOT_PATTERN, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault();
 
 			int maxtry = 3;
-
+			this._countnum = 0;
+			PddCommentParam param = new PddCommentParam();
+			param.goods_id = value;
 
 			while (maxtry-- > 0)
 			{
 				try
 				{
-					PddCommentParam param = new PddCommentParam();
-					param.goods_id = value;
-
 					var getsrt = SetupJson(param);
 					var content = await HttpUtils.HttpPostJson(JSON_URL, getsrt);
 
@@ -87,8 +85,7 @@ namespace app
 					await this.AwakeAnnotation(lblock, value);
 
 					// Follows the cursor from each response until hasNext is not "True" or ten
-					// comments have been counted across the run, since _countnum is only cleared
-					// by _reset.
+					// comments have been counted for this product.
 					while (true)
 					{
 						if (this._countnum >= 10)
@@ -144,11 +141,11 @@ namespace app
 					string comment_id = p["orderSN"].ToString();
 
 					entity.cfg_source = GetSource();
-					entity.plat_comment_id = comment_id;
-					entity.content = p["content"].ToString();
-					entity.user_name = p["identityInfo"]?["humansName"].ToString();
+					entity.sCommentId = comment_id;
+					entity.sComment = p["content"].ToString();
+					entity.sUserNick = p["identityInfo"]?["humansName"].ToString();
 					entity.batchno = this._batch;
-					entity.plat_goods_id = pol;
+					entity.sProductId = pol;
 					entity.glod_score = p["scoresInfo"]?["goalScore"].Value<int?>();
 					entity.quality_score = p["scoresInfo"]?["qualityScore"].Value<int?>();
 					entity.service_score = p["scoresInfo"]?["serviceScore"].Value<int?>();
@@ -162,11 +159,11 @@ namespace app
 
 					if (p["picURLlist"] != null)
 					{
-						entity.imgs = p["picURLlist"].Select(x => AdClearUrl(x.ToString())).ToArray().StringJoin(",");
+						entity.sImageList = p["picURLlist"].Select(x => AdClearUrl(x.ToString())).ToArray().StringJoin(",");
 					}
 
 					string mount = p["timeStr"].Value<string>();
-					entity.created_at = StandardDateSolve(mount);
+					entity.sCommentTime = StandardDateSolve(mount);
 
 					await InstantiateAnnotation(entity, null, pol);
 
@@ -174,7 +171,7 @@ namespace app
 					// the ten-comment limit and is skipped before its pictures are queued.
 					if (this._rollback)
 					{
-						var hasRes = commentService.Query(s => s.plat_comment_id == entity.plat_comment_id && s.cfg_source == this.GetSource()).ToList();
+						var hasRes = commentService.Query(s => s.sCommentId == entity.sCommentId && s.cfg_source == this.GetSource()).ToList();
 						if (hasRes.Any())
 						{
 							this._countnum++;
@@ -185,13 +182,13 @@ namespace app
 
 					// Pictures are queued even if the insert below fails, keyed by the MD5 of the
 					// joined URL list.
-					if (!entity.imgs.IsNullOrEmpty())
+					if (!entity.sImageList.IsNullOrEmpty())
 					{
 						//存储头像图片
 						blots.Add(new ImageDownParam
 						{
-							imgs = entity.imgs,
-							key = DataConvert.ToMd5(entity.imgs),
+							imgs = entity.sImageList,
+							key = DataConvert.ToMd5(entity.sImageList),
 							user_key = this._current.ToString()
 						});
 					}
@@ -232,7 +229,7 @@ namespace app
 
 		private async Task InstantiateAnnotation(PddCommentModel param, List<string> cfg, string field)
 		{
-			await commentService.QueryDetail(param.content, param.plat_comment_id, param.plat_goods_id, param.cfg_source);
+			await commentService.QueryDetail(param.sComment, param.sCommentId, param.sProductId, param.cfg_source);
 		}
 
 		private void SetAnnotation(string reference, string counter, string util)

@@ -1,13 +1,11 @@
 using System.Windows.Forms;
 using app;
-using DataCollect.Conf;
 using DataCollect.Models;
 using dalmetia;
 using Newtonsoft.Json;
 using DataCollect.CCL;
 using DevExpress.XtraWaitForm;
 using DevExpress.Utils;
-using DevExpress.Data;
 using ixnotia.Util;
 using bstlib;
 using DataCollect.Helper;

@@ -5,7 +5,6 @@ using DataCollect.Helper;
 using DataCollect.Models;
 using ixnotia.Util;
 using bstlib;
-using DataCollect.Conf;
 
 namespace app
 {

@@ -1,4 +1,3 @@
-using Cross.Models.Interface;
 using DataCollect.CCL;
 using DataCollect.Helper;
 using DataCollect.Models;
@@ -6,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ixnotia.Util;
 using bstlib;
-using DataCollect.Conf;
 
 namespace app
 {

@@ -1,6 +1,5 @@
 using DataCollect.CCL;
 using DataCollect.Models;
-using DataCollect.Conf;
 
 namespace app
 {

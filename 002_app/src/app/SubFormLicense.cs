@@ -1,8 +1,6 @@
 using app;
 using bstlib;
-using Cross.Models.Interface;
 using DataCollect.CCL;
-using DataCollect.Conf;
 using DataCollect.Helper;
 using DataCollect.Models;
 using DevExpress.Utils;

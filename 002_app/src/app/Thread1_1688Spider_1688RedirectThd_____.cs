@@ -1,7 +1,4 @@
-using DataCollect.Conf;
 using DataCollect.Models;
-using LinkApp.Core;
-using LinkApp.Core.Kit;
 using log4net;
 using System;
 using System.Collections.Generic;

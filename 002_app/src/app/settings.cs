@@ -8,7 +8,6 @@ using bstlib;
 using DataCollect.CCL;
 using DataCollect.Helper;
 using DataCollect.Models;
-using DataCollect.Conf;
 
 namespace app
 {

@@ -11,12 +11,16 @@ namespace DataCollect.Models
     [Serializable]
     [DataContract]
     [Table("PddComment")]
-    [PrimaryKey("")]
+    [PrimaryKey("nId")]
     public class PddCommentModel
     {
 
 
         #region Model
+        [DataMember]
+        [Remark("nId")]
+        public virtual int nId { get; set; }
+
         [DataMember]
         [ComeFrom("PddComment")]
         [ComeField("sProductId")]
@@ -120,6 +124,14 @@ namespace DataCollect.Models
         [CharsCountLimit(30)]
         [Remark("采集时间")]
         public virtual string sInsertTime { get; set; }
+
+        // 采集时附带的来源、批次、评分和头像
+        [DataMember] public virtual string cfg_source { get; set; }
+        [DataMember] public virtual string batchno { get; set; }
+        [DataMember] public virtual int? glod_score { get; set; }
+        [DataMember] public virtual int? quality_score { get; set; }
+        [DataMember] public virtual int? service_score { get; set; }
+        [DataMember] public virtual string head_img { get; set; }
         #endregion
     }
 }

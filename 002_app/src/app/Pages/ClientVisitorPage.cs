@@ -34,43 +34,38 @@ namespace app.Pages
 
             // basePath comes from the install location, so copies started from different folders
             // get different mutex names and do not block each other.
-            string basePath = AccountObserver.LogoutSingleton(PropertyAuthentication.LogoutSingleton(PropertyAuthentication.ViewAuthentication), AccountObserver.SetupValue);
-            string mutexName = TestAuthentication.LogoutSingleton(basePath, PredicateMapperTemplate.PushVisitor(19892), TestAuthentication.PublishAuthentication);
-            RequestAuthentication.LogoutSingleton(RegObserver.LogoutSingleton(PredicateMapperTemplate.PushVisitor(19940), basePath, PredicateMapperTemplate.PushVisitor(19956), mutexName, RegObserver.CollectFactory), PredicateMapperTemplate.PushVisitor(1398), RequestAuthentication.AwakeAuthentication);
+            string basePath = Application.StartupPath;
+            string mutexName = string.Concat(basePath.Replace('\\', '_').Replace('/', '_'), PredicateMapperTemplate.PushVisitor(19892));
+            System.Diagnostics.Trace.WriteLine(string.Concat(PredicateMapperTemplate.PushVisitor(19940), basePath, PredicateMapperTemplate.PushVisitor(19956), mutexName), PredicateMapperTemplate.PushVisitor(1398));
 
             // 同一目录只能负责运行
-            bool isappRunning = false;
+            bool createdNew = false;
             // initiallyOwned is true, so the copy that creates the mutex holds it from this point.
-            Mutex mutex = new Mutex(true, mutexName, out isappRunning);
+            Mutex mutex = new Mutex(true, mutexName, out createdNew);
 
             //看是否有实例已运行 
-            if (ObserverAuthentication.LogoutSingleton(isappRunning, ObserverAuthentication.ConcatSingleton))
+            if (!createdNew)
             {
                 //已有实例运行，退出本实例 
-                ItemDispatcher.LogoutSingleton(PredicateMapperTemplate.PushVisitor(19986), ItemDispatcher.ListValue);
-                // A second copy returns here after the message, before any runtime setup, splash
-                // screen or main window.
-                SystemAuthentication.LogoutSingleton(SystemAuthentication.DefineValue);
+                MessageBox.Show(PredicateMapperTemplate.PushVisitor(19986));
+                // A second copy returns here after the message, before any runtime setup or main
+                // window.
                 return;
             }
             else
             {
-                SystemAuthentication.LogoutSingleton(SystemAuthentication.RateValue);
-                MappingAuthentication.LogoutSingleton(false, MappingAuthentication.DestroyValue);
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
                 LinkApp.Structs.CallbackServerStructBuilder.InterruptServer();
                 // FillStrategy is registered as a ResolveEventHandler; it always returns null, so
                 // it never supplies an assembly itself.
-                PolicyDispatcher.LogoutSingleton(ReaderDispatcher.LogoutSingleton(ReaderDispatcher.RegisterValue), new ResolveEventHandler(FillStrategy), PolicyDispatcher.ResetValue);
-                // The splash screen is set up before AppUtils.Run so it shows while the runtime is
-                // being prepared.
-                DefinitionDispatcher.LogoutSingleton(PageObserver.LogoutSingleton(typeof(app.SM.Login.SplashScreen1).TypeHandle, PageObserver.InitAttr), DefinitionDispatcher.MoveValue);
+                AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(FillStrategy);
             }
-            AppUtils.Run();
             // This does not return until the main window closes.
-            IndexerDispatcher.LogoutSingleton(FrmMain.GetRef(), IndexerDispatcher.LoginValue);
+            Application.Run(new FrmMain());
             // The mutex is handed on only after the main window has closed, so the single-copy
             // rule covers the whole session.
-            MapperAuthentication.LogoutSingleton(mutex, MapperAuthentication.ForgotValue);
+            mutex.ReleaseMutex();
         }
 
         /// <summary>

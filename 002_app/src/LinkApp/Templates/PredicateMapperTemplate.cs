@@ -1,0 +1,21 @@
+namespace LinkApp.Templates
+{
+    /// <summary>
+    /// Obfuscation hooks called from static constructors; the hidden-string lookup returns null.
+    /// </summary>
+    public class PredicateMapperTemplate
+    {
+        public static void AwakeVisitor() { }
+        public static void ResolveVisitor() { }
+        public static void CalcVisitor() { }
+        public static string PushVisitor(int id) { return null; }
+    }
+}
+
+namespace LinkApp.Lists
+{
+    public class BroadcasterConnection
+    {
+        public static void InvokeListener() { }
+    }
+}

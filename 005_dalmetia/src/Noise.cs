@@ -1,0 +1,20 @@
+// Empty stand-ins for the obfuscation-noise calls of this part (static constructors calling these).
+namespace dalmetia.Structs
+{
+	public static class PrototypeStructStruct
+	{
+		public static void MoveClass() { }
+		public static void TestClass() { }
+		public static void FindClass() { }
+		/// <summary>Hidden-string lookup: returns null, never decoded.</summary>
+		public static string StopClass(int id) { return null; }
+	}
+}
+
+namespace dalmetia.Configurations
+{
+	public static class PagePoolConfig
+	{
+		public static void DestroyListener() { }
+	}
+}

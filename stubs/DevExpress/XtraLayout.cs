@@ -1,0 +1,138 @@
+// Stand-in for DevExpress (DevExpress.XtraLayout): a panel that places the controls of its layout items in rows.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+
+namespace DevExpress.XtraLayout.Utils
+{
+	public struct Padding
+	{
+		public Padding(int all) { Left = Top = Right = Bottom = all; }
+		public int Left, Top, Right, Bottom;
+	}
+}
+
+namespace DevExpress.XtraLayout
+{
+	public class BaseLayoutItem : Component, ISupportInitialize
+	{
+		internal LayoutControlGroup Group;
+		public string Name { get; set; }
+		public string Text { get; set; }
+		public Point Location { get; set; }
+		public Size Size { get; set; }
+		public Size TextSize { get; set; }
+		public bool TextVisible { get; set; } = true;
+		public bool AllowHotTrack { get; set; }
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+	}
+
+	public class EmptySpaceItem : BaseLayoutItem { }
+	public class SimpleSeparator : BaseLayoutItem { }
+
+	public class LayoutControlItem : BaseLayoutItem
+	{
+		Control control;
+		public LayoutControlItem() { Padding = new Utils.Padding(2); }
+		public Control Control
+		{
+			get { return control; }
+			set { control = value; Group?.Owner?.Attach(this); }
+		}
+		public Locations TextLocation { get; set; }
+		public Size MinSize { get; set; }
+		public Utils.Padding Padding { get; set; }
+		public Utils.Padding Spacing { get; set; }
+	}
+
+	public class LayoutItemCollection : System.Collections.ObjectModel.Collection<BaseLayoutItem>
+	{
+		readonly LayoutControlGroup group;
+		internal LayoutItemCollection(LayoutControlGroup group) { this.group = group; }
+		public void AddRange(BaseLayoutItem[] items) { foreach (BaseLayoutItem item in items) Add(item); }
+		protected override void InsertItem(int index, BaseLayoutItem item)
+		{
+			base.InsertItem(index, item);
+			item.Group = group;
+			if (item is LayoutControlItem lci) group.Owner?.Attach(lci);
+		}
+	}
+
+	public class LayoutControlGroup : BaseLayoutItem
+	{
+		internal LayoutControl Owner;
+		public LayoutControlGroup() { Items = new LayoutItemCollection(this); }
+		public LayoutItemCollection Items { get; }
+		public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+		public bool GroupBordersVisible { get; set; } = true;
+
+		/// <summary>Adds an item in a new row below the existing ones.</summary>
+		public LayoutControlItem AddItem()
+		{
+			LayoutControlItem item = new LayoutControlItem { Location = new Point(0, Items.Count == 0 ? 0 : Items.Max(i => i.Location.Y + i.Size.Height)) };
+			Items.Add(item);
+			return item;
+		}
+	}
+
+	/// <summary>
+	/// Items sharing a Location.Y form a row across the full width; the spare width goes to the row's
+	/// empty space items (else to its last item) and the spare height to the last row.
+	/// </summary>
+	public class LayoutControl : Panel, ISupportInitialize, IStyleController
+	{
+		LayoutControlGroup root;
+		public LayoutControlGroup Root
+		{
+			get { return root; }
+			set
+			{
+				root = value;
+				root.Owner = this;
+				foreach (LayoutControlItem item in root.Items.OfType<LayoutControlItem>()) Attach(item);
+			}
+		}
+
+		internal void Attach(LayoutControlItem item)
+		{
+			if (item.Control != null && item.Control.Parent != this) Controls.Add(item.Control);
+			PerformLayout();
+		}
+
+		protected override void OnLayout(LayoutEventArgs e)
+		{
+			base.OnLayout(e);
+			if (root == null || root.Items.Count == 0) return;
+			var rows = root.Items.GroupBy(i => i.Location.Y).OrderBy(g => g.Key).ToList();
+			int y = 0;
+			for (int r = 0; r < rows.Count; r++)
+			{
+				var row = rows[r].OrderBy(i => i.Location.X).ToList();
+				int height = row.Max(i => Math.Max(i.Size.Height, (i as LayoutControlItem)?.MinSize.Height ?? 0));
+				if (r == rows.Count - 1) height = Math.Max(height, ClientSize.Height - y);
+				int spare = ClientSize.Width - row.Sum(i => i.Size.Width);
+				var takers = row.OfType<EmptySpaceItem>().Cast<BaseLayoutItem>().ToList();
+				if (takers.Count == 0) takers.Add(row.Last());
+				int x = 0;
+				foreach (BaseLayoutItem item in row)
+				{
+					int width = Math.Max(0, item.Size.Width + (takers.Contains(item) ? spare / takers.Count : 0));
+					if (item is LayoutControlItem lci && lci.Control != null)
+						lci.Control.Bounds = new Rectangle(x + lci.Padding.Left, y + lci.Padding.Top,
+							Math.Max(0, width - lci.Padding.Left - lci.Padding.Right), Math.Max(0, height - lci.Padding.Top - lci.Padding.Bottom));
+					x += width;
+				}
+				y += height;
+			}
+		}
+
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+	}
+}

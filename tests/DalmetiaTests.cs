@@ -1,0 +1,355 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using dalmetia;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraWaitForm;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace tests
+{
+	/// <summary>dalmetia screens, controls and helpers, driven under Xvfb.</summary>
+	public class DalmetiaTests
+	{
+		static T F<T>(object o, string name)
+		{
+			for (Type t = o.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (f != null) return (T)f.GetValue(o);
+			}
+			throw new MissingFieldException(name);
+		}
+
+		static object Call(object o, string name, params object[] args)
+		{
+			for (Type t = o.GetType(); t != null; t = t.BaseType)
+			{
+				MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)
+					.FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length);
+				if (m != null) return m.Invoke(o, args);
+			}
+			throw new MissingMethodException(name);
+		}
+
+		static void Pump(Func<bool> done, int ms = 5000)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(ms);
+			while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+		}
+
+		/// <summary>Runs act on the first visible T once a modal loop is running.</summary>
+		static void WhenOpen<T>(Action<T> act) where T : Form
+		{
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+				if (form != null) { timer.Dispose(); act(form); }
+			};
+			timer.Start();
+		}
+
+		static Bitmap Paint(Control c)
+		{
+			Bitmap bmp = new Bitmap(c.Width, c.Height);
+			using (Graphics g = Graphics.FromImage(bmp)) Call(c, "OnPaint", new PaintEventArgs(g, new Rectangle(Point.Empty, c.Size)));
+			return bmp;
+		}
+
+		[Fact]
+		public void BottomWidget_ShowsVersionLogTimeAndVipText()
+		{
+			BottomWidget w = new BottomWidget { VersionStr = "v1.2", LogMsg = "出错了" };
+			ToolStripItemCollection items = ((StatusStrip)w.Controls[0]).Items;
+			Assert.Equal("v1.2", items["lblVersion"].Text);
+			Assert.Equal("出错了", items["lblLog"].Text);
+			Assert.Equal(Color.Tomato, items["lblLog"].ForeColor);
+			Assert.NotEqual("", items["lblTime"].Text);
+			Assert.Equal("出错了", F<ToolTip>(w, "toolTip1").GetToolTip(w));
+			w.VipEndTime = "VIP 2030-01-01";
+			Assert.Equal("VIP 2030-01-01", items["lblLog"].Text);
+			Assert.Equal(Color.Black, items["lblLog"].ForeColor);
+		}
+
+		[Fact]
+		public void InputDialog_ReturnsTypedTextUnderTheGivenTitle()
+		{
+			string title = null;
+			WhenOpen<InputDialog>(d =>
+			{
+				title = d.Text;
+				d.Content = "新名称";
+				Call(F<TextEdit>(d, "m_Edit"), "OnKeyPress", new KeyPressEventArgs('\r'));
+			});
+			DialogResult r = InputDialog.GetInputText("重命名", "请输入名称", "旧名称", out string val);
+			Assert.Equal(DialogResult.OK, r);
+			Assert.Equal("新名称", val);
+			Assert.Equal("重命名", title);
+		}
+
+		[Fact]
+		public void InputDialog_CancelWithEmptyTextAndBlankTitle()
+		{
+			string title = null;
+			WhenOpen<InputDialog>(d => { title = d.Text; F<SimpleButton>(d, "m_BtnCancel").PerformClick(); });
+			DialogResult r = InputDialog.GetInputText(" ", "tip", "", out string val);
+			Assert.Equal(DialogResult.Cancel, r);
+			Assert.Equal("", val);
+			Assert.Equal("提示", title);
+		}
+
+		[Fact]
+		public void RichTipDialog_ShowsHtmlTextAndClosesByTimerAfterPointerLeaves()
+		{
+			RichTipDialog d = new RichTipDialog();
+			Assert.True(d.Setting("<b>注意</b> 已保存"));
+			d.OkBtnText = "";
+			d.CloseBtnText = "关闭";
+			LabelControl lab = F<LabelControl>(d, "m_LabText");
+			F<Timer>(d, "m_Timer").Interval = 50;
+			bool okShown = true, closeShown = false;
+			d.Shown += (s, e) =>
+			{
+				okShown = F<SimpleButton>(d, "m_BtnOk").Visible;
+				closeShown = F<SimpleButton>(d, "m_BtnCancel").Visible;
+				Call(lab, "OnMouseLeave", EventArgs.Empty);
+			};
+			Assert.Equal(DialogResult.Cancel, d.ShowDialog());
+			Assert.False(okShown);
+			Assert.True(closeShown);
+			Assert.Equal("注意 已保存", lab.DisplayText);
+		}
+
+		[Fact]
+		public void ImageDialog_ShowsImageZoomedAndEscapeCloses()
+		{
+			ImageDialog d = new ImageDialog { Title = "预览", ImageObj = new Bitmap(20, 10), SizeMode = PictureSizeMode.Zoom };
+			PictureEdit pe = F<PictureEdit>(d, "pictureEdit");
+			d.Show();
+			Assert.Equal("预览", d.Text);
+			Assert.Equal(PictureBoxSizeMode.Zoom, pe.SizeMode);
+			Assert.Equal(d.ClientSize, pe.Size);
+			Call(pe, "OnKeyPress", new KeyPressEventArgs((char)27));
+			Assert.False(d.Visible);
+			Assert.Throws<FileNotFoundException>(() => new ImageDialog().ImageName = "/nonexistent/none.png");
+		}
+
+		[Fact]
+		public void WaitFormDialog_RunsTaskUpdatesDescriptionThenCloses()
+		{
+			string desc = null;
+			WaitFormDialog d = WaitFormDialog.OpenWaitFormDialog(async w =>
+			{
+				await Task.Run(() => w.BestSetDesc("第二步"));
+				desc = F<ProgressPanel>(w, "progressPanel1").Description;
+			}, "请等待");
+			Pump(() => d.IsDisposed);
+			Assert.Equal("第二步", desc);
+			Assert.True(d.IsDisposed);
+		}
+
+		[Fact]
+		public void BoardNews_RotatesMessagesAndAppliesSwitchInterval()
+		{
+			BoardNews b = new BoardNews { SwitchInterval = 2 };
+			Assert.Null(b.CurrentBoardId);
+			b.BoardMsgLst = JArray.Parse("[{id:'a',msg:'公告一'},{id:'b',msg:'公告二'}]");
+			Assert.Equal("a", b.CurrentBoardId);
+			Call(b, "timer_Tick", b, EventArgs.Empty);
+			Assert.Equal("公告一", F<LabelControl>(b, "lblMsg").Text);
+			Assert.Equal("  1/  2", F<LabelControl>(b, "lblIndex").Text);
+			Call(b, "timer_Tick", b, EventArgs.Empty);
+			Assert.Equal("公告二", F<LabelControl>(b, "lblMsg").Text);
+			Assert.Equal("a", b.CurrentBoardId);
+			Call(F<Timer>(b, "timerRefresh"), "OnTick", EventArgs.Empty);
+			Assert.Equal(2000, F<Timer>(b, "timerSwitch").Interval);
+			object sender = null;
+			b.BtnClick += (s, e) => sender = s;
+			Call(F<SimpleButton>(b, "btnInfo"), "OnClick", EventArgs.Empty);
+			Assert.Same(b, sender);
+		}
+
+		[Fact]
+		public void StatusButton_TextOrIconClickRaisesBtnClick()
+		{
+			StatusButton b = new StatusButton { ButtonText = "开始", ButtonStatus = true, FixedWidth = 120, FixedHeight = 0 };
+			HyperlinkLabelControl link = F<HyperlinkLabelControl>(b, "hlbtnName");
+			int clicks = 0;
+			b.BtnClick += (s, e) => clicks++;
+			Call(link, "OnClick", EventArgs.Empty);
+			Call(F<PictureEdit>(b, "peIcon"), "OnClick", EventArgs.Empty);
+			Assert.Equal(2, clicks);
+			Assert.Equal("开始", link.Text);
+			Assert.Equal(Color.FromArgb(34, 124, 193).ToArgb(), link.ForeColor.ToArgb());
+			Assert.Equal(new Size(120, 24), b.Size);
+		}
+
+		[Fact]
+		public void StatusImageControlGroup_KeepsOnlyTheClickedOneChecked()
+		{
+			Bitmap normal = new Bitmap(4, 4), pressed = new Bitmap(4, 4);
+			StatusImageControl a = new StatusImageControl { DefaultImage = normal, PressedImage = pressed };
+			StatusImageControl b = new StatusImageControl { DefaultImage = normal, PressedImage = pressed };
+			object got = null;
+			StatusImageControlGroup.SetSameGroup((s, e) => got = s, a, b);
+			a.PerformClick();
+			b.PerformClick();
+			Assert.False(a.Checked);
+			Assert.True(b.Checked);
+			Assert.Same(normal, F<PictureEdit>(a, "m_pictureBox").Image);
+			Assert.Same(pressed, F<PictureEdit>(b, "m_pictureBox").Image);
+			Assert.Same(b, got);
+		}
+
+		[Fact]
+		public void StepViewer_WrapsAfterLastStepAndPaintsFourSteps()
+		{
+			StepViewer v = new StepViewer { Size = new Size(800, 130) };
+			v.ListDataSource = Enumerable.Range(1, 4).Select(i => new StepEntity(i, "步骤" + i, "说明" + i)).ToList();
+			Assert.Equal(new[] { 1, 2, 3, 4, -1 }, Enumerable.Range(0, 5).Select(_ => v.NextStep()));
+			Assert.Equal(0, v.PreStep());
+			v.CurrentStep = 2;
+			using (Bitmap bmp = Paint(v))
+				Assert.Equal(Color.FromArgb(35, 192, 145).ToArgb(), bmp.GetPixel(24 + 25 + 5, 24 + 20 + 5).ToArgb());
+		}
+
+		[Fact]
+		public void BstPoptipBtn_AndVLine_ShowTheirContent()
+		{
+			Button owner = new Button();
+			BstPoptipBtn p = new BstPoptipBtn { Text = "提示文字", OwnerControl = owner };
+			Assert.Equal("提示文字", F<LabelControl>(p, "labelControl1").Text);
+			Assert.Same(owner, p.FlyoutPanelObj.OwnerControl);
+			VLine line = new VLine { Size = new Size(10, 100), Offset = 3, Y0 = 10, Y1 = -10 };
+			using (Bitmap bmp = Paint(line))
+			{
+				Assert.Equal(Color.FromArgb(240, 240, 240).ToArgb(), bmp.GetPixel(3, 50).ToArgb());
+				Assert.Equal(0, bmp.GetPixel(3, 5).A);
+				Assert.Equal(0, bmp.GetPixel(3, 95).A);
+			}
+		}
+
+		[Fact]
+		public void SpinEditEx_DrawsSchemaLineAndForwardsButtonClick()
+		{
+			SpinEditEx s = new SpinEditEx { EditValue = 5m };
+			object sender = null;
+			s.BtnClick += (o, e) => sender = o;
+			s.SpinEditControl.UpButton();
+			Assert.Equal(6m, (decimal)s.EditValue);
+			Assert.Same(s, sender);
+			Assert.Equal(s.SpinEditControl.Bottom, s.Height);
+			using (Bitmap bmp = Paint(s))
+				Assert.Equal(Color.FromArgb(240, 240, 240).ToArgb(), bmp.GetPixel(s.Width / 2, 0).ToArgb());
+		}
+
+		[Fact]
+		public void RichEditControl_AddLogColoursEachLineAndScrollsToEnd()
+		{
+			RichEditControl r = new RichEditControl();
+			r.AddLog("第一行", Color.Red);
+			r.AddLog("second", Color.Blue);
+			r.AddText("plain");
+			string[] lines = r.Text.Split('\n');
+			Assert.Equal(4, lines.Length);
+			Assert.Matches(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d.*    第一行$", lines[1].TrimEnd('\r'));
+			r.Select(r.Text.IndexOf("第一行"), 3);
+			Assert.Equal(Color.Red.ToArgb(), r.SelectionColor.ToArgb());
+			r.Select(r.Text.IndexOf("second"), 6);
+			Assert.Equal(Color.Blue.ToArgb(), r.SelectionColor.ToArgb());
+			r.Select(0, 0);
+			r.ScrollToLastEx();
+			Assert.Equal(r.TextLength, r.SelectionStart);
+		}
+
+		[Fact]
+		public void KeyPressBinder_RoutesEnterEscapeAndOtherKeys()
+		{
+			Form f = new Form();
+			List<string> log = new List<string>();
+			new KeyPressBinder(f) { EnterAction = () => log.Add("enter"), EscAction = () => log.Add("esc"), OtherAction = e => log.Add(e.KeyChar.ToString()) };
+			foreach (char c in "\r\u001bq") Call(f, "OnKeyPress", new KeyPressEventArgs(c));
+			Assert.Equal(new[] { "enter", "esc", "q" }, log);
+		}
+
+		[Fact]
+		public async Task UIWaiting_StopsWhenConditionHoldsOrTimeIsUp()
+		{
+			string count = null;
+			int calls = 0;
+			await UIWaiting.WaitMiniSecondAsync(5000, () => ++calls >= 3, s => count = s);
+			Assert.Equal("2", count);
+			Stopwatch sw = Stopwatch.StartNew();
+			await UIWaiting.WaitMiniSecondAsync(60, () => false, null);
+			Assert.True(sw.ElapsedMilliseconds >= 60);
+		}
+
+		[Fact]
+		public void TextInputCondHelp_ListsJsonFilterFiles()
+		{
+			// The helper appends "Filter/" to the base directory as it is, as must the test.
+			string root = AppDomain.CurrentDomain.BaseDirectory + "Filter";
+			if (Directory.Exists(root)) Directory.Delete(root, true);
+			Assert.Throws<DirectoryNotFoundException>(() => TextInputCondHelp.GetKeywordList(""));
+			string dir = Directory.CreateDirectory(Path.Combine(root, "KeyWordFilters")).FullName;
+			File.WriteAllText(Path.Combine(dir, "品牌.json"), "[]");
+			File.WriteAllText(Path.Combine(dir, "notes.txt"), "");
+			Assert.Equal(new[] { "品牌.json" }, TextInputCondHelp.GetKeywordList("any"));
+			Directory.Delete(root, true);
+		}
+
+		[Fact]
+		public void TableConf_BuildsGridAndTableColumns()
+		{
+			GridView view = new GridView();
+			DataTable table = new DataTable();
+			JArray conf = JArray.Parse("[{FieldName:'id',DataType:'int32',MaxWidth:200,Width:300},{Caption:'no field'},{FieldName:'name',Caption:'名称',Visible:false}]");
+			Assert.True(TableConf.Create(conf, table, view));
+			Assert.Equal(new[] { "id", "name" }, view.Columns.Select(c => c.FieldName));
+			Assert.Equal(200, view.Columns[0].Width);
+			Assert.Equal("名称", view.Columns[1].Caption);
+			Assert.False(view.Columns[1].Visible);
+			Assert.Equal(typeof(int), table.Columns["id"].DataType);
+			Assert.Equal(typeof(string), table.Columns["name"].DataType);
+			Assert.False(TableConf.Create(null, table, view));
+		}
+
+		public class Options
+		{
+			[OptionCollection("淘宝", "拼多多")]
+			[TypeConverter(typeof(OptionValuesTypeConvertor))]
+			public string Platform { get; set; }
+		}
+
+		class Context : ITypeDescriptorContext
+		{
+			public PropertyDescriptor PropertyDescriptor { get; set; }
+			public IContainer Container { get { return null; } }
+			public object Instance { get { return null; } }
+			public void OnComponentChanged() { }
+			public bool OnComponentChanging() { return true; }
+			public object GetService(Type serviceType) { return null; }
+		}
+
+		[Fact]
+		public void OptionValuesTypeConvertor_OffersTheAttributeOptions()
+		{
+			PropertyDescriptor pd = TypeDescriptor.GetProperties(typeof(Options))["Platform"];
+			Assert.Equal(new object[] { "淘宝", "拼多多" }, pd.Converter.GetStandardValues(new Context { PropertyDescriptor = pd }).Cast<object>());
+			Assert.True(pd.Converter.GetStandardValuesExclusive(null));
+		}
+	}
+}
