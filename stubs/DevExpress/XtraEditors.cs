@@ -26,7 +26,7 @@ namespace DevExpress.XtraEditors
 	public class SimpleButton : Button
 	{
 		public SimpleButton() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
-		public new AppearanceObject Appearance { get; } = new AppearanceObject();
+		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public IStyleController StyleController { get; set; }
 	}
 
@@ -62,7 +62,7 @@ namespace DevExpress.XtraEditors
 			AutoSize = true;
 			Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); };
 		}
-		public new AppearanceObject Appearance { get; } = new AppearanceObject();
+		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public bool AllowHtmlString { get; set; }
 		public IStyleController StyleController { get; set; }
 		public Color LineColor { get; set; }
@@ -70,7 +70,7 @@ namespace DevExpress.XtraEditors
 		public bool LineVisible { get; set; }
 		public event HyperlinkClickEventHandler HyperlinkClick;
 
-		public new LabelAutoSizeMode AutoSizeMode
+		public LabelAutoSizeMode AutoSizeMode
 		{
 			get { return autoSizeMode; }
 			set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; FitHeight(); }

@@ -83,7 +83,8 @@ namespace DevExpress.XtraLayout
 
 	/// <summary>
 	/// Items sharing a Location.Y form a row across the full width; the spare width goes to the row's
-	/// empty space items (else to its last item) and the spare height to the last row.
+	/// first empty space item (else to its last item), the spare height to the last row when it holds
+	/// a control other than a button. Buttons keep their item's height.
 	/// </summary>
 	public class LayoutControl : Panel, ISupportInitialize, IStyleController
 	{
@@ -115,22 +116,24 @@ namespace DevExpress.XtraLayout
 			{
 				var row = rows[r].OrderBy(i => i.Location.X).ToList();
 				int height = row.Max(i => Math.Max(i.Size.Height, (i as LayoutControlItem)?.MinSize.Height ?? 0));
-				if (r == rows.Count - 1) height = Math.Max(height, ClientSize.Height - y);
+				if (r == rows.Count - 1 && row.Any(Stretches)) height = Math.Max(height, ClientSize.Height - y);
 				int spare = ClientSize.Width - row.Sum(i => i.Size.Width);
-				var takers = row.OfType<EmptySpaceItem>().Cast<BaseLayoutItem>().ToList();
-				if (takers.Count == 0) takers.Add(row.Last());
+				BaseLayoutItem taker = row.OfType<EmptySpaceItem>().FirstOrDefault() ?? row.Last();
 				int x = 0;
 				foreach (BaseLayoutItem item in row)
 				{
-					int width = Math.Max(0, item.Size.Width + (takers.Contains(item) ? spare / takers.Count : 0));
+					int width = Math.Max(0, item.Size.Width + (item == taker ? spare : 0));
+					int itemHeight = Stretches(item) ? height : item.Size.Height;
 					if (item is LayoutControlItem lci && lci.Control != null)
 						lci.Control.Bounds = new Rectangle(x + lci.Padding.Left, y + lci.Padding.Top,
-							Math.Max(0, width - lci.Padding.Left - lci.Padding.Right), Math.Max(0, height - lci.Padding.Top - lci.Padding.Bottom));
+							Math.Max(0, width - lci.Padding.Left - lci.Padding.Right), Math.Max(0, itemHeight - lci.Padding.Top - lci.Padding.Bottom));
 					x += width;
 				}
 				y += height;
 			}
 		}
+
+		static bool Stretches(BaseLayoutItem item) { return item is LayoutControlItem lci && lci.Control != null && !(lci.Control is ButtonBase); }
 
 		void ISupportInitialize.BeginInit() { }
 		void ISupportInitialize.EndInit() { }

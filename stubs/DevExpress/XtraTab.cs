@@ -3,7 +3,10 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
 {
-	public class XtraTabControl : TabControl { }
+	public class XtraTabControl : TabControl
+	{
+		public XtraTabPage SelectedTabPage { get { return SelectedTab as XtraTabPage; } set { SelectedTab = value; } }
+	}
 
 	/// <summary>PageVisible takes the page out of its tab control and puts it back at the same place.</summary>
 	public class XtraTabPage : TabPage

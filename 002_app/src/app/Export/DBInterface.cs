@@ -9,21 +9,21 @@ using ixnotia.Util;
 namespace app
 {
     /// <summary>
-    /// 导出用的数据读取：已存的 1688 链接（A1688LinkModel 的表），连接取 alvonor 的 SQLiteHelper
+    /// 导出用的数据读取：已存的 1688 链接（A1688LinkModel 的表），连接取 alvonor 的 SQLiteHelper。
+    /// task 与 A1688LinkBLL.GetDataCount 相同：空串或 "where ..." 条件，值由 pars 传入
     /// </summary>
     public static class DBInterface
     {
         private static string TableName => typeof(A1688LinkModel).GetCustomAttribute<TableAttribute>().Name;
 
         /// <summary>
-        /// 每行: 0 主键, 1 任务, 2 唯一编码, 3 采集时间, 4 整行 JSON；关闭 reader 时关闭连接
+        /// 每行: 0 主键, 1 产品Id, 2 唯一编码, 3 采集时间, 4 整行 JSON；关闭 reader 时关闭连接
         /// </summary>
         public static SQLiteDataReader GetDataReaderFromDB(string task, SQLiteParameter[] pars)
         {
             string json = string.Join(",", typeof(A1688LinkModel).GetProperties().Select(p => "'" + p.Name + "',[" + p.Name + "]"));
-            var cmd = new SQLiteCommand("select nId, @task, sMd5Id, sInsertTime, json_object(" + json + ") from main.[" + TableName + "] order by nId",
+            var cmd = new SQLiteCommand("select nId, sProductId, sMd5Id, sInsertTime, json_object(" + json + ") from main.[" + TableName + "] " + task + " order by nId",
                 new SQLiteHelper.SQLiteHelper().Connection());
-            cmd.Parameters.AddWithValue("@task", task);
             if (pars != null) cmd.Parameters.AddRange(pars);
             return cmd.ExecuteReader(CommandBehavior.CloseConnection);
         }
@@ -33,7 +33,7 @@ namespace app
             var helper = new SQLiteHelper.SQLiteHelper();
             try
             {
-                var cmd = new SQLiteCommand("select * from main.[" + TableName + "] order by nId", helper.Connection());
+                var cmd = new SQLiteCommand("select * from main.[" + TableName + "] " + task + " order by nId", helper.Connection());
                 if (pars != null) cmd.Parameters.AddRange(pars);
                 var table = new DataTable(TableName);
                 table.Load(await cmd.ExecuteReaderAsync());
