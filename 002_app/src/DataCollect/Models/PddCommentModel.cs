@@ -11,16 +11,12 @@ namespace DataCollect.Models
     [Serializable]
     [DataContract]
     [Table("PddComment")]
-    [PrimaryKey("nId")]
+    [PrimaryKey("")]
     public class PddCommentModel
     {
 
 
         #region Model
-        [DataMember]
-        [Remark("nId")]
-        public virtual int nId { get; set; }
-
         [DataMember]
         [ComeFrom("PddComment")]
         [ComeField("sProductId")]
