@@ -17,7 +17,8 @@ namespace tests
     public class A1688ExportTests : IDisposable
     {
         readonly string m_Db = Path.Combine(Path.GetTempPath(), "h7_" + Guid.NewGuid().ToString("N") + ".db");
-        readonly A1688LinkBLL m_Bll = new A1688LinkBLL();
+        readonly string m_OldDb = DataCollect.CCL.Sqlite.DbFile;
+        readonly A1688LinkBLL m_Bll;
 
         // the program reads its grid config beside the executable (under the test host that is the host's folder)
         static readonly string ConfPath = Path.Combine(Application.StartupPath, "config", "LinkApp", "GridSetting.conf");
@@ -29,12 +30,14 @@ namespace tests
         {
             Directory.CreateDirectory(Path.GetDirectoryName(ConfPath));
             File.Copy(Shipped, ConfPath, true);
-            SQLiteHelper.SQLiteHelper.ConnectionString = "Data Source=" + m_Db;
+            DataCollect.CCL.Sqlite.DbFile = m_Db;
+            m_Bll = new A1688LinkBLL();
         }
 
         public void Dispose()
         {
             File.Delete(ConfPath);
+            DataCollect.CCL.Sqlite.DbFile = m_OldDb;
             System.Data.SQLite.SQLiteConnection.ClearAllPools();
             File.Delete(m_Db);
         }

@@ -28,6 +28,7 @@ namespace tests
 	{
 		const BindingFlags ALL = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 		readonly string m_Dir = Path.Combine(Path.GetTempPath(), "apptests_" + Guid.NewGuid().ToString("N"));
+		readonly string m_OldIni = IniSingleton.IniFile, m_OldDb = Sqlite.DbFile;
 
 		public AppTests()
 		{
@@ -44,6 +45,8 @@ namespace tests
 		public void Dispose()
 		{
 			SQLiteConnection.ClearAllPools();
+			IniSingleton.IniFile = m_OldIni;
+			Sqlite.DbFile = m_OldDb;
 			try { Directory.Delete(m_Dir, true); } catch (IOException) { }
 		}
 

@@ -151,6 +151,7 @@ namespace tests
 		public void WaitFormDialog_RunsTaskUpdatesDescriptionThenCloses()
 		{
 			string desc = null;
+			System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			WaitFormDialog d = WaitFormDialog.OpenWaitFormDialog(async w =>
 			{
 				await Task.Run(() => w.BestSetDesc("第二步"));

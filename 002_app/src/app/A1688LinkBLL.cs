@@ -1,6 +1,7 @@
 using System;
 
 using DataCollect.Models;
+using DataCollect.CCL;
 using alvonor;
 
 namespace app
@@ -11,6 +12,11 @@ namespace app
         /// Never assigned in the shown code, so record queries get a null statement.
         /// </summary>
         private String m_Proc = null;
+
+        public A1688LinkBLL()
+        {
+            HeaderCookies.ConnectStr = "Data Source=" + Sqlite.DbFile;
+        }
 
         public bool Add(A1688LinkModel value)
         {

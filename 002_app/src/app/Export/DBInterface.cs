@@ -3,13 +3,14 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using DataCollect.CCL;
 using DataCollect.Models;
 using ixnotia.Util;
 
 namespace app
 {
     /// <summary>
-    /// 导出用的数据读取：已存的 1688 链接（A1688LinkModel 的表），连接取 alvonor 的 SQLiteHelper。
+    /// 导出用的数据读取：已存的 1688 链接（A1688LinkModel 的表），连接取程序的本地库 Sqlite。
     /// task 与 A1688LinkBLL.GetDataCount 相同：空串或 "where ..." 条件，值由 pars 传入
     /// </summary>
     public static class DBInterface
@@ -23,25 +24,20 @@ namespace app
         {
             string json = string.Join(",", typeof(A1688LinkModel).GetProperties().Select(p => "'" + p.Name + "',[" + p.Name + "]"));
             var cmd = new SQLiteCommand("select nId, sProductId, sMd5Id, sInsertTime, json_object(" + json + ") from main.[" + TableName + "] " + task + " order by nId",
-                new SQLiteHelper.SQLiteHelper().Connection());
+                new Sqlite().Open());
             if (pars != null) cmd.Parameters.AddRange(pars);
             return cmd.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         public static async Task<DataTable> GetDataSetFromDB(string task, SQLiteParameter[] pars)
         {
-            var helper = new SQLiteHelper.SQLiteHelper();
-            try
+            using (var conn = new Sqlite().Open())
             {
-                var cmd = new SQLiteCommand("select * from main.[" + TableName + "] " + task + " order by nId", helper.Connection());
+                var cmd = new SQLiteCommand("select * from main.[" + TableName + "] " + task + " order by nId", conn);
                 if (pars != null) cmd.Parameters.AddRange(pars);
                 var table = new DataTable(TableName);
                 table.Load(await cmd.ExecuteReaderAsync());
                 return table;
-            }
-            finally
-            {
-                helper.Disconnect();
             }
         }
     }
