@@ -1,5 +1,5 @@
-// Stand-in for bstwcf, the maker's WCF client library (server node settings, typed service faults,
-// operation names); it is not served. Only the members this project uses.
+// Stand-in for bstwcf, the maker's WCF client library (server node settings, typed service faults);
+// it is not served. Only the members this project uses.
 namespace bstwcf
 {
     /// <summary>Settings of one server node; the project only takes its default value.</summary>
@@ -10,12 +10,5 @@ namespace bstwcf
     /// <summary>Detail type of the faults the PortalServer contracts declare.</summary>
     public class ThrowServerFailedObject
     {
-    }
-
-    /// <summary>Names of the gateway operations the client asks the server to run.</summary>
-    public static class WCFMethodName
-    {
-        public const string Method_GatewayReq = "GatewayReq";
-        public const string Method_GatewayReq_V2 = "GatewayReq_V2";
     }
 }
