@@ -152,6 +152,11 @@ namespace tests
 		{
 			string desc = null;
 			System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			// Mono posts every WindowsFormsSynchronizationContext callback to one control made on the first thread that
+			// built a control (an earlier test's); make it on this thread, as the program's UI thread is, so Pump runs them.
+			Control ui = new Control();
+			ui.CreateControl();
+			typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, ui);
 			WaitFormDialog d = WaitFormDialog.OpenWaitFormDialog(async w =>
 			{
 				await Task.Run(() => w.BestSetDesc("第二步"));
