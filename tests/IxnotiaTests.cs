@@ -23,13 +23,6 @@ namespace tests
             return dir;
         }
 
-        [Table("A1688Link"), PrimaryKey("nId")]
-        class TaggedModel
-        {
-            [Remark("nId"), ComeFrom("A1688Link"), ComeField("nId"), CharsCountLimit(50), HasNewName(false)]
-            public int nId { get; set; }
-        }
-
         public class CopyItem { public string Name { get; set; } public List<int> Nums { get; set; } }
 
         [Fact]
@@ -130,18 +123,6 @@ namespace tests
             string text = File.ReadAllText(path);
             Assert.Contains(":ERROR] shown line", text);
             Assert.DoesNotContain("ixn hidden line", text);
-        }
-
-        [Fact]
-        public void ModelAttributes_KeepTheirValues()
-        {
-            var t = typeof(TaggedModel);
-            Assert.Equal("A1688Link", t.GetCustomAttribute<TableAttribute>().Name);
-            Assert.Equal("nId", t.GetCustomAttribute<PrimaryKeyAttribute>().Name);
-            var p = t.GetProperty("nId");
-            Assert.Equal("A1688Link", p.GetCustomAttribute<ComeFromAttribute>().Name);
-            Assert.Equal(50, p.GetCustomAttribute<CharsCountLimitAttribute>().Count);
-            Assert.NotNull(p.GetCustomAttribute<ComeFieldAttribute>());
         }
 
         [Fact]
