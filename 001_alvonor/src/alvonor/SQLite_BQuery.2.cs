@@ -32,7 +32,7 @@ namespace alvonor
         }
 
         /// <summary>
-        /// 取连接（首次使用时按模型建表）
+        /// 取连接，并按模型建表（表已存在时不变；清空数据库后下次使用会重建）
         /// </summary>
         public SQLiteHelper.SQLiteHelper WarehouseAssignment()
         {
