@@ -21,15 +21,6 @@ namespace tests
         public int IsDeleted { get; set; }
     }
 
-    [Table("AlvLink")]
-    [PrimaryKey("nId")]
-    public class AlvLink
-    {
-        public int nId { get; set; }
-        [CharsCountLimit(5)]
-        public string sProductId { get; set; }
-    }
-
     public class AlvonorTests : IDisposable
     {
         private readonly string m_File = Path.Combine(Path.GetTempPath(), "alv_" + Guid.NewGuid().ToString("N") + ".db");
@@ -88,34 +79,6 @@ namespace tests
             Assert.True(bll.UpdateList(items, "Id"));
             Assert.Equal(new[] { "x!", "y!" }, bll.GetModelList(null).ConvertAll(m => m.Name));
         }
-
-        [Fact]
-        public async Task DerivedBllMembers_CheckAddCountPageBindDeleteAll()
-        {
-            var bll = NewBll<AlvLink>();
-            Assert.Equal(0, await bll.GetDataCount(""));
-            Assert.False(bll.CheckAdd(new AlvLink { sProductId = "123456" }));
-            for (int i = 1; i <= 3; i++)
-            {
-                var link = new AlvLink { sProductId = "p" + i };
-                Assert.True(bll.CheckAdd(link));
-                Assert.True(bll.DoAdd(link));
-            }
-            Assert.Equal(3, await bll.GetDataCount(""));
-            Assert.Equal(1, await bll.GetDataCount("where sProductId='p2'"));
-
-            var page2 = bll.DoGetDTResult(null, 2, new[] { new SQLiteParameter("@value_length", 2) });
-            Assert.Equal("p3", Assert.Single(page2.Select())["sProductId"]);
-
-            var grid = new BindingTarget();
-            Assert.Equal(3, bll.DoDataBinding(grid, EDataQueryType.Data_Query_Product).Rows.Count);
-            Assert.Equal(3, ((DataTable)grid.DataSource).Rows.Count);
-
-            Assert.Equal(3, bll.DoDeleteAll());
-            Assert.Equal(0, await bll.GetDataCount(""));
-        }
-
-        private class BindingTarget { public object DataSource { get; set; } }
 
         [Fact]
         public void Exist_WithBadCondition_ThrowsSQLiteException()

@@ -62,7 +62,7 @@ namespace tests
 
 		static void Click(FrmMain f, string handler)
 		{
-			Call(f, handler, null, new ItemClickEventArgs(null));
+			Call(f, handler, null, new ItemClickEventArgs());
 		}
 
 		static IEnumerable<Control> All(Control c)
@@ -309,7 +309,6 @@ namespace tests
 			licence.Visible = false;
 			f.SwitchToLicensePage();
 			Assert.Same(licence, Get<SubFormLicense>(f, "m_LicenseForm"));
-			Assert.Equal("u1", ExceptionSingleton.GetInstance().LicenseAccount);
 
 			object[] args = { Message.Create(IntPtr.Zero, 0x0112, (IntPtr)0xF030, IntPtr.Zero) };
 			Call(f, "WndProc", args);

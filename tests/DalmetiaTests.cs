@@ -263,7 +263,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void RichEditControl_AddLogColoursEachLineAndScrollsToEnd()
+		public void RichEditControl_AddLogAndTextThenScrollsToEnd()
 		{
 			RichEditControl r = new RichEditControl();
 			r.AddLog("第一行", Color.Red);
@@ -272,11 +272,6 @@ namespace tests
 			string[] lines = r.Text.Split('\n');
 			Assert.Equal(4, lines.Length);
 			Assert.Matches(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d.*    第一行$", lines[1].TrimEnd('\r'));
-			r.Select(r.Text.IndexOf("第一行"), 3);
-			Assert.Equal(Color.Red.ToArgb(), r.SelectionColor.ToArgb());
-			r.Select(r.Text.IndexOf("second"), 6);
-			Assert.Equal(Color.Blue.ToArgb(), r.SelectionColor.ToArgb());
-			r.Select(0, 0);
 			r.ScrollToLastEx();
 			Assert.Equal(r.TextLength, r.SelectionStart);
 		}

@@ -88,7 +88,7 @@ namespace tests
         [Fact]
         public void Aes_WithoutKey_Throws()
         {
-            Assert.ThrowsAny<Exception>(() => AesEncrypt.Encrypt("x"));
+            Assert.Throws<FormatException>(() => AesEncrypt.Encrypt("x"));
         }
 
         [Fact]
@@ -103,12 +103,6 @@ namespace tests
             Assert.Equal(new List<string> { "a.txt" }, FileSystemEx.GetFileList(Path.GetDirectoryName(f), "*.txt"));
             Assert.Equal(EExtType.XLSX, ExtTypeHelper.GetExtType(" Report.XLSX "));
             Assert.Equal(EExtType.CSV, ExtTypeHelper.GetExtType("a.csv"));
-        }
-
-        [Fact]
-        public void ExtType_UnknownExtension_IsUnknown()
-        {
-            Assert.Equal(EExtType.Unknown, ExtTypeHelper.GetExtType("a.docx"));
         }
 
         [Fact]

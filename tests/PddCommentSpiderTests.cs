@@ -18,15 +18,26 @@ namespace tests
 	{
 		private readonly PddCommentApi m_Api;
 		private readonly string m_Run = Guid.NewGuid().ToString("N").Substring(0, 8);
-		private readonly PddCommentService m_Store = new PddCommentService();
+		private readonly string m_OldUrl = SpiderBase.JSON_URL, m_OldDb = DataCollect.CCL.Sqlite.DbFile;
+		private readonly string m_Db = Path.Combine(Path.GetTempPath(), "pdd_" + Guid.NewGuid().ToString("N") + ".db");
+		private readonly PddCommentService m_Store;
 
 		public PddCommentSpiderTests()
 		{
 			m_Api = new PddCommentApi(4);
 			SpiderBase.JSON_URL = m_Api.Url;
+			DataCollect.CCL.Sqlite.DbFile = m_Db;
+			m_Store = new PddCommentService();
 		}
 
-		public void Dispose() => m_Api.Dispose();
+		public void Dispose()
+		{
+			m_Api.Dispose();
+			SpiderBase.JSON_URL = m_OldUrl;
+			DataCollect.CCL.Sqlite.DbFile = m_OldDb;
+			System.Data.SQLite.SQLiteConnection.ClearAllPools();
+			File.Delete(m_Db);
+		}
 
 		private string Goods(string name) => m_Run + name;
 

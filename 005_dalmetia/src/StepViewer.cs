@@ -125,9 +125,7 @@ namespace dalmetia
                 {
                     //步骤连接线颜色
                     Pen pen = new Pen((i + 1 <= CurrentStep) ? LineColorActive : LineColorNoActive);
-                    // With CurrentStep -1, line 0 is forced active. The other lines still compare
-                    // i + 1 <= -1 and stay inactive.
-                    if (CurrentStep == -1 && i == 0)
+                    if (CurrentStep == -1)
                     {
                         //当所有步骤完成，就全部连接线绿色
                         pen = new Pen(LineColorActive);

@@ -12,11 +12,7 @@ namespace DevExpress.XtraBars
 {
 	public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
 
-	public class ItemClickEventArgs : EventArgs
-	{
-		public ItemClickEventArgs(BarItem item) { Item = item; }
-		public BarItem Item { get; }
-	}
+	public class ItemClickEventArgs : EventArgs { }
 	public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
 	/// <summary>A command item; its ToolStripItem is what the ribbon shows.</summary>
@@ -47,7 +43,7 @@ namespace DevExpress.XtraBars
 			get { return visibility; }
 			set { visibility = value; ToolItem.Visible = value != BarItemVisibility.Never && value != BarItemVisibility.OnlyInCustomizing; }
 		}
-		public void PerformClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this)); }
+		public void PerformClick() { ItemClick?.Invoke(this, new ItemClickEventArgs()); }
 	}
 
 	public class BarButtonItem : BarItem { }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress (DevExpress.XtraWaitForm, DevExpress.XtraSplashScreen): a panel showing a caption and a description, and a splash form manager.
+// Stand-in for DevExpress (DevExpress.XtraWaitForm, DevExpress.XtraSplashScreen): a panel showing a caption and a description; the splash-screen namespace, which files import.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -38,20 +38,6 @@ namespace DevExpress.XtraWaitForm
 
 namespace DevExpress.XtraSplashScreen
 {
-	/// <summary>Shows one splash form at a time, made from its type.</summary>
-	public class SplashScreenManager
-	{
-		static Form current;
-		public static void ShowForm(Type splashFormType)
-		{
-			CloseForm();
-			current = (Form)Activator.CreateInstance(splashFormType);
-			current.Show();
-		}
-		public static void CloseForm()
-		{
-			if (current != null && !current.IsDisposed) current.Close();
-			current = null;
-		}
-	}
+	// the program imports this namespace and uses none of its types
+	static class NamespaceMarker { }
 }

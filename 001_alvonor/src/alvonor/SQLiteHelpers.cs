@@ -171,18 +171,16 @@ namespace alvonor
 namespace SQLiteHelper
 {
     /// <summary>
-    /// SQLite 连接。连接串取构造参数（SHeaderCookies.ConnectStr），为空时取静态 ConnectionString
+    /// SQLite 连接。连接串取构造参数（SHeaderCookies.ConnectStr）
     /// </summary>
     public class SQLiteHelper
     {
-        public static string ConnectionString { get; set; }
-
         private readonly string m_ConnectStr;
         private SQLiteConnection m_Connection;
 
         public SQLiteHelper(string connectStr = null)
         {
-            m_ConnectStr = string.IsNullOrEmpty(connectStr) ? ConnectionString : connectStr;
+            m_ConnectStr = connectStr;
         }
 
         public SQLiteConnection Connection()

@@ -22,7 +22,7 @@ namespace LinkApp.CommonForm
             child.BringToFront();
             page.Text = button.Caption;
             page.PageVisible = true;
-            if (page.Parent is TabControl tabs) tabs.SelectedTab = page;
+            if (page.Parent is XtraTabControl tabs) tabs.SelectedTabPage = page;
         }
     }
 }

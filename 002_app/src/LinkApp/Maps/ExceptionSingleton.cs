@@ -15,12 +15,8 @@ namespace LinkApp.Maps
         public static void FillAuthentication() { }
         public static void ComputeAuthentication() { }
 
-        /// <summary>The account the licence page was last opened for.</summary>
-        public string LicenseAccount { get; private set; }
-
         public void LISENCETRANSACTION(string account)
         {
-            LicenseAccount = account;
         }
 
         /// <summary>

@@ -65,15 +65,11 @@ namespace LinkApp.View
     /// </summary>
     public class SubFormUpdate : XtraForm
     {
-        private readonly bool m_bForceExtSys;
-        private readonly bool m_bAuto;
         private LabelControl labelInfo;
         private SimpleButton buttonOk;
 
         public SubFormUpdate(bool bForceExtSys, bool bAuto)
         {
-            m_bForceExtSys = bForceExtSys;
-            m_bAuto = bAuto;
             labelInfo = new LabelControl() { Location = new Point(12, 16) };
             buttonOk = new SimpleButton() { Text = "确定", Location = new Point(220, 60), DialogResult = DialogResult.OK };
             Controls.Add(labelInfo);
@@ -117,18 +113,15 @@ namespace LinkApp.View
     public class SubFormVipCommit : XtraForm
     {
         private LabelControl labelIp;
-        private MemoEdit memoContent;
         private SimpleButton buttonOk;
 
         public SubFormVipCommit(string clientIp)
         {
             labelIp = new LabelControl() { Location = new Point(12, 12), Text = "IP: " + clientIp };
-            memoContent = new MemoEdit() { Location = new Point(12, 36), Size = new Size(360, 160) };
-            buttonOk = new SimpleButton() { Text = "确定", Location = new Point(272, 206), DialogResult = DialogResult.OK };
+            buttonOk = new SimpleButton() { Text = "确定", Location = new Point(272, 40), DialogResult = DialogResult.OK };
             Controls.Add(labelIp);
-            Controls.Add(memoContent);
             Controls.Add(buttonOk);
-            ClientSize = new Size(384, 240);
+            ClientSize = new Size(384, 74);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
             Text = "大V代发";
