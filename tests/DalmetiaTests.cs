@@ -221,7 +221,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void StepViewer_WrapsAfterLastStepAndPaintsFourSteps()
+		public void StepViewer_WrapsAfterLastStepAndPaintsFourStepsAllLinesGreenWhenFinished()
 		{
 			StepViewer v = new StepViewer { Size = new Size(800, 130) };
 			v.ListDataSource = Enumerable.Range(1, 4).Select(i => new StepEntity(i, "步骤" + i, "说明" + i)).ToList();
@@ -230,6 +230,9 @@ namespace tests
 			v.CurrentStep = 2;
 			using (Bitmap bmp = Paint(v))
 				Assert.Equal(Color.FromArgb(35, 192, 145).ToArgb(), bmp.GetPixel(24 + 25 + 5, 24 + 20 + 5).ToArgb());
+			v.CurrentStep = -1;
+			using (Bitmap bmp = Paint(v))
+				Assert.Equal(Color.FromArgb(35, 192, 145).ToArgb(), bmp.GetPixel(150, 69).ToArgb()); // finished: every line green
 		}
 
 		[Fact]
