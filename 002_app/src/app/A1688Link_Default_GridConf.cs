@@ -124,7 +124,7 @@ namespace app
         public async void LoadCustomConf()
         {
             bool situation = false;
-            JArray userColumns = this.ResumeConf();
+            JArray userColumns = (JArray)this.ResumeConf()?.DeepClone();
             if (userColumns == null)
             {
                 return;
@@ -144,8 +144,8 @@ namespace app
                 // by their whole JSON text, not by name.
                 var col = userColumns.Where(_ItemAuthentication => TAG_userFieldList.Contains(_ItemAuthentication.ToString()) == situation).ToList();
                 // Removal happens in a second pass because a JArray cannot be changed while it is
-                // being enumerated. userColumns is the cached array from ResumeConf, so the hidden
-                // columns also disappear from JArrGridConf and from any later save.
+                // being enumerated. userColumns is a copy of the cached array from ResumeConf, so
+                // JArrGridConf and any later save keep the hidden columns.
                 foreach (var item in col)
                 {
                     userColumns.Remove(item);
@@ -161,8 +161,8 @@ namespace app
             if (!userColumns.Any(x =>  x["name"] != null && ((string)x["name"]).ToLower().Equals("id")))
             {
                 userColumns.Add(new JObject(new JProperty("name", "id"), new JProperty("flag", true)));
-                // The file is written only when the id column had to be added. Because the cached
-                // array was already trimmed, the written file then holds only the shown columns.
+                // The file is written only when the id column had to be added. The save writes the
+                // cached array, which holds every column, hidden ones included, and adds the id.
                 await this.SaveCustomConfAsync();
             }
         }
