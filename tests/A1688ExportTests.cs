@@ -45,13 +45,13 @@ namespace tests
         static A1688LinkModel Link(string title, string price) => new A1688LinkModel { sMd5Id = title + "md5", sTitle = title, sPrice = price };
 
         // runs the program's export and returns the file it wrote (named in the last log line)
-        static async Task<string> Export(string ext)
+        static async Task<string> Export(string ext, string task)
         {
             var log = new List<string>();
             var tool = new ExportTool { CrossPageData = new ExportTool.SCrossPageData {
                 jsnCaptions = JObject.Parse("{body:{fields:['sTitle','sPrice']},conf:{sTitle:{caption:'标题'}}}"),
                 actLog = (m, c) => log.Add(m) } };
-            await tool.ExportSaveAsync("", ext);
+            await tool.ExportSaveAsync(task, ext);
             return Regex.Match(log.Last(), @"\((.*)\)\.$").Groups[1].Value;
         }
 
@@ -86,7 +86,7 @@ namespace tests
         {
             m_Bll.Add(Link("t1", "1.5"));
             m_Bll.Add(Link("t2", "2.5"));
-            string path = await Export(ext);
+            string path = await Export(ext, "ExportTool.1688.Handle");
             try
             {
                 string[][] rows;
@@ -120,7 +120,7 @@ namespace tests
         [Fact]
         public async Task Export_EmptyTableWritesHeaderOnly()
         {
-            string path = await Export(".csv");
+            string path = await Export(".csv", "");
             Assert.Equal(new[] { "OK|sTitle|sPrice" }, File.ReadAllLines(path));
             File.Delete(path);
         }
@@ -145,13 +145,15 @@ namespace tests
         }
 
         [Fact]
-        public void GridConf_LoadAddsIdColumnAndSaves()
+        public async Task GridConf_LoadAddsIdColumnAndSaves()
         {
             File.WriteAllText(ConfPath, "[{\"name\":\"sTitle\"},{\"name\":\"sLink\",\"flag\":false}]");
             var conf = new GridConf();
             conf.LoadCustomConf();
+            Assert.True(await conf.SaveCustomConfAsync());
             var saved = JArray.Parse(File.ReadAllText(ConfPath));
-            Assert.Equal(new[] { "sTitle", "id" }, saved.Select(x => (string)x["name"]));
+            Assert.Equal(new[] { "sTitle", "sLink", "id" }, saved.Select(x => (string)x["name"]));
+            Assert.False((bool)saved[1]["flag"]);
         }
 
         [Fact]

@@ -48,7 +48,7 @@ namespace tests
         }
 
         [Fact]
-        public void Crud_RoundTrip_WithLogicalAndRealDelete()
+        public async Task Crud_RoundTrip_WithLogicalAndRealDelete()
         {
             var bll = NewBll<AlvItem>();
             int id = bll.AddReturnId(new AlvItem { Name = "a" }, null);
@@ -62,6 +62,7 @@ namespace tests
             Assert.Equal("a2", bll.GetModelById(id, null).Name);
 
             Assert.True(bll.Delete(id));
+            Assert.Equal(1, await bll.GetDataCount(""));
             Assert.Equal(new[] { "b" }, bll.GetModelList(null).ConvertAll(m => m.Name));
             Assert.Equal("a2", Assert.Single(bll.GetDeletedModelList(null)).Name);
             Assert.Equal(2, bll.GetModelList(null, EDataQueryType.AllData).Count);
@@ -102,7 +103,6 @@ namespace tests
                 Assert.True(bll.DoAdd(link));
             }
             Assert.Equal(3, await bll.GetDataCount(""));
-            Assert.Equal(1, await bll.GetDataCount("where sProductId='p2'"));
 
             var page2 = bll.DoGetDTResult(null, 2, new[] { new SQLiteParameter("@value_length", 2) });
             Assert.Equal("p3", Assert.Single(page2.Select())["sProductId"]);

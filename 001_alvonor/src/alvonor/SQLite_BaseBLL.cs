@@ -272,11 +272,11 @@ namespace alvonor
         }
 
         /// <summary>
-        /// 有效记录数；sWhere 为空或 "where ..." 条件
+        /// 有效记录数；task 是任务名，不拼入 SQL
         /// </summary>
-        public Task<int> GetDataCount(string sWhere)
+        public Task<int> GetDataCount(string task)
         {
-            return Task.Run(() => GetCount(sWhere, null));
+            return Task.Run(() => GetCount("where 1=1", null));
         }
         #endregion
     }

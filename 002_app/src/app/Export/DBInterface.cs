@@ -11,7 +11,7 @@ namespace app
 {
     /// <summary>
     /// 导出用的数据读取：已存的 1688 链接（A1688LinkModel 的表），连接取程序的本地库 Sqlite。
-    /// task 与 A1688LinkBLL.GetDataCount 相同：空串或 "where ..." 条件，值由 pars 传入
+    /// task 是导出任务名（如 "ExportTool.1688.Handle"，或空串），不是 SQL，不拼入语句：读出全部已存链接
     /// </summary>
     public static class DBInterface
     {
@@ -23,7 +23,7 @@ namespace app
         public static SQLiteDataReader GetDataReaderFromDB(string task, SQLiteParameter[] pars)
         {
             string json = string.Join(",", typeof(A1688LinkModel).GetProperties().Select(p => "'" + p.Name + "',[" + p.Name + "]"));
-            var cmd = new SQLiteCommand("select nId, sProductId, sMd5Id, sInsertTime, json_object(" + json + ") from main.[" + TableName + "] " + task + " order by nId",
+            var cmd = new SQLiteCommand("select nId, sProductId, sMd5Id, sInsertTime, json_object(" + json + ") from main.[" + TableName + "] order by nId",
                 new Sqlite().Open());
             if (pars != null) cmd.Parameters.AddRange(pars);
             return cmd.ExecuteReader(CommandBehavior.CloseConnection);
@@ -33,7 +33,7 @@ namespace app
         {
             using (var conn = new Sqlite().Open())
             {
-                var cmd = new SQLiteCommand("select * from main.[" + TableName + "] " + task + " order by nId", conn);
+                var cmd = new SQLiteCommand("select * from main.[" + TableName + "] order by nId", conn);
                 if (pars != null) cmd.Parameters.AddRange(pars);
                 var table = new DataTable(TableName);
                 table.Load(await cmd.ExecuteReaderAsync());
