@@ -152,24 +152,29 @@ namespace tests
 			Assert.Equal(page, Get<XtraTabControl>(f, "tabControlMain").SelectedTabPage);
 		}
 
-		// Job 3: a member whose vipstatus is not 1 gets the login dialog; its sign-in refreshes the auth caption.
+		// Job 3: signed out, 登录 opens the login dialog; a wrong password keeps it open with its error, the right one
+		// signs in, refreshes the auth caption and the status captions.
 		[Fact]
-		public void Login_NonMemberSignsInThroughDialogAndCaptionShowsAuthRecord()
+		public void Login_SignedOutSignsInThroughDialogAndCaptionsShowSession()
 		{
-			SignedIn(0, 100);
-			StaticData.PASSWORD = "";
+			SignInServer.AddAccount("u1", "p1", "P1", "张三", "年费会员", 1, DateTime.Now.AddDays(100));
 			FrmMain f = Window();
+			int tries = 0;
 			List<string> seen = Dialogs(() => Click(f, "Login_ItemClick"), d => {
-				d.Controls.OfType<TextBox>().Last().Text = "p1";
+				d.Controls.OfType<TextBox>().First().Text = "u1";
+				d.Controls.OfType<TextBox>().Last().Text = tries++ == 0 ? "bad" : "p1";
 				Call(d, "bstBtn1_Click", null, EventArgs.Empty);
 			});
 
-			Assert.Single(seen);
+			Assert.Equal(2, seen.Count);
 			Assert.StartsWith("SubFormLicense", seen[0]);
+			Assert.Contains("帐号或密码错误", seen[1]);
 			Assert.True(StaticData.IsLogin);
 			BarStaticItem auth = Get<BarStaticItem>(f, "lblAuth");
 			Assert.Equal("张三", auth.Caption);
 			Assert.Equal("年费会员", auth.Hint);
+			Assert.Equal("张三(u1)", Get<BarButtonItem>(f, "btnUser").Caption);
+			Assert.Equal("张三，欢迎您使用", Get<BarStaticItem>(f, "lblWelcome").Caption);
 		}
 
 		// Job 3: auto login retries while not signed in and stops once the dialog signs in.

@@ -238,18 +238,30 @@ namespace app {
 						// member, including an empty or non-numeric value, and forces the login
 						// dialog.
 						if (int.TryParse(_Tbl.Rows[0]["vipstatus"].ToString(), out int _Expire) == false || _Expire != 1) {
-							SubFormLicense _LoginForm = new SubFormLicense(StaticData.JD_PRID, StaticData.ACCOUNT, StaticData.PASSWORD);
-							_LoginForm.ShowDialog();
-							
-							StaticData.IsLogin = _LoginForm.IsLogin;
+							ShowLoginForm();
 						}
 					}
+				}
+				// 未登录时同样打开登录窗口，否则没有人能登录
+				else {
+					ShowLoginForm();
 				}
 			}
 
 			if (StaticData.HASLOGINOK) {
 				lblAuth.Caption = Resources.MyStyle.GetInstance().GetUserName() + "(" + StaticData.ACCOUNT + ")";
+				SetLoginedStatus(false);
 			}
+		}
+
+		/// <summary>
+		/// 登录窗口: 帐号或密码错误时窗口不关闭
+		/// </summary>
+		void ShowLoginForm() {
+			SubFormLicense _LoginForm = new SubFormLicense(StaticData.JD_PRID, StaticData.ACCOUNT, StaticData.PASSWORD);
+			_LoginForm.ShowDialog();
+
+			StaticData.IsLogin = _LoginForm.IsLogin;
 		}
 
 		async Task AutoLoginAsync() {
