@@ -231,7 +231,8 @@ namespace tests
 			Assert.Equal("未登录", Get<BarButtonItem>(f, "btnUser").Caption);
 		}
 
-		// Job 4: the function list needs a sign-in and a live membership; an expired one is offered VIP purchase.
+		// Job 4: the function list needs a sign-in and a live membership (an expired one is offered VIP purchase);
+		// then the mode's function names are shown as the popup menu.
 		[Fact]
 		public void Function_GatesOnSignInAndMembership()
 		{
@@ -244,8 +245,14 @@ namespace tests
 			Assert.StartsWith("SubFormVipBuy|购买会员", seen[1]);
 
 			StaticData.VIPEXPIRE = false;
+			new SqlTableCCL().InitTables();
+			using (SQLiteConnection conn = new Sqlite().Open())
+				new SQLiteCommand("insert into tb_function(mode, name) values ('Default', '链接采集'), ('Default', '评论采集'), ('Other', 'x')", conn).ExecuteNonQuery();
 			Assert.Empty(Dialogs(() => Click(f, "Function_ItemClick")));
-			Assert.Equal(0, Count("select count(*) from tb_function"));
+			PopupMenu menu = Get<PopupMenu>(f, "popupMenu");
+			Assert.Equal(new[] { "链接采集", "评论采集" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+			Assert.True(menu.Visible);
+			menu.Close();
 		}
 
 		// Job 4: the notice combo: 系统公告 shows the newest notice and marks it read; 大V代发 opens the commit form.

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress (DevExpress.XtraBars, DevExpress.XtraBars.Ribbon): bar items shown as ToolStrip items of a ToolStrip-based ribbon.
+// Stand-in for DevExpress (DevExpress.XtraBars, DevExpress.XtraBars.Ribbon): bar items shown as ToolStrip items of a ToolStrip-based ribbon, the popup menu as a ContextMenuStrip.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -121,7 +121,14 @@ namespace DevExpress.XtraBars
 
 	public class SkinRibbonGalleryBarItem : RibbonGalleryBarItem { }
 
-	public class PopupMenu : Component { }
+	/// <summary>A context menu whose links are the tool-strip items of the bar items added to it.</summary>
+	public class PopupMenu : ContextMenuStrip
+	{
+		public PopupMenu(IContainer container) : base(container) { }
+		public void AddItem(BarItem item) { Items.Add(item.ToolItem); }
+		public void ClearLinks() { Items.Clear(); }
+		public void ShowPopup(System.Drawing.Point p) { Show(p); }
+	}
 }
 
 namespace DevExpress.XtraBars.Ribbon

@@ -19,6 +19,7 @@ namespace app {
 			this.lblAuth = new DevExpress.XtraBars.BarStaticItem();
 			this.lblWelcome = new DevExpress.XtraBars.BarStaticItem();
 			this.lblExpireTip = new DevExpress.XtraBars.BarStaticItem();
+			this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
 			this.tabControlMain = new DevExpress.XtraTab.XtraTabControl();
 			this.tabPageMain = new DevExpress.XtraTab.XtraTabPage();
 			this.tabPageSecond = new DevExpress.XtraTab.XtraTabPage();

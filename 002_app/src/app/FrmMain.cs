@@ -452,7 +452,13 @@ namespace app {
 				}
 				return;
 			}
-			new SqlTableCCL().GetControlFromSql(new Sqlite(), ew.指定功能模式);
+			// 功能列表的每个名称作为菜单项显示
+			DataTable _Functions = new SqlTableCCL().GetControlFromSql(new Sqlite(), ew.指定功能模式);
+			popupMenu.ClearLinks();
+			foreach (DataRow _Row in _Functions.Rows) {
+				popupMenu.AddItem(new BarButtonItem() { Caption = _Row["name"].ToString() });
+			}
+			popupMenu.ShowPopup(Control.MousePosition);
 		}
 
 		/// <summary>
