@@ -39,7 +39,7 @@ namespace tests
         }
 
         [Fact]
-        public void Crud_RoundTrip_WithLogicalAndRealDelete()
+        public async Task Crud_RoundTrip_WithLogicalAndRealDelete()
         {
             var bll = NewBll<AlvItem>();
             int id = bll.AddReturnId(new AlvItem { Name = "a" }, null);
@@ -53,6 +53,7 @@ namespace tests
             Assert.Equal("a2", bll.GetModelById(id, null).Name);
 
             Assert.True(bll.Delete(id));
+            Assert.Equal(1, await bll.GetDataCount(""));
             Assert.Equal(new[] { "b" }, bll.GetModelList(null).ConvertAll(m => m.Name));
             Assert.Equal("a2", Assert.Single(bll.GetDeletedModelList(null)).Name);
             Assert.Equal(2, bll.GetModelList(null, EDataQueryType.AllData).Count);

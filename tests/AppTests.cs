@@ -152,24 +152,29 @@ namespace tests
 			Assert.Equal(page, Get<XtraTabControl>(f, "tabControlMain").SelectedTabPage);
 		}
 
-		// Job 3: a member whose vipstatus is not 1 gets the login dialog; its sign-in refreshes the auth caption.
+		// Job 3: signed out, 登录 opens the login dialog; a wrong password keeps it open with its error, the right one
+		// signs in, refreshes the auth caption and the status captions.
 		[Fact]
-		public void Login_NonMemberSignsInThroughDialogAndCaptionShowsAuthRecord()
+		public void Login_SignedOutSignsInThroughDialogAndCaptionsShowSession()
 		{
-			SignedIn(0, 100);
-			StaticData.PASSWORD = "";
+			SignInServer.AddAccount("u1", "p1", "P1", "张三", "年费会员", 1, DateTime.Now.AddDays(100));
 			FrmMain f = Window();
+			int tries = 0;
 			List<string> seen = Dialogs(() => Click(f, "Login_ItemClick"), d => {
-				d.Controls.OfType<TextBox>().Last().Text = "p1";
+				d.Controls.OfType<TextBox>().First().Text = "u1";
+				d.Controls.OfType<TextBox>().Last().Text = tries++ == 0 ? "bad" : "p1";
 				Call(d, "bstBtn1_Click", null, EventArgs.Empty);
 			});
 
-			Assert.Single(seen);
+			Assert.Equal(2, seen.Count);
 			Assert.StartsWith("SubFormLicense", seen[0]);
+			Assert.Contains("帐号或密码错误", seen[1]);
 			Assert.True(StaticData.IsLogin);
 			BarStaticItem auth = Get<BarStaticItem>(f, "lblAuth");
 			Assert.Equal("张三", auth.Caption);
 			Assert.Equal("年费会员", auth.Hint);
+			Assert.Equal("张三(u1)", Get<BarButtonItem>(f, "btnUser").Caption);
+			Assert.Equal("张三，欢迎您使用", Get<BarStaticItem>(f, "lblWelcome").Caption);
 		}
 
 		// Job 3: auto login retries while not signed in and stops once the dialog signs in.
@@ -226,7 +231,8 @@ namespace tests
 			Assert.Equal("未登录", Get<BarButtonItem>(f, "btnUser").Caption);
 		}
 
-		// Job 4: the function list needs a sign-in and a live membership; an expired one is offered VIP purchase.
+		// Job 4: the function list needs a sign-in and a live membership (an expired one is offered VIP purchase);
+		// then the mode's function names are shown as the popup menu.
 		[Fact]
 		public void Function_GatesOnSignInAndMembership()
 		{
@@ -239,8 +245,14 @@ namespace tests
 			Assert.StartsWith("SubFormVipBuy|购买会员", seen[1]);
 
 			StaticData.VIPEXPIRE = false;
+			new SqlTableCCL().InitTables();
+			using (SQLiteConnection conn = new Sqlite().Open())
+				new SQLiteCommand("insert into tb_function(mode, name) values ('Default', '链接采集'), ('Default', '评论采集'), ('Other', 'x')", conn).ExecuteNonQuery();
 			Assert.Empty(Dialogs(() => Click(f, "Function_ItemClick")));
-			Assert.Equal(0, Count("select count(*) from tb_function"));
+			PopupMenu menu = Get<PopupMenu>(f, "popupMenu");
+			Assert.Equal(new[] { "链接采集", "评论采集" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+			Assert.True(menu.Visible);
+			menu.Close();
 		}
 
 		// Job 4: the notice combo: 系统公告 shows the newest notice and marks it read; 大V代发 opens the commit form.
