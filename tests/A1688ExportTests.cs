@@ -23,6 +23,8 @@ namespace tests
         // the program reads its grid config beside the executable (under the test host that is the host's folder)
         static readonly string ConfPath = Path.Combine(Application.StartupPath, "config", "LinkApp", "GridSetting.conf");
         static readonly string Shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "LinkApp", "GridSetting.conf");
+        static readonly string ConfDir = Path.Combine(Application.StartupPath, "config");
+        readonly bool m_MadeConfDir = !Directory.Exists(ConfDir);
 
         class GridConf : A1688Link_Default_GridConf { }
 
@@ -36,7 +38,8 @@ namespace tests
 
         public void Dispose()
         {
-            File.Delete(ConfPath);
+            if (m_MadeConfDir) Directory.Delete(ConfDir, true);
+            else File.Delete(ConfPath);
             DataCollect.CCL.Sqlite.DbFile = m_OldDb;
             System.Data.SQLite.SQLiteConnection.ClearAllPools();
             File.Delete(m_Db);

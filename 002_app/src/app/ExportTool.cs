@@ -108,40 +108,40 @@ namespace app
             var done = new TaskCompletionSource<bool>();
             worker.RunWorkerCompleted += async delegate (object sender, RunWorkerCompletedEventArgs e)
             {
-              try
-              {
-                // The whole table is loaded even when the run was cancelled or failed.
-                DataTable dataTable = await DBInterface.GetDataSetFromDB(task, null);
-                if (e.Cancelled)
+                try
                 {
-                    this.CrossPageData.actLog("canceled", Color.Black);
-                }
-                else if (e.Error == null)
-                {
-                    // Creates the desktop folder if it is missing, so the writers below can open
-                    // the file.
-                    Directory.CreateDirectory(Path.GetDirectoryName(strSaveFile));
-                    switch (Path.GetExtension(strSaveFile))
+                    // The whole table is loaded even when the run was cancelled or failed.
+                    DataTable dataTable = await DBInterface.GetDataSetFromDB(task, null);
+                    if (e.Cancelled)
                     {
-                        case ".xls":
-                        case ".xlsx":
-                            dataTable.WriteXls(strSaveFile, ShowFieldList, jsnCaptionConf);
-                            break;
-
-                        case ".json":
-                            dataTable.WriteJson(strSaveFile);
-                            break;
-                        case ".xml":
-                            dataTable.WriteXml(strSaveFile);
-                            break;
+                        this.CrossPageData.actLog("canceled", Color.Black);
                     }
+                    else if (e.Error == null)
+                    {
+                        // Creates the desktop folder if it is missing, so the writers below can open
+                        // the file.
+                        Directory.CreateDirectory(Path.GetDirectoryName(strSaveFile));
+                        switch (Path.GetExtension(strSaveFile))
+                        {
+                            case ".xls":
+                            case ".xlsx":
+                                dataTable.WriteXls(strSaveFile, ShowFieldList, jsnCaptionConf);
+                                break;
+
+                            case ".json":
+                                dataTable.WriteJson(strSaveFile);
+                                break;
+                            case ".xml":
+                                dataTable.WriteXml(strSaveFile);
+                                break;
+                        }
+                    }
+                    done.TrySetResult(true);
                 }
-                done.TrySetResult(true);
-              }
-              catch (Exception ex)
-              {
-                done.TrySetException(ex);
-              }
+                catch (Exception ex)
+                {
+                    done.TrySetException(ex);
+                }
             };
             worker.RunWorkerAsync();
             await done.Task;
