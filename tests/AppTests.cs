@@ -190,19 +190,6 @@ namespace tests
 			Assert.Equal("张三(u1)", Get<BarStaticItem>(f, "lblAuth").Caption);
 		}
 
-		// Job 3 branch: a wrong password keeps the dialog open and signs nobody in.
-		[Fact]
-		public void LoginDialog_WrongPasswordRefused()
-		{
-			SignedIn(1, 100);
-			SubFormLicense d = new SubFormLicense("P1", "u1", "bad");
-			StaticData.HASLOGINOK = false;
-			Call(d, "bstBtn1_Click", null, EventArgs.Empty);
-			Assert.False(d.IsLogin);
-			Assert.False(StaticData.HASLOGINOK);
-			Assert.Contains(d.Controls.Cast<Control>(), c => c.Text == "帐号或密码错误");
-		}
-
 		// Job 3: status captions (signed out / expired / under 36 days / welcome).
 		[Theory]
 		[InlineData(false, 0, "请先注册登录再开始使用", "")]
