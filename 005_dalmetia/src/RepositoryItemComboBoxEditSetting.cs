@@ -1,4 +1,3 @@
-using bscs.Properties;
 using DevExpress.XtraEditors.Repository;
 
 namespace dalmetia

@@ -1,10 +1,7 @@
-using DevExpress.XtraBars.Docking;
 using System.Data.Common;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using bstnet;
-using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraGrid.Columns;
 using dalmetia.Configurations;
 

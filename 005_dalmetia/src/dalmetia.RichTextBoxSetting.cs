@@ -1,5 +1,4 @@
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors;
 
 using DevExpress.XtraEditors.Controls;

@@ -2,8 +2,6 @@ using System.Resources;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
-using DevExpress.Skins;
-using ixnotia.tools;
 
 
 
