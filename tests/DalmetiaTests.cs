@@ -357,5 +357,64 @@ namespace tests
 			Assert.Equal(new object[] { "淘宝", "拼多多" }, pd.Converter.GetStandardValues(new Context { PropertyDescriptor = pd }).Cast<object>());
 			Assert.True(pd.Converter.GetStandardValuesExclusive(null));
 		}
+
+		[Fact]
+		public void SelectDialog_HandsPickedTitlesToTheCallbackOnOkAndNothingForAnEmptyPick()
+		{
+			List<string> got = null;
+			SelectDialog.SCrossPageData data = new SelectDialog.SCrossPageData { sCaption = "选择列", JsonData = JObject.Parse("{标题:false,价格:true,销量:false}"), RefreshPageAction = ls => { got = ls; return true; } };
+			SelectDialog d = new SelectDialog { CrossPageData = data };
+			WhenOpen<SelectDialog>(f => { F<SelectDialogControl>(f, "selectDialogControl1").SetItemChecked(2, true); F<SimpleButton>(f, "simpleButton1").PerformClick(); });
+			Assert.Equal(DialogResult.OK, d.ShowDialog());
+			Assert.Equal(new[] { "价格", "销量" }, got);
+			Assert.Equal("选择列", d.Text);
+			got = null;
+			data.JsonData = JObject.Parse("{标题:false}");
+			WhenOpen<SelectDialog>(f => F<SimpleButton>(f, "simpleButton1").PerformClick());
+			Assert.Equal(DialogResult.OK, new SelectDialog { CrossPageData = data }.ShowDialog());
+			Assert.Null(got);
+		}
+
+		[Fact]
+		public void FrmMultiStepDialog_StepsNextNextPreviousThenFinishesWithOk()
+		{
+			FrmMultiStepDialog d = new FrmMultiStepDialog();
+			Assert.True(d.AddTabPageList(new FrmSubForm { Text = "一" }, new FrmSubForm { Text = "二" }, new FrmSubForm { Text = "三" }));
+			List<string> seen = new List<string>();
+			WhenOpen<FrmMultiStepDialog>(f =>
+			{
+				TabControl tabs = F<TabControl>(f, "tabControl");
+				Action note = () => seen.Add(F<DevExpress.XtraLayout.LayoutControlItem>(f, "layoutControlItem1").Text + " " + tabs.SelectedTab.Text + " " + tabs.TabCount);
+				note();
+				F<SimpleButton>(f, "simpleButton2").PerformClick(); note();
+				F<SimpleButton>(f, "simpleButton2").PerformClick(); note();
+				F<SimpleButton>(f, "simpleButton1").PerformClick(); note();
+				F<SimpleButton>(f, "simpleButton3").PerformClick();
+			});
+			Assert.Equal(DialogResult.OK, d.ShowDialog());
+			Assert.Equal(new[] { "1/3 一 3", "2/3 二 3", "3/3 三 3", "2/3 二 3" }, seen);
+		}
+
+		[Fact]
+		public void BrivonorTableLayoutControl_ShowsRowsInCallOrderThenClears()
+		{
+			BrivonorTableLayoutControl c = new BrivonorTableLayoutControl { Size = new Size(300, 400) };
+			TextBox box = new TextBox();
+			Button btn = new Button();
+			c.AddCategory("基本信息");
+			c.AddContent("name", box);
+			c.AddHLine();
+			c.AddSpanControl(btn);
+			ScrollTableLayoutPanel p = c.xTableLayoutPanel;
+			p.PerformLayout();
+			List<Control> rows = p.Controls.Cast<Control>().OrderBy(x => x.Top).ToList();
+			Assert.Equal("基本信息", rows[0].Text);
+			Assert.Same(box, rows[1]);
+			Assert.Same(box, p.Controls["name"]);
+			Assert.Same(btn, rows[3]);
+			Assert.Equal(p.ClientSize.Width - btn.Margin.Horizontal, btn.Width);
+			c.ClearControls();
+			Assert.Empty(p.Controls);
+		}
 	}
 }

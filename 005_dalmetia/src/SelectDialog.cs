@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using dalmetia.Common;
 using DevExpress.XtraLayout;
 using Newtonsoft.Json.Linq;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraLayout.Customization;
 
 namespace dalmetia
 {
@@ -36,7 +34,12 @@ namespace dalmetia
 
         private void Query(object sender, EventArgs e)
         {
-
+            // 窗口标题取 sCaption；JsonData 的每个属性名是一个可选标题，值为 true 的先勾上
+            if (CrossPageData == null) return;
+            this.Text = CrossPageData.sCaption;
+            if (CrossPageData.JsonData == null) return;
+            foreach (JProperty p in CrossPageData.JsonData.Properties())
+                this.selectDialogControl1.Items.Add(p.Name, p.Value.Type == JTokenType.Boolean && (bool)p.Value);
         }
 
         async void Invoke()
@@ -156,5 +159,91 @@ namespace dalmetia
 
         private LabelControl labelControl1;
         #endregion
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.labelControl1 = new LabelControl();
+            this.xtraScrollableControl1 = new XtraScrollableControl();
+            this.selectDialogControl1 = new SelectDialogControl();
+            this.simpleButton1 = new SimpleButton();
+            this.simpleButton2 = new SimpleButton();
+            this.simpleButton3 = new SimpleButton();
+            this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.simpleSeparator1 = new DevExpress.XtraLayout.SimpleSeparator();
+            this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.emptySpaceItem2 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.SuspendLayout();
+            // labelControl1
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Text = "请勾选标题：";
+            // selectDialogControl1
+            this.selectDialogControl1.Dock = DockStyle.Fill;
+            this.selectDialogControl1.Name = "selectDialogControl1";
+            this.xtraScrollableControl1.Controls.Add(this.selectDialogControl1);
+            this.xtraScrollableControl1.Name = "xtraScrollableControl1";
+            // simpleButton3
+            this.simpleButton3.Name = "simpleButton3";
+            this.simpleButton3.Text = "刷新";
+            this.simpleButton3.Click += new EventHandler(this.Update);
+            // simpleButton1
+            this.simpleButton1.DialogResult = DialogResult.OK;
+            this.simpleButton1.Name = "simpleButton1";
+            this.simpleButton1.Text = "确定";
+            this.simpleButton1.Click += (s, e) => this.Invoke();
+            this.simpleButton1.Click += new EventHandler(this.Logout);
+            // simpleButton2
+            this.simpleButton2.DialogResult = DialogResult.Cancel;
+            this.simpleButton2.Name = "simpleButton2";
+            this.simpleButton2.Text = "取消";
+            this.simpleButton2.Click += new EventHandler(this.Cancel);
+            // layout items: tip, list, separator, then the buttons on one row
+            this.layoutControlItem1.Control = this.labelControl1;
+            this.layoutControlItem1.Size = new System.Drawing.Size(360, 24);
+            this.layoutControlItem2.Control = this.xtraScrollableControl1;
+            this.layoutControlItem2.Location = new System.Drawing.Point(0, 24);
+            this.layoutControlItem2.Size = new System.Drawing.Size(360, 240);
+            this.simpleSeparator1.Location = new System.Drawing.Point(0, 264);
+            this.simpleSeparator1.Size = new System.Drawing.Size(360, 2);
+            this.emptySpaceItem1.Location = new System.Drawing.Point(0, 266);
+            this.emptySpaceItem1.Size = new System.Drawing.Size(60, 30);
+            this.layoutControlItem3.Control = this.simpleButton3;
+            this.layoutControlItem3.Location = new System.Drawing.Point(60, 266);
+            this.layoutControlItem3.Size = new System.Drawing.Size(90, 30);
+            this.layoutControlItem4.Control = this.simpleButton1;
+            this.layoutControlItem4.Location = new System.Drawing.Point(150, 266);
+            this.layoutControlItem4.Size = new System.Drawing.Size(90, 30);
+            this.emptySpaceItem2.Location = new System.Drawing.Point(240, 266);
+            this.emptySpaceItem2.Size = new System.Drawing.Size(30, 30);
+            this.layoutControlItem5.Control = this.simpleButton2;
+            this.layoutControlItem5.Location = new System.Drawing.Point(270, 266);
+            this.layoutControlItem5.Size = new System.Drawing.Size(90, 30);
+            foreach (var item in new DevExpress.XtraLayout.LayoutControlItem[] { layoutControlItem1, layoutControlItem2, layoutControlItem3, layoutControlItem4, layoutControlItem5 })
+                item.TextVisible = false;
+            this.layoutControlGroup1.GroupBordersVisible = false;
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+                this.layoutControlItem1, this.layoutControlItem2, this.simpleSeparator1, this.emptySpaceItem1,
+                this.layoutControlItem3, this.layoutControlItem4, this.emptySpaceItem2, this.layoutControlItem5});
+            this.layoutControlGroup1.TextVisible = false;
+            // layoutControl1
+            this.layoutControl1.Dock = DockStyle.Fill;
+            this.layoutControl1.Name = "layoutControl1";
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            // SelectDialog
+            this.AcceptButton = this.simpleButton1;
+            this.CancelButton = this.simpleButton2;
+            this.ClientSize = new System.Drawing.Size(360, 296);
+            this.Controls.Add(this.layoutControl1);
+            this.Name = "SelectDialog";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "选择";
+            this.ResumeLayout(false);
+        }
     }
 }

@@ -82,5 +82,6 @@ namespace DevExpress.LookAndFeel
 	public class UserLookAndFeel
 	{
 		public bool UseWindowsXPTheme { get; set; }
+		public bool UseDefaultLookAndFeel { get; set; } = true;
 	}
 }

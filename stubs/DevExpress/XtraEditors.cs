@@ -149,6 +149,8 @@ namespace DevExpress.XtraEditors
 	public class ComboBoxEdit : ComboBox { }
 	public class GroupControl : GroupBox { }
 	public class PanelControl : Panel { }
+	public class XtraScrollableControl : ScrollableControl { public XtraScrollableControl() { AutoScroll = true; } }
+	public class XtraScrollEventArgs : EventArgs { }
 }
 
 namespace DevExpress.XtraEditors.Controls

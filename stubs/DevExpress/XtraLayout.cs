@@ -23,7 +23,8 @@ namespace DevExpress.XtraLayout
 	{
 		internal LayoutControlGroup Group;
 		public string Name { get; set; }
-		public string Text { get; set; }
+		string text;
+		public string Text { get { return text; } set { text = value; Group?.Owner?.PerformLayout(); Group?.Owner?.Invalidate(); } }
 		public Point Location { get; set; }
 		public Size Size { get; set; }
 		public Size TextSize { get; set; }
@@ -124,13 +125,24 @@ namespace DevExpress.XtraLayout
 				{
 					int width = Math.Max(0, item.Size.Width + (item == taker ? spare : 0));
 					int itemHeight = Stretches(item) ? height : item.Size.Height;
+					int label = TextWidth(item);
 					if (item is LayoutControlItem lci && lci.Control != null)
-						lci.Control.Bounds = new Rectangle(x + lci.Padding.Left, y + lci.Padding.Top,
-							Math.Max(0, width - lci.Padding.Left - lci.Padding.Right), Math.Max(0, itemHeight - lci.Padding.Top - lci.Padding.Bottom));
+						lci.Control.Bounds = new Rectangle(x + label + lci.Padding.Left, y + lci.Padding.Top,
+							Math.Max(0, width - label - lci.Padding.Left - lci.Padding.Right), Math.Max(0, itemHeight - lci.Padding.Top - lci.Padding.Bottom));
 					x += width;
 				}
 				y += height;
 			}
+		}
+
+		/// <summary>An item's visible text takes TextSize.Width left of its control.</summary>
+		static int TextWidth(BaseLayoutItem item) { return item.TextVisible && !string.IsNullOrEmpty(item.Text) && item is LayoutControlItem ? item.TextSize.Width : 0; }
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			foreach (LayoutControlItem lci in root?.Items.OfType<LayoutControlItem>().Where(i => TextWidth(i) > 0 && i.Control != null) ?? Enumerable.Empty<LayoutControlItem>())
+				TextRenderer.DrawText(e.Graphics, lci.Text, Font, new Rectangle(lci.Control.Left - lci.TextSize.Width, lci.Control.Top, lci.TextSize.Width, lci.Control.Height), ForeColor, TextFormatFlags.VerticalCenter);
 		}
 
 		static bool Stretches(BaseLayoutItem item) { return item is LayoutControlItem lci && lci.Control != null && !(lci.Control is ButtonBase); }
