@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using DevExpress.Utils.Drawing;
-using DevExpress.XtraEditors.Paint;
 
 namespace dalmetia
 {
