@@ -1,4 +1,4 @@
-// Stand-in for DevExpress (DevExpress.XtraBars, DevExpress.XtraBars.Ribbon): bar items shown as ToolStrip items of a ToolStrip-based ribbon.
+// Stand-in for DevExpress (DevExpress.XtraBars, DevExpress.XtraBars.Ribbon): bar items shown as ToolStrip items of a ToolStrip-based ribbon, the popup menu as a ContextMenuStrip.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -121,7 +121,14 @@ namespace DevExpress.XtraBars
 
 	public class SkinRibbonGalleryBarItem : RibbonGalleryBarItem { }
 
-	public class PopupMenu : Component { }
+	/// <summary>A context menu whose links are the tool-strip items of the bar items added to it.</summary>
+	public class PopupMenu : ContextMenuStrip
+	{
+		public PopupMenu(IContainer container) : base(container) { }
+		public void AddItem(BarItem item) { Items.Add(item.ToolItem); }
+		public void ClearLinks() { Items.Clear(); }
+		public void ShowPopup(System.Drawing.Point p) { Show(p); }
+	}
 }
 
 namespace DevExpress.XtraBars.Ribbon
@@ -167,5 +174,23 @@ namespace DevExpress.XtraBars.Ribbon
 	{
 		public RibbonControl() { Items = new RibbonBarItems(this); }
 		public new RibbonBarItems Items { get; }
+	}
+}
+
+namespace DevExpress.XtraBars
+{
+	/// <summary>Holds the bar items of a form.</summary>
+	public class BarManager : Component
+	{
+		public BarManager(IContainer container) { container.Add(this); }
+		public List<BarItem> Items { get; } = new List<BarItem>();
+	}
+
+	/// <summary>The strip at a form's edge where bars dock; empty here, as the form shows no bars.</summary>
+	public class BarDockControl : Control { }
+
+	public static class PopupMenuExtensions
+	{
+		public static void HidePopup(this PopupMenu menu) { menu.Close(); }
 	}
 }

@@ -91,4 +91,16 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemCheckedComboBoxEdit : RepositoryItem { }
 	public class RepositoryItemPopupContainerEdit : RepositoryItem { }
 	public class RepositoryItemRadioGroup : RepositoryItem { }
+
+	/// <summary>Check box editor settings; QueryCheckStateByValue may map a cell value to its check state.</summary>
+	public class RepositoryItemCheckEdit : RepositoryItem
+	{
+		public event QueryCheckStateByValueEventHandler QueryCheckStateByValue;
+		internal System.Windows.Forms.CheckState QueryCheckState(object value)
+		{
+			QueryCheckStateByValueEventArgs e = new QueryCheckStateByValueEventArgs { Value = value };
+			QueryCheckStateByValue?.Invoke(this, e);
+			return e.Handled ? e.CheckState : value as bool? == true ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
+		}
+	}
 }

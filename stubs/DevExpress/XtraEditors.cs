@@ -164,3 +164,26 @@ namespace DevExpress.XtraEditors.Controls
 		public void AddRange(object[] items) { foreach (object o in items) Add(o); }
 	}
 }
+
+namespace DevExpress.XtraEditors
+{
+	public enum FilterCriteriaDisplayStyle { Visual, Text }
+
+	/// <summary>Process-wide editor settings, kept as data.</summary>
+	public static class WindowsFormsSettings
+	{
+		public static DefaultBoolean EnableAppearanceFocusedCell { get; set; }
+		public static FilterCriteriaDisplayStyle FilterCriteriaDisplayStyle { get; set; }
+	}
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+	public class QueryCheckStateByValueEventArgs : EventArgs
+	{
+		public object Value { get; set; }
+		public CheckState CheckState { get; set; }
+		public bool Handled { get; set; }
+	}
+	public delegate void QueryCheckStateByValueEventHandler(object sender, QueryCheckStateByValueEventArgs e);
+}

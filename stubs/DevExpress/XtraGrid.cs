@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace DevExpress.XtraGrid.Columns
 {
-	public class GridColumn : Component
+	public partial class GridColumn : Component
 	{
 		int width = 75, minWidth = 20, maxWidth;
 		public string FieldName { get; set; }
@@ -34,7 +34,7 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-	public class GridView : Component
+	public partial class GridView : Component
 	{
 		public DevExpress.XtraGrid.Columns.GridColumnCollection Columns { get; } = new DevExpress.XtraGrid.Columns.GridColumnCollection();
 	}

@@ -47,6 +47,10 @@ namespace DevExpress.XtraLayout
 		}
 		public Locations TextLocation { get; set; }
 		public Size MinSize { get; set; }
+		/// <summary>The item keeps at least this size; the largest size is kept as data.</summary>
+		public Size ControlMinSize { get { return MinSize; } set { MinSize = value; } }
+		public Size ControlMaxSize { get; set; }
+		public int Height { get { return Size.Height; } }
 		public Utils.Padding Padding { get; set; }
 		public Utils.Padding Spacing { get; set; }
 	}
