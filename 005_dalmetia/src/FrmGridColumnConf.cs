@@ -137,19 +137,19 @@ namespace dalmetia
             // Keeps a reference to the caller's array rather than a copy, so GetUserConf returns
             // the same instance until SaveSettings replaces it.
             this.columnConf = task;
-            // A row counts as selected when its "Selected" value is true; a missing value reads as
+            // A row counts as selected when its "isVisible" value is true; a missing value reads as
             // false.
-            var everyFunc = new Func<JObject, bool>(v => v.Value<bool>("Selected"));
+            var everyFunc = new Func<JObject, bool>(v => v.Value<bool>("isVisible"));
             // Clears the table first so Setting can be called again by reset and clear without
             // duplicating rows.
             this.gridView.GetTable().Clear();
             // Entries that are not JSON objects are skipped. Row values go in column order:
-            // caption, width, type, required, selected.
+            // caption, width, textAlign, isRequired, isVisible.
             task.Select(v => v as JObject).Where(v => v != null).ToList().ForEach(v =>
             {
-                this.gridView.GetTable().Rows.Add(v.Value<string>("Caption"), v.Value<string>("Width"),
-                    v.Value<string>("Type"),
-                    v.Value<bool>("Required"), v.Value<bool>("Selected"));
+                this.gridView.GetTable().Rows.Add(v.Value<string>("caption"), v.Value<string>("width"),
+                    v.Value<string>("textAlign"),
+                    v.Value<bool>("isRequired"), v.Value<bool>("isVisible"));
                 // Any one unselected row turns showTopButtons on; it is never turned back off, so
                 // a later Setting call keeps it set.
                 if (everyFunc(v)) return;
@@ -363,9 +363,7 @@ namespace dalmetia
         /// </summary>
         private void SaveConf()
         {
-            // GetUserConf returns columnConf, so this assignment does not change it; the grid's
-            // edits are not read here.
-            this.columnConf = this.GetUserConf();
+            this.columnConf = this.gridView.GetTable().ParseTo<JArray>();
             // Throws NullReferenceException if no SaveAction has been assigned.
             this.SaveAction();
             MessageShower.Information("保存成功！");
@@ -376,9 +374,7 @@ namespace dalmetia
         /// </summary>
         private void CloseForm()
         {
-            this.ResumeAction();
-            // Close raises FormClosing, which calls ResumeAction again, so ResumeAction runs twice
-            // on this path.
+            // Close raises FormClosing, which calls ResumeAction.
             this.Close();
         }
 
@@ -493,10 +489,9 @@ namespace dalmetia
             this.labelControl.Visible = false;
             this.emptySpaceItem.Size = new Size(0, 30);
             var view = this.gridView;
-            // Reads the row at RowCount - 2 before AddNewRow, so the defaults below are written to
-            // that existing row and not to the new one.
-            var row = view.GetDataRow(view.RowCount - 2);
+            // The new data row sits just before the new-item row.
             view.AddNewRow();
+            var row = view.GetDataRow(view.RowCount - 2);
             row["isVisible"] = true;
             row["isRequired"] = false;
             row["width"] = (double?) null;
@@ -566,10 +561,8 @@ namespace dalmetia
             this.SaveAction();
             if (this.IsOrder)
             {
-                MessageShower.Information("自定义设置成功");
                 var request = new RequestContext { Data = new { name = this.ActiveSettingName, value = this.columnConf.ToString(UtilsAsset.Json), isAllUser = false }, Identity = new UserIdentity { Id = ObrenoClient.Id ?? "" }, QueryParams = new { ReqId = Guid.NewGuid().ToString() } };
-                // Runs only when IsOrder is set. The success message appears before the server
-                // replies, and a failed reply then shows the error in a second message.
+                // Runs only when IsOrder is set. The server's reply shows success or the error.
                 this.SessionConfig.RaiseEvent(EventType.SaveConfig, xy =>
                 {
                     var response = xy.Parse<ResponseResult>();
@@ -578,6 +571,7 @@ namespace dalmetia
                         MessageShower.ShowInformation("保存失败！原因：" + response.Error);
                         return;
                     }
+                    MessageShower.Information("自定义设置成功");
                 }, request);
             }
 

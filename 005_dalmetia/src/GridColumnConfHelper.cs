@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using dalmetia.Configurations;
-using dalmetia.Controllers;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.BandedGrid;

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 
@@ -9,16 +8,8 @@ namespace dalmetia
     /// </summary>
     public interface IGridConfBase
     {
-        string PageId { get; set; }
         JArray JArrGridConf { get; set; }
         JArray ResumeConf();
-        void LoadCustomConf();
         Task<bool> SaveCustomConfAsync();
-        bool UpdateColumnWidthByUser(string task, int version_connection);
-        decimal GetConfVersion();
-        List<string> GetShownFieldList();
-        List<string> GetAllFieldList();
-        JObject GetAllFieldJson();
-        Task<bool> CheckConfValid();
     }
 }
