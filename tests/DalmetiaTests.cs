@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using dalmetia;
+using dalmetia.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
@@ -356,6 +357,74 @@ namespace tests
 			PropertyDescriptor pd = TypeDescriptor.GetProperties(typeof(Options))["Platform"];
 			Assert.Equal(new object[] { "淘宝", "拼多多" }, pd.Converter.GetStandardValues(new Context { PropertyDescriptor = pd }).Cast<object>());
 			Assert.True(pd.Converter.GetStandardValuesExclusive(null));
+		}
+			// a grid of four columns and the 1688 grid config (its file beside the test host, removed after) as getter
+		static void WithGrid(Action<GridView, string> test)
+		{
+			string path = Path.Combine(Application.StartupPath, "config", "LinkApp", "GridSetting.conf");
+			bool existed = Directory.Exists(Path.GetDirectoryName(path));
+			Directory.CreateDirectory(Path.GetDirectoryName(path));
+			File.WriteAllText(path, "[{name:'id'},{name:'sTitle'},{name:'sPrice'},{name:'sLink'}]");
+			GridView view = new GridView();
+			foreach (string f in new[] { "id", "sTitle", "sPrice", "sLink" }) view.Columns.AddField(f).VisibleIndex = view.Columns.Count - 1;
+			new DevExpress.XtraGrid.GridControl { MainView = view };
+			try { test(view, path); }
+			finally { File.Delete(path); if (!existed) Directory.Delete(Path.Combine(Application.StartupPath, "config"), true); }
+		}
+
+		class GridConf : app.A1688Link_Default_GridConf { }
+
+		[Fact]
+		public void GridColumnConf_HideAndMoveAppliedToGridAndSaved()
+		{
+			WithGrid((grid, path) =>
+			{
+				string tip = null;
+				ObrenoClient.Id = "u1";
+				WhenOpen<FrmGridColumnConf>(f =>
+				{
+					f.IsOrder = true;
+					f.ActiveSettingName = "a1688";
+					GridView view = F<GridView>(f, "gridView");
+					view.GetDataRow(1)["isVisible"] = false;
+					view.FocusedRowHandle = 3;
+					Call(view.GridControl, "OnKeyDown", new KeyEventArgs(Keys.Up));
+					WhenOpen<RichTipDialog>(d => { tip = F<LabelControl>(d, "m_LabText").Text; d.Close(); });
+					F<SimpleButton>(f, "simpleButton1").PerformClick();
+				});
+				Assert.True(GridColumnConfHelper.ShowConfDialog(grid, new GridConf()));
+				ObrenoClient.Id = null;
+				Assert.Equal("自定义设置成功", tip);
+				Assert.False(grid.Columns[1].Visible);
+				Assert.Equal(new[] { "id", "sLink", "sPrice" }, grid.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).Select(c => c.FieldName));
+				JArray saved = JArray.Parse(File.ReadAllText(path));
+				Assert.Equal(new[] { "id", "sTitle", "sLink", "sPrice" }, saved.Select(x => (string)x["name"]));
+				Assert.Equal(new[] { true, false, true, true }, saved.Select(x => (bool)x["flag"]));
+				Assert.Equal(new[] { true, false, true, true }, JArray.Parse(stubs.ConfigServer.Get("u1", "a1688")).Select(x => (bool)x["isVisible"]));
+			});
+		}
+
+		[Fact]
+		public void GridColumnConf_RepeatedColumnNameIsRefused()
+		{
+			WithGrid((grid, path) =>
+			{
+				string tip = null;
+				bool open = false;
+				WhenOpen<FrmGridColumnConf>(f =>
+				{
+					F<GridView>(f, "gridView").GetDataRow(1)["caption"] = "id";
+					WhenOpen<RichTipDialog>(d => { tip = F<LabelControl>(d, "m_LabText").Text; d.Close(); });
+					F<SimpleButton>(f, "simpleButton1").PerformClick();
+					open = f.Visible;
+					f.Close();
+				});
+				GridColumnConfHelper.ShowConfDialog(grid, new GridConf());
+				Assert.Equal("列名重复：id", tip);
+				Assert.True(open);
+				Assert.True(grid.Columns[1].Visible);
+				Assert.DoesNotContain("flag", File.ReadAllText(path));
+			});
 		}
 	}
 }
