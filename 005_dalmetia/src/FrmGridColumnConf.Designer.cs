@@ -24,7 +24,7 @@ namespace dalmetia
             this.gridView.Columns.Add(this.gridColumn3);
             var table = new DataTable();
             table.Columns.Add("caption", typeof(string));
-            table.Columns.Add("width", typeof(int));
+            table.Columns.Add("width", typeof(string));
             table.Columns.Add("textAlign", typeof(string));
             table.Columns.Add("isRequired", typeof(bool));
             table.Columns.Add("isVisible", typeof(bool));
