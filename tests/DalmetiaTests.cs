@@ -361,15 +361,15 @@ namespace tests
 			// a grid of four columns and the 1688 grid config (its file beside the test host, removed after) as getter
 		static void WithGrid(Action<GridView, string> test)
 		{
-			string path = Path.Combine(Application.StartupPath, "config", "LinkApp", "GridSetting.conf");
-			bool existed = Directory.Exists(Path.GetDirectoryName(path));
+			string config = Path.Combine(Application.StartupPath, "config"), path = Path.Combine(config, "LinkApp", "GridSetting.conf");
+			bool existed = Directory.Exists(config);
 			Directory.CreateDirectory(Path.GetDirectoryName(path));
 			File.WriteAllText(path, "[{name:'id'},{name:'sTitle'},{name:'sPrice'},{name:'sLink'}]");
 			GridView view = new GridView();
 			foreach (string f in new[] { "id", "sTitle", "sPrice", "sLink" }) view.Columns.AddField(f).VisibleIndex = view.Columns.Count - 1;
 			new DevExpress.XtraGrid.GridControl { MainView = view };
 			try { test(view, path); }
-			finally { File.Delete(path); if (!existed) Directory.Delete(Path.Combine(Application.StartupPath, "config"), true); }
+			finally { File.Delete(path); if (!existed) Directory.Delete(config, true); }
 		}
 
 		class GridConf : app.A1688Link_Default_GridConf { }
