@@ -172,3 +172,21 @@ namespace DevExpress.XtraBars.Ribbon
 		public new RibbonBarItems Items { get; }
 	}
 }
+
+namespace DevExpress.XtraBars
+{
+	/// <summary>Holds the bar items of a form.</summary>
+	public class BarManager : Component
+	{
+		public BarManager(IContainer container) { container.Add(this); }
+		public List<BarItem> Items { get; } = new List<BarItem>();
+	}
+
+	/// <summary>The strip at a form's edge where bars dock; empty here, as the form shows no bars.</summary>
+	public class BarDockControl : Control { }
+
+	public static class PopupMenuExtensions
+	{
+		public static void HidePopup(this PopupMenu menu) { menu.Close(); }
+	}
+}
