@@ -10,12 +10,6 @@ namespace stubs
 	{
 		static readonly Dictionary<string, string> m_Settings = new Dictionary<string, string>();
 
-		/// <summary>The setting kept for a user and name; null when there is none.</summary>
-		public static string Get(string user, string name)
-		{
-			lock (m_Settings) return m_Settings.TryGetValue(user + "/" + name, out string value) ? value : null;
-		}
-
 		/// <summary>Handles a request {Data: {name, value}, Identity: {Id}}; answers {Ok, Error, Data}. A delete answers the removed setting as Data.caption.</summary>
 		public static string Request(string eventName, string request)
 		{

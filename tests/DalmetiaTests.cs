@@ -458,7 +458,7 @@ namespace tests
 				JArray saved = JArray.Parse(File.ReadAllText(path));
 				Assert.Equal(new[] { "id", "sTitle", "sLink", "sPrice" }, saved.Select(x => (string)x["name"]));
 				Assert.Equal(new[] { true, false, true, true }, saved.Select(x => (bool)x["flag"]));
-				Assert.Equal(new[] { true, false, true, true }, JArray.Parse(stubs.ConfigServer.Get("u1", "a1688")).Select(x => (bool)x["isVisible"]));
+				Assert.Equal(new[] { true, false, true, true }, JArray.Parse((string)JObject.Parse(stubs.ConfigServer.Request("DeleteConfig", "{Identity:{Id:'u1'},Data:{name:'a1688'}}"))["Data"]["caption"]).Select(x => (bool)x["isVisible"]));
 			});
 		}
 
