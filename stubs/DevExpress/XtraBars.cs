@@ -124,7 +124,18 @@ namespace DevExpress.XtraBars
 		public void AddItem(BarItem item) { Items.Add(item.ToolItem); }
 		public void ClearLinks() { Items.Clear(); }
 		public void ShowPopup(System.Drawing.Point p) { Show(p); }
+		public void HidePopup() { Close(); }
 	}
+
+	/// <summary>Holds the bar items of a form.</summary>
+	public class BarManager : Component
+	{
+		public BarManager(IContainer container) { container.Add(this); }
+		public List<BarItem> Items { get; } = new List<BarItem>();
+	}
+
+	/// <summary>The strip at a form's edge where bars dock; empty here, as the form shows no bars.</summary>
+	public class BarDockControl : Control { }
 }
 
 namespace DevExpress.XtraBars.Ribbon
@@ -170,23 +181,5 @@ namespace DevExpress.XtraBars.Ribbon
 	{
 		public RibbonControl() { Items = new RibbonBarItems(this); }
 		public new RibbonBarItems Items { get; }
-	}
-}
-
-namespace DevExpress.XtraBars
-{
-	/// <summary>Holds the bar items of a form.</summary>
-	public class BarManager : Component
-	{
-		public BarManager(IContainer container) { container.Add(this); }
-		public List<BarItem> Items { get; } = new List<BarItem>();
-	}
-
-	/// <summary>The strip at a form's edge where bars dock; empty here, as the form shows no bars.</summary>
-	public class BarDockControl : Control { }
-
-	public static class PopupMenuExtensions
-	{
-		public static void HidePopup(this PopupMenu menu) { menu.Close(); }
 	}
 }

@@ -151,6 +151,15 @@ namespace DevExpress.XtraEditors
 	public class PanelControl : Panel { }
 	public class XtraScrollableControl : ScrollableControl { public XtraScrollableControl() { AutoScroll = true; } }
 	public class XtraScrollEventArgs : EventArgs { }
+
+	public enum FilterCriteriaDisplayStyle { Visual, Text }
+
+	/// <summary>Process-wide editor settings, kept as data.</summary>
+	public static class WindowsFormsSettings
+	{
+		public static DefaultBoolean EnableAppearanceFocusedCell { get; set; }
+		public static FilterCriteriaDisplayStyle FilterCriteriaDisplayStyle { get; set; }
+	}
 }
 
 namespace DevExpress.XtraEditors.Controls
@@ -165,22 +174,7 @@ namespace DevExpress.XtraEditors.Controls
 	{
 		public void AddRange(object[] items) { foreach (object o in items) Add(o); }
 	}
-}
 
-namespace DevExpress.XtraEditors
-{
-	public enum FilterCriteriaDisplayStyle { Visual, Text }
-
-	/// <summary>Process-wide editor settings, kept as data.</summary>
-	public static class WindowsFormsSettings
-	{
-		public static DefaultBoolean EnableAppearanceFocusedCell { get; set; }
-		public static FilterCriteriaDisplayStyle FilterCriteriaDisplayStyle { get; set; }
-	}
-}
-
-namespace DevExpress.XtraEditors.Controls
-{
 	public class QueryCheckStateByValueEventArgs : EventArgs
 	{
 		public object Value { get; set; }
