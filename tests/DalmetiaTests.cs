@@ -484,5 +484,20 @@ namespace tests
 				Assert.DoesNotContain("flag", File.ReadAllText(path));
 			});
 		}
+
+		[Theory]
+		[InlineData(typeof(LineEditEx))]
+		[InlineData(typeof(NavImageControl))]
+		[InlineData(typeof(BrivonorDateTime))]
+		public void EditorControl_DisposeReleasesItsChildControls(Type type)
+		{
+			Control c = (Control)Activator.CreateInstance(type);
+			TextBox child = new TextBox();
+			c.Controls.Add(child);
+			c.CreateControl();
+			c.Dispose();
+			Assert.True(c.IsDisposed);
+			Assert.True(child.IsDisposed);
+		}
 	}
 }

@@ -153,6 +153,11 @@ namespace dalmetia
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         #endregion
         #region +ResetStyles : 方法

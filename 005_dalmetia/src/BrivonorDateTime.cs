@@ -52,6 +52,11 @@ namespace dalmetia
         #region Component Designer generated code
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         #endregion
         private void InitializeComponent()

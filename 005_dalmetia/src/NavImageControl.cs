@@ -83,6 +83,11 @@ namespace dalmetia
         #endregion
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         private void RefreshState()
         {
