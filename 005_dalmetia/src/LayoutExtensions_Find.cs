@@ -19,10 +19,11 @@ namespace dalmetia
 
             foreach (BaseLayoutItem o in task.Items)
             {
-                // The type test runs before the cast, so only control-bearing items are compared.
+                // The type test runs before the cast, and items without a control (empty space,
+                // separators) are skipped, so only control-bearing items are compared.
                 // The first name match in Items order wins, so with duplicate names the earliest
                 // item is returned.
-                if (o is LayoutControlItem && ((LayoutControlItem)o).Control.Name == col) 
+                if (o is LayoutControlItem && ((LayoutControlItem)o).Control != null && ((LayoutControlItem)o).Control.Name == col) 
                 {
                     return o as LayoutControlItem;
                 }
