@@ -129,11 +129,16 @@ namespace dalmetia
             // with no area.
             if (last2 != null)
             {
-                graphics.FillEllipse(new SolidBrush(last2.Value), 4, 4, size.Width - 8, size.Height - 8);
+                using (SolidBrush back = new SolidBrush(last2.Value))
+                {
+                    graphics.FillEllipse(back, 4, 4, size.Width - 8, size.Height - 8);
+                }
             }
             // Each FontIcons value is the glyph's character code in the icon font.
             graphics.DrawString(((char)setup).ToString(), font, brush, size.Width / 2, size.Height / 2, format);
             graphics.Dispose();
+            brush.Dispose();
+            format.Dispose();
             return bmp;
         }
 
@@ -161,11 +166,21 @@ namespace dalmetia
                     Graphics graphics = Graphics.FromImage(bmp2);
                     graphics.DrawImage(bmp, (val - bmp.Width) / 2, (val - bmp.Height) / 2);
                     graphics.Dispose();
-                    return Icon.FromHandle(bmp2.GetHicon());
+                    // The icon is cloned so it owns its own handle, and the HICON is destroyed.
+                    IntPtr hicon2 = bmp2.GetHicon();
+                    Icon icon2 = (Icon)Icon.FromHandle(hicon2).Clone();
+                    DestroyIcon(hicon2);
+                    return icon2;
                 }
-                return Icon.FromHandle(bmp.GetHicon());
+                IntPtr hicon = bmp.GetHicon();
+                Icon icon = (Icon)Icon.FromHandle(hicon).Clone();
+                DestroyIcon(hicon);
+                return icon;
             }
         }
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static Font GetFont(int pixelSize)

@@ -39,9 +39,11 @@ namespace dalmetia
             
             // The measured size is in pixels of this form's device surface, so it already reflects
             // the current display scaling.
-            Graphics graphic = form.CreateGraphics();
-            SizeF fSize = graphic.MeasureString(text, font);
-            return fSize;
+            using (Graphics graphic = form.CreateGraphics())
+            {
+                SizeF fSize = graphic.MeasureString(text, font);
+                return fSize;
+            }
         }
         #endregion
         #region 解决缩放测量问题

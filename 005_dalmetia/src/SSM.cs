@@ -96,6 +96,7 @@ namespace dalmetia
                 }
             }, TaskScheduler.FromCurrentSynchronizationContext());
             dialog.ShowDialog();
+            dialog.Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -55,6 +55,7 @@ namespace dalmetia
             // 90, and a positive Y1 runs past the visible area.
             int num = height + this._Y1;
             graphics.DrawLine(pen, offset, y, offset, num);
+            pen.Dispose();
         }
 
         protected override void Dispose(bool disposing)
