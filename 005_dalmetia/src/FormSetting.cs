@@ -1,3 +1,4 @@
+using System;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 
@@ -12,7 +13,9 @@ namespace dalmetia
         {
             last.MouseWheel += delegate (object sender, MouseEventArgs e)
             {
-                switch (e.Delta)
+                // Any turn counts as one notch in its direction, so fast spins and touchpad
+                // deltas scroll too.
+                switch (Math.Sign(e.Delta) * 120)
                 {
                     // Wheel up by one notch moves content up; values within 120 of the minimum
                     // snap to the minimum so Value never goes below it.
@@ -26,7 +29,7 @@ namespace dalmetia
                             map.VerticalScroll.Value -= 120;
                             break;
                         }
-                    // Small positive deltas just above one notch are swallowed with no scroll.
+                    // The switch value is only 120, -120 or 0, so these never arrive here.
                     case 121:
                     case 122:
                     case 123:
@@ -35,9 +38,8 @@ namespace dalmetia
                         }
                     default:
                         {
-                            // Only an exact one-notch downward turn scrolls; other deltas,
-                            // including multi-notch turns, do nothing.
-                            if (e.Delta == -120)
+                            // Any downward turn scrolls one notch; a zero delta does nothing.
+                            if (e.Delta < 0)
                             {
                                 // The largest reachable Value is Maximum minus LargeChange, e.g.
                                 // Maximum 1000 and LargeChange 300 clamp at 700.
