@@ -25,6 +25,7 @@ namespace dalmetia
         /// <param name="temp"></param>
         public static void BindEvent_CustomDrawRowIndicator(this GridView dv, int indexOf_ord = 50, string temp = null)
         {
+            dv.IndicatorWidth = indexOf_ord;
             dv.CustomDrawRowIndicator += (obj, dgr) => {
                 // Negative handles are the header, group and filter rows, which keep their default
                 // indicator text.
