@@ -166,21 +166,11 @@ namespace dalmetia
                     Graphics graphics = Graphics.FromImage(bmp2);
                     graphics.DrawImage(bmp, (val - bmp.Width) / 2, (val - bmp.Height) / 2);
                     graphics.Dispose();
-                    // The icon is cloned so it owns its own handle, and the HICON is destroyed.
-                    IntPtr hicon2 = bmp2.GetHicon();
-                    Icon icon2 = (Icon)Icon.FromHandle(hicon2).Clone();
-                    DestroyIcon(hicon2);
-                    return icon2;
+                    return Icon.FromHandle(bmp2.GetHicon());
                 }
-                IntPtr hicon = bmp.GetHicon();
-                Icon icon = (Icon)Icon.FromHandle(hicon).Clone();
-                DestroyIcon(hicon);
-                return icon;
+                return Icon.FromHandle(bmp.GetHicon());
             }
         }
-
-        [System.Runtime.InteropServices.DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr hIcon);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static Font GetFont(int pixelSize)
