@@ -61,6 +61,9 @@ namespace tests
             string err = null;
             Assert.False(PasswordHelper.IsTrustPassword("Abc1密码12", ref err));
             Assert.Contains("中文", err);
+            Assert.False(PasswordHelper.IsStdPassword("ABCDEFG1"));
+            Assert.False(PasswordHelper.IsTrustPassword("ABC123", ref err));
+            Assert.Contains("大小", err);
         }
 
         [Fact]

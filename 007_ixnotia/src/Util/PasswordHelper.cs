@@ -37,6 +37,19 @@ namespace ixnotia.Util
             return @regex.IsMatch(@def);
         }
         /// <summary>
+        /// 判断是否有小写字母
+        /// </summary>
+        /// <param name="def"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool @IsHasLowChars(string @def)
+        {
+            // Only ASCII a-z counts, as with the capitals.
+            string @pattern = @"[a-z]+";
+            Regex @regex = new Regex(@pattern);
+            return @regex.IsMatch(@def);
+        }
+        /// <summary>
         /// 判断是否有数字字符
         /// </summary>
         /// <param name="last"></param>
@@ -72,8 +85,10 @@ namespace ixnotia.Util
             bool @hasNum = PasswordHelper.IsHasNumChasrs(@reference);
             //包含大写字母
             bool @hasCap = PasswordHelper.IsHasCapChasrs(@reference);
+            //包含小写字母
+            bool @hasLow = PasswordHelper.IsHasLowChars(@reference);
             //且大于等于8个字符
-            return !@hasChinese && @hasNum && @hasCap;
+            return !@hasChinese && @hasNum && @hasCap && @hasLow;
         }
 
         /// <summary>
@@ -106,14 +121,15 @@ namespace ixnotia.Util
             bool @hasNum = PasswordHelper.IsHasNumChasrs(@i);
             if (!@hasNum)
             {
-                // Missing digits and missing capitals share one message, so the caller cannot tell
-                // which rule failed.
+                // Missing digits, capitals and lowercase letters share one message, so the caller
+                // cannot tell which rule failed.
                 @result = @"密码必须包含数字和大小字母，请重新输入！";
                 return false;
             }
             //包含大写字母
             bool @hasCap = PasswordHelper.IsHasCapChasrs(@i);
-            if (!@hasCap)
+            //且包含小写字母
+            if (!@hasCap || !PasswordHelper.IsHasLowChars(@i))
             {
                 @result = @"密码必须包含数字和大小字母，请重新输入！";
                 return false;
