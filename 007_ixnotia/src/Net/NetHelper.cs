@@ -30,11 +30,20 @@ namespace ixnotia.Net
             bool blTag = NetHelper.HasNet();
             if (blTag)
             {
-                System.Net.NetworkInformation.Ping pingSender = new System.Net.NetworkInformation.Ping();
-                // Blocks until a reply arrives or the default timeout passes; any status other
-                // than Success leaves false.
-                System.Net.NetworkInformation.PingReply pr = pingSender.Send("www.bilibili.com");
-                if (pr.Status == System.Net.NetworkInformation.IPStatus.Success) blMark = true;
+                using (System.Net.NetworkInformation.Ping pingSender = new System.Net.NetworkInformation.Ping())
+                {
+                    try
+                    {
+                        // Blocks until a reply arrives or the default timeout passes; any status other
+                        // than Success leaves false.
+                        System.Net.NetworkInformation.PingReply pr = pingSender.Send("www.bilibili.com");
+                        if (pr.Status == System.Net.NetworkInformation.IPStatus.Success) blMark = true;
+                    }
+                    catch (System.Net.NetworkInformation.PingException)
+                    {
+                        // The name did not resolve or the ping was refused: no connection, false.
+                    }
+                }
             }
             return blMark;
         }
