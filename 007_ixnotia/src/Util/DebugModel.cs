@@ -19,9 +19,9 @@ namespace ixnotia.Util
             // Calls are removed unless the calling build defines DEBUG or TRACE, and then the
             // arguments are not evaluated either.
             string line = string.Concat(@tag, @""); ;
-            // The runtime type is used, so subclass properties are included. A null argument
-            // throws here.
-            foreach (PropertyInfo property in @def.GetType().GetProperties())
+            // The runtime type is used, so subclass properties are included; indexers, which have
+            // no value without an index, are skipped. A null argument throws here.
+            foreach (PropertyInfo property in @def.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0))
             {
                 // Null values become empty fields. With tag "A" and values 1 and null, the line is
                 // "A,1,".
