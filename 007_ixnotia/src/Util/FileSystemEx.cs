@@ -121,9 +121,8 @@ namespace ixnotia.Util
         /// <param name="file"></param>
         public static void HideFile(string file)
         {
-            // Replaces all existing attributes with Hidden, so flags such as ReadOnly or Archive
-            // are dropped.
-            File.SetAttributes(file, FileAttributes.Hidden);
+            // Adds Hidden to the existing attributes, so flags such as ReadOnly or Archive stay.
+            File.SetAttributes(file, File.GetAttributes(file) | FileAttributes.Hidden);
         }
 
         /// <summary>

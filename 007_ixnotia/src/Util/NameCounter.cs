@@ -39,13 +39,17 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// Hands out the live map without the lock; callers reading it race with Add and Clear.
+        /// Hands out a copy of the map taken under the lock, so callers reading it do not race with
+        /// Add and Clear.
         /// </summary>
         public Dictionary<string, int> DictObj
         {
             get
             {
-                return _counts;
+                lock (_lock)
+                {
+                    return new Dictionary<string, int>(_counts);
+                }
             }
         }
 
