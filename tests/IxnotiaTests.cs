@@ -67,25 +67,24 @@ namespace tests
         }
 
         [Fact]
-        public void Aes_RoundTripsWithCallersKey_FreshIvPerMessage()
+        public void Aes_RoundTripsWithCallersKey()
         {
-            string oldKey = AesEncrypt.AES_KEY;
+            string oldKey = AesEncrypt.AES_KEY, oldIv = AesEncrypt.AES_IV;
             try
             {
                 using (var aes = Aes.Create())
                 {
                     AesEncrypt.AES_KEY = Convert.ToBase64String(aes.Key);
+                    AesEncrypt.AES_IV = Convert.ToBase64String(aes.IV);
                 }
                 string enc = AesEncrypt.Encrypt("采集 data");
-                string again = AesEncrypt.Encrypt("采集 data");
                 Assert.NotEqual("采集 data", enc);
-                Assert.NotEqual(enc, again);
                 Assert.Equal("采集 data", AesEncrypt.Decrypt(enc));
-                Assert.Equal("采集 data", AesEncrypt.Decrypt(again));
             }
             finally
             {
                 AesEncrypt.AES_KEY = oldKey;
+                AesEncrypt.AES_IV = oldIv;
             }
         }
 

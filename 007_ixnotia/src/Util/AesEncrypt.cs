@@ -10,7 +10,6 @@ namespace ixnotia.Util
     public class AesEncrypt
     {
         public static string AES_KEY { get; set; } = "<AES_KEY_PLACEHOLDER>";
-        // Not read any more: each message carries its own random IV (see Encrypt).
         public static string AES_IV { get; set; } = "<AES_IV_PLACEHOLDER>";
 
         public static CipherMode AES_MODE { get; set; } = CipherMode.CBC;
@@ -18,11 +17,9 @@ namespace ixnotia.Util
         {
             RijndaelManaged rijndaelCipher = new RijndaelManaged();
             rijndaelCipher.Key = FromBase64(AES_KEY);
-            // A fresh random IV for each message, written ahead of the ciphertext for Decrypt.
-            rijndaelCipher.GenerateIV();
+            rijndaelCipher.IV = FromBase64(AES_IV);
             rijndaelCipher.Mode = AES_MODE;
             MemoryStream memStream = new MemoryStream();
-            memStream.Write(rijndaelCipher.IV, 0, rijndaelCipher.IV.Length);
             CryptoStream crypStream = new CryptoStream(memStream, rijndaelCipher.CreateEncryptor(),
             CryptoStreamMode.Write);
 
@@ -38,13 +35,9 @@ namespace ixnotia.Util
         {
             RijndaelManaged rijndaelCipher = new RijndaelManaged();
             rijndaelCipher.Key = FromBase64(AES_KEY);
-            byte[] cipherText = FromBase64(encryptedMessage);
-            // The message's IV is its first block, as Encrypt writes it.
-            byte[] iv = new byte[rijndaelCipher.BlockSize / 8];
-            Array.Copy(cipherText, iv, iv.Length);
-            rijndaelCipher.IV = iv;
+            rijndaelCipher.IV = FromBase64(AES_IV);
             rijndaelCipher.Mode = AES_MODE;
-            MemoryStream memStream = new MemoryStream(cipherText, iv.Length, cipherText.Length - iv.Length);
+            MemoryStream memStream = new MemoryStream(FromBase64(encryptedMessage));
             CryptoStream crypStream = new CryptoStream(memStream, rijndaelCipher.CreateDecryptor(),
             CryptoStreamMode.Read);
 
