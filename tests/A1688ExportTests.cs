@@ -73,6 +73,15 @@ namespace tests
         }
 
         [Fact]
+        public void Bll_CountTakesEveryRow()
+        {
+            m_Bll.Add(Link("t0", "1"));
+            using (var conn = new DataCollect.CCL.Sqlite().Open())
+                new System.Data.SQLite.SQLiteCommand("with recursive n(i) as (select 1 union all select i + 1 from n where i < 1000) insert into A1688Link(sMd5Id, sTitle, sPrice) select 'm' || i, 't' || i, '1' from n", conn).ExecuteNonQuery();
+            Assert.Equal(1001, m_Bll.GetRecordCount());
+        }
+
+        [Fact]
         public void Bll_AddRejectsFieldOverLimit()
         {
             Assert.False(m_Bll.Add(Link(new string('x', 101), "1")));

@@ -9,7 +9,7 @@ namespace app
     public class A1688LinkBLL : SQLite_BaseBLL<A1688LinkModel>
     {
         /// <summary>
-        /// Never assigned in the shown code, so record queries get a null statement.
+        /// Never assigned, so record queries take the base's valid-rows page query.
         /// </summary>
         private String m_Proc = null;
 
@@ -47,11 +47,11 @@ namespace app
         }
 
         /// <summary>
-        /// Counts only the first page of up to 1000 rows, so any larger total is reported as 1000.
+        /// Counts the valid rows: the whole table is read as one page.
         /// </summary>
         public Int32 GetRecordCount()
         {
-            var values_DT = GetRecordDataTable(m_Proc, 1, 1000);
+            var values_DT = GetRecordDataTable(m_Proc, 1, Int32.MaxValue);
             if (null != values_DT)
             {
                 return values_DT.Rows.Count;
