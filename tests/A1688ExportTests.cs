@@ -47,15 +47,19 @@ namespace tests
 
         static A1688LinkModel Link(string title, string price) => new A1688LinkModel { sMd5Id = title + "md5", sTitle = title, sPrice = price };
 
-        // runs the program's export and returns the file it wrote (named in the last log line)
+        // runs the program's export and returns the file it wrote (named in the last log line), which must
+        // already hold its whole content when that line is logged
         static async Task<string> Export(string ext, string task)
         {
             var log = new List<string>();
+            string logged = null;
             var tool = new ExportTool { CrossPageData = new ExportTool.SCrossPageData {
                 jsnCaptions = JObject.Parse("{body:{fields:['sTitle','sPrice']},conf:{sTitle:{caption:'标题'}}}"),
-                actLog = (m, c) => log.Add(m) } };
+                actLog = (m, c) => { log.Add(m); string f = Regex.Match(m, @"\((.*)\)\.$").Groups[1].Value; if (f != "") logged = File.Exists(f) ? File.ReadAllText(f) : null; } } };
             await tool.ExportSaveAsync(task, ext);
-            return Regex.Match(log.Last(), @"\((.*)\)\.$").Groups[1].Value;
+            string path = Regex.Match(log.Last(), @"\((.*)\)\.$").Groups[1].Value;
+            Assert.Equal(File.ReadAllText(path), logged);
+            return path;
         }
 
         [Fact]

@@ -53,11 +53,10 @@ namespace app
             string strExtName = pol;
 
             string task = value;
-            // Index 0 is logged before saving starts and index 1 after SaveDataAsync returns.
+            // Index 0 is logged before saving starts and index 1 once the file is written.
             string[] strMessages = { "exporting " + pol + " " + strTypeName + "file ...", "exported " + pol + " " + strTypeName + "file (" + strSaveFile + ")." };
             this.CrossPageData.actLog(strMessages[0], Color.Black);
             await SaveDataAsync(task, ShowFieldList, jsnCaptionConf, strSaveFile);
-            this.CrossPageData.actLog(strMessages[1], Color.Black);
 
             if (strExtName == ".csv")
             {
@@ -86,6 +85,7 @@ namespace app
                 ExportUtils.AppendText(strSaveFile, content);
                 content = null;
             }
+            this.CrossPageData.actLog(strMessages[1], Color.Black);
         }
 
         private async Task SaveDataAsync(string task, List<string> ShowFieldList, JObject jsnCaptionConf, string strSaveFile)
