@@ -65,22 +65,29 @@ namespace app
                 // Buffered text is flushed to the file once adding the next line would push it
                 // past this many characters.
                 int capacity = 2048;
-                while (reader != null && reader.Read())
+                try
                 {
-                    // Column 4 of each row must hold a JSON object; it is parsed as the product
-                    // record.
-                    JObject jsnBrdInfo = (JObject)JsonConvert.DeserializeObject(reader.GetString(4));
-                    string  strField = ExportUtils.GetCSVFileLine(jsnBrdInfo,ShowFieldList);
-                    if (content.Length + strField.Length > capacity)
+                    while (reader != null && reader.Read())
                     {
-                        ExportUtils.AppendText(strSaveFile, content);
-                        content = "";
+                        // Column 4 of each row must hold a JSON object; it is parsed as the product
+                        // record.
+                        JObject jsnBrdInfo = (JObject)JsonConvert.DeserializeObject(reader.GetString(4));
+                        string  strField = ExportUtils.GetCSVFileLine(jsnBrdInfo,ShowFieldList);
+                        if (content.Length + strField.Length > capacity)
+                        {
+                            ExportUtils.AppendText(strSaveFile, content);
+                            content = "";
+                        }
+                        content += strField;
                     }
-                    content += strField;
                 }
-                // The reader may be null when the query returns nothing, so only the header line
-                // is written.
-                reader?.Close();
+                finally
+                {
+                    // The reader may be null when the query returns nothing, so only the header line
+                    // is written. Closing it, also after a row that fails to parse, closes its
+                    // connection.
+                    reader?.Close();
+                }
                 // Writes whatever is still buffered after the last flush.
                 ExportUtils.AppendText(strSaveFile, content);
                 content = null;
