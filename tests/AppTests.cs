@@ -339,5 +339,15 @@ namespace tests
 			Assert.Contains(All(d), c => c is TextBox && c.Text == "用户协议");
 			d.Close();
 		}
+
+		// The keyword input form, once shown, is released when it closes.
+		[Fact]
+		public void ImportKeywordInput_CloseReleasesForm()
+		{
+			FrmImportKeywordInput d = new FrmImportKeywordInput();
+			d.Show();
+			d.Close();
+			Assert.True(d.IsDisposed);
+		}
 	}
 }

@@ -201,11 +201,16 @@ namespace app
         }
 
         /// <summary>
-        /// Overrides the form's disposal. As shown, the body is empty, so the base Dispose is not
-        /// called from here.
+        /// Overrides the form's disposal: releases the components container, then the base
+        /// Dispose releases the controls and the window handle.
         /// </summary>
         protected override void Dispose(bool isconfig)
         {
+            if (isconfig && m_ExceptionFacade != null)
+            {
+                m_ExceptionFacade.Dispose();
+            }
+            base.Dispose(isconfig);
         }
 
         private void ReflectComposer()
