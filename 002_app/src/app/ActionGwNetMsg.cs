@@ -51,14 +51,20 @@ namespace app
                         // marks the request as an error.
                         jsnInput[GwNameSpace.Name_body_left] = (String)bigParam[CustomMsgDefine.BodyLeft];
                         JObject jsnOutput = await GwReqV2(bstwcf.WCFMethodName.Method_GatewayReq_V2, jsnInput);
-                        // A null reply leaves body_left and WORKLIST unchanged, yet the step is
-                        // still logged as complete and STATUS is not touched.
+                        // A null reply is a failed request: body_left and WORKLIST stay unchanged,
+                        // STATUS is set to BST_RESULT_ERROR and the step is not logged as complete.
                         if (null != jsnOutput)
                         {
                             bigParam[CustomMsgDefine.BodyLeft] = (String)jsnOutput[GwNameSpace.Name_body_left];
                             // A missing WORKLIST in the reply stores null, which overwrites any
                             // previous work list.
                             bigParam[CustomMsgDefine.WORKLIST] = jsnOutput[CustomMsgDefine.WORKLIST]?.ToObject<BigParam>();
+                        }
+                        else
+                        {
+                            bigParam[CustomMsgDefine.STATUS] = CustomMsgDefineEx.BST_RESULT_ERROR;
+
+                            return bigParam;
                         }
 
                         String strMsg2 = $"*** 子功能执行 {nMsgId:X04} 的 子功能 {strActionName} 完成";
