@@ -118,6 +118,11 @@ namespace app
 				catch (Exception e)
 				{
 					WriterError(e.Message, e);
+					// After the last try the product is not collected, so the run is abnormal.
+					if (maxtry <= 0)
+					{
+						_isNormalExist = false;
+					}
 					await NeedLogin();
 					continue;
 				}
