@@ -141,8 +141,8 @@ namespace app {
 				var result = await _Client.Record(StaticData.JD_PRID);
 
 				// This assumes the result data is a DataSet with at least one table. A different
-				// payload throws here, and when the call is fire-and-forget the exception stays on
-				// the discarded task.
+				// payload throws here, and the callers that await this refresh raise it on the window
+				// thread.
 				DataTable temp = ((DataSet)result.Data).Tables[0];
 				if (temp.Rows.Count > 0) {
 					lblAuth.Visibility = BarItemVisibility.Always;
@@ -218,9 +218,9 @@ namespace app {
 			InitBottomButtons();
 		}
 
-		public void NeedLoginAuthProcEx() {
-			// The task is discarded, so errors in the refresh are not observed by the caller.
-			_ = RefreshAuthInfoAsync();
+		public async void NeedLoginAuthProcEx() {
+			// The refresh is awaited, so an error in it is raised on the window thread and shown.
+			await RefreshAuthInfoAsync();
 		}
 
 		/// <summary>
@@ -429,8 +429,8 @@ namespace app {
 			this.CreateControl(m_RunLogForm, btnRunLog, tabPageMain);
 		}
 
-		void Login_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-			_ = RefreshAuthInfoAsync();
+		async void Login_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+			await RefreshAuthInfoAsync();
 		}
 
 		/// <summary>
