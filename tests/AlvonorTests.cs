@@ -82,6 +82,15 @@ namespace tests
         }
 
         [Fact]
+        public void RowsSelectSql_PagesInTheClauseOrder_KeepingTheFilter()
+        {
+            var bll = NewBll<AlvItem>();
+            Assert.True(bll.AddList(new List<AlvItem>(Array.ConvertAll(new[] { "n1", "n2", "n3", "n4", "n5" }, n => new AlvItem { Name = n })), null));
+            string sql = SQLite_CreateSql.GetRowsSelectSql<AlvItem>("2 and Name<>'n2' order by Id desc", "2");
+            Assert.Equal(new[] { "n3", "n1" }, bll.GetModelListByDirectSql(sql, null, null).ConvertAll(m => m.Name));
+        }
+
+        [Fact]
         public void Exist_WithBadCondition_ThrowsSQLiteException()
         {
             Assert.Throws<SQLiteException>(() => NewBll<AlvItem>().Exist("NoSuchColumn=1", null));

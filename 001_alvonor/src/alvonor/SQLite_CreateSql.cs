@@ -177,12 +177,12 @@ namespace alvonor
         {
             string rowNum = last.Left(" order ").Left(" where ").GetNumberInString();
             if (rowNum == string.Empty) return "";
-            last = last.Left(" order ").Replace(rowNum, "");
+            last = last.Remove(last.IndexOf(rowNum, StringComparison.Ordinal), rowNum.Length);
 
-            string order = last.Right(" order by ");
+            string order = last.Substring(last.Left(" order by ").Length);
             last = last.Left(" order by ");
 
-            string strSql = "select top {0} * from (select *,ROW_NUMBER() OVER({1}) as rowNum from {2}.{3} where {4} {5}) b where rowNum>{6}".FormatWith(rowNum, order, F.DBName, F.GetTableName<T>(), F.GetPrimaryKeyName<T>() + " is not null", last, (int.Parse(vis) - 1) * int.Parse(rowNum));
+            string strSql = "select * from (select *,ROW_NUMBER() OVER({1}) as rowNum from {2}.{3} where {4} {5}) b where rowNum>{6} order by rowNum limit {0}".FormatWith(rowNum, order, F.DBName, F.GetTableName<T>(), F.GetPrimaryKeyName<T>() + " is not null", last, (int.Parse(vis) - 1) * int.Parse(rowNum));
             return strSql;
         }
 
