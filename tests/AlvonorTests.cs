@@ -114,6 +114,9 @@ namespace tests
             Assert.Equal(13, DBUtility.GetInt32Field(12.6));
             Assert.Equal(-1, DBUtility.GetInt32Field("x", -1));
             Assert.Equal("def", DBUtility.GetStringField(new byte[0], "def"));
+            var bll = NewBll<AlvItem>();
+            bll.Add(new AlvItem(), null);
+            Assert.Equal("def", DBUtility.GetStringField(bll.GetList(null, CommandType.Text, "select Name from main.AlvItem").Rows[0][0], "def"));
             Assert.Equal("a  b c", DBUtility.GetPureProcedureText("a\r\nb\tc\n"));
         }
 

@@ -42,8 +42,8 @@ namespace alvonor
         public static string GetStringField(object setup, string pol = "")
         {
             // Any IConvertible value, such as a number or a date, returns its ToString text; the
-            // default is only used for null or non-convertible objects such as byte arrays.
-            if (setup is string || setup is IConvertible)
+            // default is used for null, DBNull or non-convertible objects such as byte arrays.
+            if (setup is string || setup is IConvertible && !(setup is DBNull))
             {
                 return setup.ToString();
             }
