@@ -126,6 +126,7 @@ namespace alvonor
         /// <returns></returns>
         public bool ExistButIsDeleted(string info, string counter)
         {
+            if (!ExistIsDeletedColumn()) return false;
             string strSql = "select count(Id) from {0}.{1} where {2} and IsDeleted=1".FormatWith(GetDbName(), GetTableName(), info);
             object o = ExecuteNonQueryScalarBySql(strSql, CommonHelper.EmptySqlParameter);
             if (o == null)

@@ -73,6 +73,7 @@ namespace alvonor
             }
             finally
             {
+                cmd.Dispose();
                 helper.Disconnect();
             }
         }
@@ -179,6 +180,7 @@ namespace alvonor
             }
             finally
             {
+                cmd.Dispose();
                 helper.Disconnect();
             }
         }
@@ -297,7 +299,7 @@ namespace alvonor
             }
             finally
             {
-
+                cmd.Dispose();
                 helper.Disconnect();
             }
         }
