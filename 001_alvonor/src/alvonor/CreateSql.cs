@@ -142,7 +142,9 @@ return "Select Count(" + TableAttribute.PriName<T>(i) + ") from " + TableAttribu
                 }
                 else
                 {
-                    arrayList.Add(new SqlParameter("@" + pi.Name, value));
+                    // A null value is sent as DBNull, since a null Value means the parameter is
+                    // not supplied.
+                    arrayList.Add(new SqlParameter("@" + pi.Name, value ?? DBNull.Value));
                 }
             }
             return (SqlParameter[])arrayList.ToArray(typeof(SqlParameter));
