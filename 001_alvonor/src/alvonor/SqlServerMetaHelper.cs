@@ -346,16 +346,17 @@ namespace alvonor
             // isRemark is 1 when the column name matches a primary-key column, 2 when it matches
             // an identity column, otherwise 0; both tests compare names only, without limiting
             // them to this object. The primary-key test is checked first, so a column that matches
-            // both gives 1.
+            // both gives 1; the subquery calls its index columns IC, so b.name is the outer column.
+            // A plain table has no sql module row, so the module join is a right join.
             string sql = @"select B.name as filedname,TYPE_NAME(C.user_type_id) AS typename ,
                           (CASE WHEN EXISTS(SELECT 1 FROM sys.indexes   A       
-                          INNER JOIN   sys.index_columns B       ON   A.index_id   =   B.index_id    and   a.object_id   =   b.object_id       And   A.is_primary_key   =   1 
-                          INNER JOIN   SYS.COLUMNS            C       ON   B.column_id  =   C.column_id   AND   B.object_id   =   C.object_id 
+                          INNER JOIN   sys.index_columns IC      ON   A.index_id   =   IC.index_id   and   a.object_id   =   IC.object_id      And   A.is_primary_key   =   1 
+                          INNER JOIN   SYS.COLUMNS            C       ON   IC.column_id =   C.column_id   AND   IC.object_id  =   C.object_id 
                          WHERE   C.name=b.name               AND   SYS.OBJECTPROPERTY(A.object_id,'ISMSShipped')=0)  THEN   1   
                          when  EXISTS(SELECT 1 FROM SYSCOLUMNS C WHERE    c.name=b.name AND COLUMNPROPERTY(c.id,c.name,'IsIdentity')=1)   THEN 2 
                          ELSE   0   END)  AS isRemark,
                          C.max_length as length,c.is_nullable as isnull from  sys.all_sql_modules as A 
-                         inner join 
+                         right join 
                          sys.all_objects as D on(A.object_id = D.object_id)
                          inner join
                          sys.all_columns as C on(C.object_id = D.object_id)
@@ -449,7 +450,7 @@ namespace alvonor
                            inner join
                            sys.all_columns as C on(A.object_id = C.object_id)
                            left join
-                           sys.columns as D on(A.object_id = D.object_id and C.column_name = D.name)
+                           sys.columns as D on(A.object_id = D.object_id and C.name = D.name)
                            where A.object_id = OBJECT_ID(@view)  and D.column_id is Null";
             SqlDataAdapter adapter = new SqlDataAdapter(Sql, setup);
             adapter.SelectCommand.Parameters.AddWithValue("@view", attr ?? string.Empty);
@@ -462,10 +463,10 @@ namespace alvonor
             {
                 filter.NewtonInvoke("开始检索视图[" + attr + "]的字段属性[" + FormatInfo(index, dataRow["viewname"].ToString()) + "]", Color.Green);
 
-                String SqlViewFieldPropertyInfo = "SELECT * FROM sys.all_columns WHERE object_id = OBJECT_ID(@view)";
-                // Both conditions filter the same object_id column, so a row is returned only when
-                // the view and the @table name resolve to the same object.
-                String sql = SqlViewFieldPropertyInfo + " and object_id = OBJECT_ID(@table)";
+                String SqlViewFieldPropertyInfo = "SELECT *,TYPE_NAME(user_type_id) AS type_name FROM sys.all_columns WHERE object_id = OBJECT_ID(@view)";
+                // The "tablename" of the row above is a column name of the view, so @table picks
+                // that column.
+                String sql = SqlViewFieldPropertyInfo + " and name = @table";
                 SqlDataAdapter SqlDataAdapterViewFieldPropertyInfo = new SqlDataAdapter(sql, setup);
                 SqlDataAdapterViewFieldPropertyInfo.SelectCommand.Parameters.AddWithValue("@view", attr ?? string.Empty);
                 SqlDataAdapterViewFieldPropertyInfo.SelectCommand.Parameters.AddWithValue("@table", dataRow["tablename"].ToString());
@@ -507,21 +508,20 @@ namespace alvonor
             String sqlText = @"select B.name,A.text from syscomments as A 
                                left join  
                                sys.all_objects as B on (A.id = B.object_id) 
-                               where id=OBJECT_ID(" + strWhere + " )";
+                               where id=OBJECT_ID(" + strWhere + " ) order by A.colid";
             // The same string is passed both as the name inside the SQL and as the first argument
             // of _SelectDataSet.
             DataTable tableInfo = _SelectDataSet(def, sqlText).Tables[0];
             foreach (DataRow row in tableInfo.Rows)
             {
-                JObject sub = JObjectExtension.CreateFix();
+                JObject sub = dict[row["name"].ToString()] as JObject ?? JObjectExtension.CreateFix();
                 sub["name"] = (string)(row["name"]).ToString();
-                sub["text"] = (string)(row["text"]).ToString();
-                // The fingerprint is taken over the text of each single syscomments row, not over
-                // the whole definition.
-                sub["fingerprint"] = Cryptography.getMD5WithSQLite(row["text"].ToString());
-                // Entries are keyed by object name, so when syscomments holds several rows for one
-                // object, each later row's text and fingerprint are set under the same key as the
-                // earlier ones.
+                // A long definition is stored in several syscomments rows, in colid order; each
+                // row's text is appended to the entry of its object, and the fingerprint is taken
+                // over the text so far, so the last row leaves that of the whole definition.
+                sub["text"] = (string)sub["text"] + (row["text"]).ToString();
+                sub["fingerprint"] = Cryptography.getMD5WithSQLite((string)sub["text"]);
+                // Entries are keyed by object name.
                 dict.NewtonSet(row["name"].ToString(), sub);
             }
             return dict;
