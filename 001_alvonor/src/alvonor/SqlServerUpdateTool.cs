@@ -48,8 +48,8 @@ namespace alvonor
                 try
                 {
                     #region 生成语句
-                    // Only statements beginning exactly with INSERT INTO, DELETE FROM or UPDATE
-                    // SET are run; any other text, including text with leading spaces, is skipped
+                    // Only statements beginning with INSERT INTO, DELETE FROM or UPDATE SET, in any
+                    // case and after any leading whitespace, are run; any other text is skipped
                     // silently and still counts toward the commit.
                     for (int n = 0; n < sqlList.Count; n++)
                     {
@@ -57,7 +57,7 @@ namespace alvonor
                        
 
                         //判断语句类型
-                        if (strsql.IndexOf(SqlGrammar.INSERT_INTO) == 0)
+                        if (strsql.TrimStart().StartsWith(SqlGrammar.INSERT_INTO, StringComparison.OrdinalIgnoreCase))
                         {
                             //_1.1insert语句
 
@@ -77,7 +77,7 @@ namespace alvonor
                                 printer("#SQL扫描-INSERT参数化-SUCCESS\n");
 
                         }
-                        else if (strsql.IndexOf(SqlGrammar.DELETE_FROM) == 0)
+                        else if (strsql.TrimStart().StartsWith(SqlGrammar.DELETE_FROM, StringComparison.OrdinalIgnoreCase))
                         {
                             //_1.2delete语句
 
@@ -99,7 +99,7 @@ namespace alvonor
                                 printer("#SQL扫描-DELETE-SUCCESS\n");
 
                         }
-                        else if (strsql.IndexOf(SqlGrammar.UPDATE_SET) == 0)
+                        else if (strsql.TrimStart().StartsWith(SqlGrammar.UPDATE_SET, StringComparison.OrdinalIgnoreCase))
                         {
                             //_1.3update语句
 
