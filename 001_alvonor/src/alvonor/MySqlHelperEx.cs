@@ -12,8 +12,8 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool ExecuteTrans(List<string> sqlarray)
         {
-            // Any exception inside the batch is caught here, so the outer rollback never runs and
-            // the transaction commits whatever statements already succeeded; the result is false.
+            // Any exception inside the batch is caught here and the result is false, which the
+            // outer helper rolls back, so no statement of a failed batch is committed.
             return ExecuteTrans((cmd) =>
             {
                 try
@@ -61,12 +61,13 @@ namespace alvonor
                 IDbTransaction  trans = conn.BeginTransaction();
                 IDbCommand cmd = conn.CreateCommand();
                 cmd.Transaction = trans;
-                // Commit runs only if dataAction returns normally; an exception rolls back and is
+                // Commit runs only if dataAction returns normally with other than false; a false
+                // result (a batch's caught failure) rolls back, and an exception rolls back and is
                 // rethrown, which resets its stack trace.
                 try
                 {
                     T ret = dataAction(cmd);
-                    trans.Commit();
+                    if (ret is bool ok && !ok) trans.Rollback(); else trans.Commit();
                     return ret;
                 }
                 catch (Exception ex)
@@ -83,8 +84,8 @@ namespace alvonor
             {
                 try
                 {
-                    // The visitor always receives a null model, and its exceptions are swallowed
-                    // like those of the list overloads.
+                    // The visitor always receives a null model, and its exceptions give false and a
+                    // rollback like those of the list overloads.
                     m_Visitor(cmd, null);
                     return true;
                 }
@@ -175,11 +176,12 @@ namespace alvonor
                 cmd.Cmdconnect();
                 cmd.CommandText = v;
                 // With CloseConnection the connection closes when the caller disposes the reader;
-                // there is no Bye here, so the caller owns the reader and must close it.
+                // there is no Bye on success, so the caller owns the reader and must close it.
                 return cmd.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch (Exception ex)
             {
+                cmd.Bye();
                 throw ex;
             }
         }

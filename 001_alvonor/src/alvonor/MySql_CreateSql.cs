@@ -166,8 +166,8 @@ namespace alvonor
             for (int i = 0; i < firstlength; i++)
             {
                 param = $"@zt{resultcounter + i}";
-                // Assignments are appended with no comma between them.
-                sb.Append("dbc_iszhx=" + param);
+                // Assignments after the first are set off by a comma.
+                sb.Append((i == 0 ? "" : ",") + "dbc_iszhx=" + param);
                 MySqlParameter para = new MySqlParameter(param, 1);
                 paralist.Add(para);
             }
