@@ -149,7 +149,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void WaitFormDialog_RunsTaskUpdatesDescriptionThenCloses()
+		public void WaitFormDialog_RunsTaskUpdatesDescriptionThenClosesAlsoWhenItFails()
 		{
 			string desc = null;
 			System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
@@ -165,6 +165,10 @@ namespace tests
 			}, "请等待");
 			Pump(() => d.IsDisposed);
 			Assert.Equal("第二步", desc);
+			Assert.True(d.IsDisposed);
+			// a failing task closes the dialog too
+			d = WaitFormDialog.OpenWaitFormDialog(async w => { await Task.Yield(); throw new InvalidOperationException("加载失败"); });
+			Pump(() => d.IsDisposed);
 			Assert.True(d.IsDisposed);
 		}
 

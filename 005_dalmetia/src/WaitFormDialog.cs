@@ -41,20 +41,26 @@ namespace dalmetia
         // 页面加载
         private async void WaitFormDialog_Load(object sender, EventArgs e)
         {
-            if (m_Property != null)
+            try
             {
-                progressPanel1.Caption = m_Property.sCaption;
-                progressPanel1.Description = m_Property.sDesc;
-                if (m_Property.actDoing != null)
+                if (m_Property != null)
                 {
-                    // The form stays open until the supplied task completes, then closes itself;
-                    // with null CrossPageData or null actDoing it closes straight after loading.
-                    await m_Property.actDoing(this);
+                    progressPanel1.Caption = m_Property.sCaption;
+                    progressPanel1.Description = m_Property.sDesc;
+                    if (m_Property.actDoing != null)
+                    {
+                        // The form stays open until the supplied task completes, then closes itself;
+                        // with null CrossPageData or null actDoing it closes straight after loading.
+                        await m_Property.actDoing(this);
+                    }
                 }
             }
-            // Close runs only after the await, so an exception from actDoing propagates out of
-            // this async void handler and the form does not close.
-            Close();
+            finally
+            {
+                // Close runs also when actDoing fails; its exception still propagates out of this
+                // async void handler.
+                Close();
+            }
         }
         /// <summary>
         /// 设定标题
