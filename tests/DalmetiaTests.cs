@@ -184,7 +184,7 @@ namespace tests
 			Assert.Equal("  1/  2", F<LabelControl>(b, "lblIndex").Text);
 			Call(b, "timer_Tick", b, EventArgs.Empty);
 			Assert.Equal("公告二", F<LabelControl>(b, "lblMsg").Text);
-			Assert.Equal("a", b.CurrentBoardId);
+			Assert.Equal("b", b.CurrentBoardId); // the id of the message on show, not of the next
 			Call(F<Timer>(b, "timerRefresh"), "OnTick", EventArgs.Empty);
 			Assert.Equal(2000, F<Timer>(b, "timerSwitch").Interval);
 			object sender = null;

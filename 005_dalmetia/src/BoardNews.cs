@@ -19,6 +19,10 @@ namespace dalmetia
         /// </summary>
         int SwitchIntervalCount = default;
         /// <summary>
+        /// Index of the message on show, the first one before any tick.
+        /// </summary>
+        int ShownIndex = default;
+        /// <summary>
         /// 消息列表
         /// </summary>
         [Category("自定义")]
@@ -38,16 +42,16 @@ namespace dalmetia
         public int SwitchInterval { get; set; } = 5;
 
         /// <summary>
-        /// Id of the message at the current index; null when the index is past the list or the item
-        /// has no "id".
+        /// Id of the message on show; null when the list is null, its index is past the list or the
+        /// item has no "id".
         /// </summary>
         public string CurrentBoardId
         {
             get
             {
-                if (BoardMsgLst.Count > SwitchIntervalCount)
+                if (BoardMsgLst?.Count > ShownIndex)
                 {
-                    var jobj = BoardMsgLst[SwitchIntervalCount];
+                    var jobj = BoardMsgLst[ShownIndex];
                     return (jobj == null || jobj["id"] == null) ? null : jobj["id"].ToString();
                 }
                 else
@@ -67,7 +71,7 @@ namespace dalmetia
                 // An empty or null list clears the text and resets the background to white.
                 if (BoardMsgLst != null && BoardMsgLst.Count > this.SwitchIntervalCount)
                 {
-                    var jobj = BoardMsgLst[this.SwitchIntervalCount];
+                    var jobj = BoardMsgLst[this.ShownIndex = this.SwitchIntervalCount];
 
                     lblMsg.Text = (jobj != null && jobj["msg"] != null) ? jobj["msg"].ToString() : null;
 
@@ -82,7 +86,7 @@ namespace dalmetia
 
                 // Counter is padded to three characters each side, e.g. index 0 of 12 shows "  1/
                 // 12".
-                this.lblIndex.Text = (this.SwitchIntervalCount + 1).ToString().PadLeft(3, ' ') + "/" + this.BoardMsgLst.Count.ToString().PadLeft(3, ' ');
+                this.lblIndex.Text = (this.SwitchIntervalCount + 1).ToString().PadLeft(3, ' ') + "/" + (this.BoardMsgLst?.Count ?? 0).ToString().PadLeft(3, ' ');
 
                 // After the last message the index returns to 0; with one message it stays at 0,
                 // e.g. with 3 messages it goes 0,1,2,0.
