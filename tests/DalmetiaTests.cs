@@ -226,7 +226,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void StepViewer_WrapsAfterLastStepAndPaintsFourStepsAllLinesGreenWhenFinished()
+		public void StepViewer_WrapsAfterLastStepSpreadsStepsOverTheWidthAndPaintsAllLinesGreenWhenFinished()
 		{
 			StepViewer v = new StepViewer { Size = new Size(800, 130) };
 			v.ListDataSource = Enumerable.Range(1, 4).Select(i => new StepEntity(i, "步骤" + i, "说明" + i)).ToList();
@@ -237,7 +237,10 @@ namespace tests
 				Assert.Equal(Color.FromArgb(35, 192, 145).ToArgb(), bmp.GetPixel(24 + 25 + 5, 24 + 20 + 5).ToArgb());
 			v.CurrentStep = -1;
 			using (Bitmap bmp = Paint(v))
-				Assert.Equal(Color.FromArgb(35, 192, 145).ToArgb(), bmp.GetPixel(150, 69).ToArgb()); // finished: every line green
+				Assert.Equal(Color.FromArgb(35, 192, 145).ToArgb(), bmp.GetPixel(300, 69).ToArgb()); // finished: every line green
+			v.ListDataSource = v.ListDataSource.Take(3).ToList();
+			using (Bitmap bmp = Paint(v))
+				Assert.Equal(Color.FromArgb(35, 192, 145).ToArgb(), bmp.GetPixel(308, 47).ToArgb()); // box 2 a third of the width along
 		}
 
 		[Fact]

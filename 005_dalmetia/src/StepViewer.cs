@@ -113,11 +113,11 @@ namespace dalmetia
             }
             Graphics graphics = e.Graphics;
             //每个步骤之间的间隔
-            int stepSpace = Height;
+            int stepSpace = Width;
             int i = 0;
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            // Shifts every drawing 24 px right and down. It is reset after the first box is drawn,
-            // so only the connecting lines and step 1 use this origin.
+            // Shifts every drawing 24 px right and down, the lines and all boxes alike; it is reset
+            // once every box is drawn.
             graphics.TranslateTransform(24f, 24f);
             try
             {
@@ -146,7 +146,7 @@ namespace dalmetia
                     if (i == 0)
                     {
                         // The first line runs from x 24 to one slot width minus a gap, 155 px for
-                        // four steps and 120 otherwise. With Height 600 and 3 steps it ends at 200
+                        // four steps and 120 otherwise. With Width 600 and 3 steps it ends at 200
                         // - 120 = 80.
                         graphics.DrawLine(pen, 24, 45, stepSpace / _ListDataSource.Count - (_ListDataSource.Count == 4 ? 155 : 120), 45);
                         continue;
@@ -304,17 +304,14 @@ namespace dalmetia
                             }
                         }
                     }
-                    // This runs after every step. After the first iteration the 24 px translation
-                    // no longer applies, so later boxes use untranslated coordinates.
-                    graphics.ResetTransform();
                 }
+                graphics.ResetTransform();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 graphics.ResetTransform();
-                // Resets the transform before rethrowing. throw ex replaces the original stack
-                // trace with this line.
-                throw ex;
+                // Resets the transform before rethrowing with the original stack trace.
+                throw;
             }
         }
 
