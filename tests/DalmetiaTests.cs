@@ -470,6 +470,26 @@ namespace tests
 		}
 
 		[Fact]
+		public void GridColumnConf_ResetWithACellFocusedReloadsTheColumns()
+		{
+			WithGrid((grid, path) =>
+			{
+				string caption = null;
+				WhenOpen<FrmGridColumnConf>(f =>
+				{
+					GridView view = F<GridView>(f, "gridView");
+					view.FocusedRowHandle = 1;
+					view.GetDataRow(1)["caption"] = "改名";
+					F<SimpleButton>(f, "simpleButton5").PerformClick();
+					caption = view.GetDataRow(1)["caption"] as string;
+					f.Close();
+				});
+				GridColumnConfHelper.ShowConfDialog(grid, new GridConf());
+				Assert.Equal("sTitle", caption);
+			});
+		}
+
+		[Fact]
 		public void GridColumnConf_RepeatedColumnNameIsRefused()
 		{
 			WithGrid((grid, path) =>

@@ -393,9 +393,9 @@ namespace dalmetia
         private void GridView_FocusedColumnChanged(object sender, EventArgs e)
         {
             var view = sender as GridView;
-            // Reset is disabled while the drag, visibility or required column is focused. Throws
-            // if FocusedColumn is null.
-            switch (view.FocusedColumn.Name)
+            // Reset is disabled while the drag, visibility or required column is focused, and
+            // enabled with no focused column (as when Setting clears the rows).
+            switch (view.FocusedColumn?.Name)
             {
                 case "drag":
                 case "isVisible":
