@@ -26,11 +26,13 @@ namespace dalmetia
 		/// <returns></returns>
 		public static bool ShowConfDialog(GridView gridView, IGridConfBase getter, Action callback = null, Action<DevExpress.XtraGrid.Columns.GridColumn, int> before_oper = null, bool portableCol = false)
 		{
-			// Each call builds a new form and blocks until it closes. Only an OK result counts as
-			// applied, so closing the window any other way returns false.
-			var frm = new FrmGridColumnConf();
-			frm.SetProperty(gridView, getter, callback, before_oper);
-			return frm.ShowDialog() == System.Windows.Forms.DialogResult.OK;
+			// Each call builds a new form, blocks until it closes and then disposes it. Only an OK
+			// result counts as applied, so closing the window any other way returns false.
+			using (var frm = new FrmGridColumnConf())
+			{
+				frm.SetProperty(gridView, getter, callback, before_oper);
+				return frm.ShowDialog() == System.Windows.Forms.DialogResult.OK;
+			}
 		}
 
 		/// <summary>
@@ -48,11 +50,13 @@ namespace dalmetia
 			, IGridConfBase getter, Action callback, Action<DevExpress.XtraGrid.Columns.GridColumn, int> before_oper, List<string> controlledList, bool deletedsub = true
 			)
 		{
-			var frm = new FrmGridColumnConf();
-			// Only the banded overload forwards controlledList and deletedsub. The other overloads
-			// leave those settings at whatever the form uses by default.
-			frm.SetProperty(gridView, getter, callback, before_oper, controlledList, deletedsub);
-			return frm.ShowDialog() == System.Windows.Forms.DialogResult.OK;
+			using (var frm = new FrmGridColumnConf())
+			{
+				// Only the banded overload forwards controlledList and deletedsub. The other overloads
+				// leave those settings at whatever the form uses by default.
+				frm.SetProperty(gridView, getter, callback, before_oper, controlledList, deletedsub);
+				return frm.ShowDialog() == System.Windows.Forms.DialogResult.OK;
+			}
 		}
 
 		/// <summary>
@@ -67,11 +71,13 @@ namespace dalmetia
 		public static bool ShowConfDialog(TreeList treeList
 			, IGridConfBase getter, Action callback = null, Action<TreeListColumn, int> before_oper = null, bool portableCol = false)
 		{
-			var frm = new FrmGridColumnConf();
-			// Tree lists use the same form through a different SetProperty overload. Here
-			// before_oper receives TreeListColumn rather than GridColumn.
-			frm.SetProperty(treeList, getter, callback, before_oper);
-			return frm.ShowDialog() == System.Windows.Forms.DialogResult.OK;
+			using (var frm = new FrmGridColumnConf())
+			{
+				// Tree lists use the same form through a different SetProperty overload. Here
+				// before_oper receives TreeListColumn rather than GridColumn.
+				frm.SetProperty(treeList, getter, callback, before_oper);
+				return frm.ShowDialog() == System.Windows.Forms.DialogResult.OK;
+			}
 		}
 	}
 }

@@ -56,6 +56,7 @@ namespace dalmetia
 			// newVal is read after the dialog closes, so it holds the edit text even on Cancel.
 			// Callers must check the returned result before using it.
 			newVal = idlg.m_Edit.Text;
+			idlg.Dispose();
 
 			return shareplace;
 		}
