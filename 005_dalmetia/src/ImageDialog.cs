@@ -13,6 +13,7 @@ namespace dalmetia
     {
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.PictureEdit pictureEdit;
+        private Image loadedImage; // the image loaded by ImageName, which the dialog owns
 
         public ImageDialog()
         {
@@ -39,13 +40,16 @@ namespace dalmetia
 
         /// <summary>
         /// Loads from a file path. Image.FromFile keeps the file locked until the image is
-        /// disposed, and throws if the path is missing or not an image.
+        /// disposed, which happens when the name is set again or the dialog is disposed; throws if
+        /// the path is missing or not an image.
         /// </summary>
         public string ImageName
         {
             set
             {
-                this.pictureEdit.Image = Image.FromFile(value);
+                Image previous = this.loadedImage;
+                this.pictureEdit.Image = this.loadedImage = Image.FromFile(value);
+                previous?.Dispose();
             }
         }
 
@@ -73,6 +77,10 @@ namespace dalmetia
                 this.components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing)
+            {
+                this.loadedImage?.Dispose();
+            }
         }
 
         #region Component Designer generated code
