@@ -149,7 +149,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void WaitFormDialog_RunsTaskUpdatesDescriptionThenCloses()
+		public void WaitFormDialog_RunsTaskUpdatesDescriptionThenClosesAlsoWhenItFails()
 		{
 			string desc = null;
 			System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
@@ -166,6 +166,10 @@ namespace tests
 			Pump(() => d.IsDisposed);
 			Assert.Equal("第二步", desc);
 			Assert.True(d.IsDisposed);
+			// a failing task closes the dialog too
+			d = WaitFormDialog.OpenWaitFormDialog(async w => { await Task.Yield(); throw new InvalidOperationException("加载失败"); });
+			Pump(() => d.IsDisposed);
+			Assert.True(d.IsDisposed);
 		}
 
 		[Fact]
@@ -180,7 +184,7 @@ namespace tests
 			Assert.Equal("  1/  2", F<LabelControl>(b, "lblIndex").Text);
 			Call(b, "timer_Tick", b, EventArgs.Empty);
 			Assert.Equal("公告二", F<LabelControl>(b, "lblMsg").Text);
-			Assert.Equal("a", b.CurrentBoardId);
+			Assert.Equal("b", b.CurrentBoardId); // the id of the message on show, not of the next
 			Call(F<Timer>(b, "timerRefresh"), "OnTick", EventArgs.Empty);
 			Assert.Equal(2000, F<Timer>(b, "timerSwitch").Interval);
 			object sender = null;
@@ -222,7 +226,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void StepViewer_WrapsAfterLastStepAndPaintsFourStepsAllLinesGreenWhenFinished()
+		public void StepViewer_WrapsAfterLastStepSpreadsStepsOverTheWidthAndPaintsAllLinesGreenWhenFinished()
 		{
 			StepViewer v = new StepViewer { Size = new Size(800, 130) };
 			v.ListDataSource = Enumerable.Range(1, 4).Select(i => new StepEntity(i, "步骤" + i, "说明" + i)).ToList();
@@ -233,7 +237,10 @@ namespace tests
 				Assert.Equal(Color.FromArgb(35, 192, 145).ToArgb(), bmp.GetPixel(24 + 25 + 5, 24 + 20 + 5).ToArgb());
 			v.CurrentStep = -1;
 			using (Bitmap bmp = Paint(v))
-				Assert.Equal(Color.FromArgb(35, 192, 145).ToArgb(), bmp.GetPixel(150, 69).ToArgb()); // finished: every line green
+				Assert.Equal(Color.FromArgb(35, 192, 145).ToArgb(), bmp.GetPixel(300, 69).ToArgb()); // finished: every line green
+			v.ListDataSource = v.ListDataSource.Take(3).ToList();
+			using (Bitmap bmp = Paint(v))
+				Assert.Equal(Color.FromArgb(35, 192, 145).ToArgb(), bmp.GetPixel(308, 47).ToArgb()); // box 2 a third of the width along
 		}
 
 		[Fact]
@@ -459,6 +466,26 @@ namespace tests
 				Assert.Equal(new[] { "id", "sTitle", "sLink", "sPrice" }, saved.Select(x => (string)x["name"]));
 				Assert.Equal(new[] { true, false, true, true }, saved.Select(x => (bool)x["flag"]));
 				Assert.Equal(new[] { true, false, true, true }, JArray.Parse((string)JObject.Parse(stubs.ConfigServer.Request("DeleteConfig", "{Identity:{Id:'u1'},Data:{name:'a1688'}}"))["Data"]["caption"]).Select(x => (bool)x["isVisible"]));
+			});
+		}
+
+		[Fact]
+		public void GridColumnConf_ResetWithACellFocusedReloadsTheColumns()
+		{
+			WithGrid((grid, path) =>
+			{
+				string caption = null;
+				WhenOpen<FrmGridColumnConf>(f =>
+				{
+					GridView view = F<GridView>(f, "gridView");
+					view.FocusedRowHandle = 1;
+					view.GetDataRow(1)["caption"] = "改名";
+					F<SimpleButton>(f, "simpleButton5").PerformClick();
+					caption = view.GetDataRow(1)["caption"] as string;
+					f.Close();
+				});
+				GridColumnConfHelper.ShowConfDialog(grid, new GridConf());
+				Assert.Equal("sTitle", caption);
 			});
 		}
 
