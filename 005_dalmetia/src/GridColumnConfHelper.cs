@@ -27,7 +27,8 @@ namespace dalmetia
 		public static bool ShowConfDialog(GridView gridView, IGridConfBase getter, Action callback = null, Action<DevExpress.XtraGrid.Columns.GridColumn, int> before_oper = null, bool portableCol = false)
 		{
 			// Each call builds a new form, blocks until it closes and then disposes it. Only an OK
-			// result counts as applied, so closing the window any other way returns false.
+			// result counts as applied; closing the window runs ResumeAction, which ends as OK
+			// unless a caller replaces it.
 			using (var frm = new FrmGridColumnConf())
 			{
 				frm.SetProperty(gridView, getter, callback, before_oper);
