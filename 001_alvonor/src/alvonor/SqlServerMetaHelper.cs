@@ -444,6 +444,8 @@ namespace alvonor
             List<FieldMetaModel> columnList = new List<FieldMetaModel>();
 
             //2 获取表信息
+            // sys.columns lists the columns of a view of the database as well, so the join to it
+            // keeps each column of the view.
             String Sql = @"select A.object_id,C.name as tablename,A.name as viewname from sys.all_objects as A 
                            inner join 
                            sys.all_sql_modules as B on(A.object_id = B.object_id)
@@ -451,7 +453,7 @@ namespace alvonor
                            sys.all_columns as C on(A.object_id = C.object_id)
                            left join
                            sys.columns as D on(A.object_id = D.object_id and C.name = D.name)
-                           where A.object_id = OBJECT_ID(@view)  and D.column_id is Null";
+                           where A.object_id = OBJECT_ID(@view)  and D.column_id is not Null";
             SqlDataAdapter adapter = new SqlDataAdapter(Sql, setup);
             adapter.SelectCommand.Parameters.AddWithValue("@view", attr ?? string.Empty);
             DataTable realSqlTableInfo = new DataTable();
