@@ -1,8 +1,8 @@
 namespace DataCollect.DAL
 {
     /// <summary>
-    /// DAL classes the 006 BLLs name; the first commit ships none of them. Plain classes: the BLLs
-    /// only declare or construct them and never call a member.
+    /// DAL classes the 006 BLLs name. Plain classes: the BLLs only declare or construct them and
+    /// never call a member.
     /// </summary>
     public class LicenseDAL { }
     public class ErrorLogDAL { }
