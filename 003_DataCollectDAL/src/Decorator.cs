@@ -15,25 +15,25 @@ namespace DataCollect.DAL
             // Indexing must come first, because the steps after it check and reflect that index.
             TagClientAttribute.GetIndexer();
             // Fixed order of steps: 1 verify, 0 reflect, 3 mapper setup, 2 done.
-            var tmp = 1;
+            var step = 1;
             while (true)
             {
-                switch (tmp)
+                switch (step)
                 {
                     case 1:
                         ResetWorker();
-                        tmp = 0;
+                        step = 0;
                         continue;
                     // Mapper setup runs last, after the index has been verified and reflected.
                     case 3:
                         CompareWorker();
-                        tmp = 2;
+                        step = 2;
                         continue;
                     case 2:
                         return;
                     case 0:
                         OrderWorker();
-                        tmp = 3;
+                        step = 3;
                         continue;
                 }
                 break;
