@@ -252,10 +252,10 @@ namespace DataCollect.CCL
         }
 
         /// <summary>
-        /// serv is passed by ref, so the caller's string can be replaced by this call.
+        /// refActionBody is passed by ref, so the caller's string can be replaced by this call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool ConsumeReq(int taskHigh, int cfg_end, ref string serv)
+        public bool ConsumeReq(int nSoftId, int nActionId, ref string refActionBody)
         {
             return true;
         }
@@ -265,7 +265,7 @@ namespace DataCollect.CCL
         /// the service.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private int ResolveRole(GatewayModel key)
+        private int ResolveRole(GatewayModel gwObj)
         {
             return default(int);
         }
@@ -713,10 +713,10 @@ namespace DataCollect.CCL
         #endregion
 
         /// <summary>
-        /// Returns the default ProductExtModel in this form, whatever max_last holds.
+        /// Returns the default ProductExtModel in this form, whatever nSoftId holds.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ProductExtModel GetProductExt(int max_last)
+        public ProductExtModel GetProductExt(int nSoftId)
         {
             return default(ProductExtModel);
         }
