@@ -239,7 +239,7 @@ namespace DataCollect.CCL
     /// </summary>
     public class GatewayCCL : BaseCCL
     {
-        private GatewayBLL _Role;
+        private GatewayBLL _GatewayBLL;
 
         private static GatewayCCL FillManager;
         /// <summary>
@@ -281,7 +281,7 @@ namespace DataCollect.CCL
         /// </summary>
         private sealed class GatewayNotifyState
         {
-            public GatewayCCL _Candidate;
+            public GatewayCCL _Owner;
             public bool m_Test;
             public int m_List;
             public int m_Value;
@@ -340,7 +340,7 @@ namespace DataCollect.CCL
         private sealed class NotifyCallState
         {
             public string _Comparator;
-            public GatewayNotifyState m_Reponse;
+            public GatewayNotifyState m_NotifyState;
             internal static NotifyCallState InvokeAlgo;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -395,13 +395,13 @@ namespace DataCollect.CCL
 
         /// <summary>
         /// Per-call state for an allocation: the owning GatewayCCL, the model sent, and the integer
-        /// result in _Exporter.
+        /// result in _Result.
         /// </summary>
         private sealed class AllocateCallState
         {
-            public GatewayCCL _Container;
-            public int _Exporter;
-            public GatewayModel _Context;
+            public GatewayCCL _Owner;
+            public int _Result;
+            public GatewayModel _GwObj;
             internal static AllocateCallState CalculateAlgo;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -410,18 +410,18 @@ namespace DataCollect.CCL
             }
 
             /// <summary>
-            /// Runs with a channel opened on the gateway service and fills _Exporter from it, so
+            /// Runs with a channel opened on the gateway service and fills _Result from it, so
             /// this state object carries the allocation result back to whoever created it.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void RestartRole(GatewayBLL_IService channel)
             {
                 // ResolveRole runs on the owning GatewayCCL before the service call, because
-                // AllocateReq receives this same _Context instance afterwards.
-                _Container.ResolveRole(_Context);
-                // The service's return value is kept in _Exporter. If the call throws, _Exporter
+                // AllocateReq receives this same _GwObj instance afterwards.
+                _Owner.ResolveRole(_GwObj);
+                // The service's return value is kept in _Result. If the call throws, _Result
                 // keeps its previous value, which is 0 on a new instance.
-                _Exporter = channel.AllocateReq(_Context);
+                _Result = channel.AllocateReq(_GwObj);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -709,7 +709,7 @@ namespace DataCollect.CCL
     public class ProductExtCCL : BaseCCL
     {
         #region 对象的声明构造
-        private DataCollect.BLL.ProductExtBLL visitor;
+        private DataCollect.BLL.ProductExtBLL productExtBLL;
         #endregion
 
         /// <summary>
@@ -727,14 +727,14 @@ namespace DataCollect.CCL
         }
 
         /// <summary>
-        /// Per-call state for a product extension call: the owner, the soft id sent in m_Ref, and the
-        /// model result in m_Global.
+        /// Per-call state for a product extension call: the owner, the soft id sent in m_SoftId, and the
+        /// model result in m_ProductExt.
         /// </summary>
         private sealed class ProductExtCallState
         {
-            public ProductExtCCL map;
-            public ProductExtModel m_Global;
-            public int m_Ref;
+            public ProductExtCCL owner;
+            public ProductExtModel m_ProductExt;
+            public int m_SoftId;
             internal static ProductExtCallState ExcludeAlgo;
             [MethodImpl(MethodImplOptions.NoInlining)]
             public ProductExtCallState()
@@ -744,9 +744,9 @@ namespace DataCollect.CCL
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void UpdateRole(ProductExtBLL_IService channel)
             {
-                // The record returned by GetProductExt for m_Ref is stored in m_Global. A
-                // failing call leaves m_Global unchanged.
-                m_Global = channel.GetProductExt(m_Ref);
+                // The record returned by GetProductExt for m_SoftId is stored in m_ProductExt. A
+                // failing call leaves m_ProductExt unchanged.
+                m_ProductExt = channel.GetProductExt(m_SoftId);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
