@@ -1,6 +1,6 @@
 namespace DataCollect.States
 {
-    // Obfuscation noise the CCL static constructors call.
+    // Start-up hooks the CCL static constructors call; each does nothing.
     internal static class SetterVisitorState
     {
         internal static void CloneConfiguration() { }

@@ -1,6 +1,6 @@
 namespace DataCollect.CCL.Items
 {
-    // Obfuscation noise the CCL static constructors call.
+    // Start-up hooks the CCL static constructors call; each does nothing.
     internal static class InfoListItem
     {
         internal static void SetRole() { }
