@@ -36,25 +36,25 @@ namespace DataCollect.BLL
         /// <summary>
         /// 占用网关资源
         /// </summary>
-        /// <param name="asset"></param>
+        /// <param name="gwObj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int AllocateReq(GatewayModel asset)
+        public int AllocateReq(GatewayModel gwObj)
         {
-            // Always returns 0 as shown, whatever the asset passed in.
+            // Always returns 0, whatever gwObj holds.
             return 0;
         }
         /// <summary>
         /// 释放网关资源
         /// </summary>
-        /// <param name="lengthinstance"></param>
-        /// <param name="attr"></param>
-        /// <param name="consumer"></param>
+        /// <param name="nSoftId"></param>
+        /// <param name="nActionId"></param>
+        /// <param name="refActionBody"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool ConsumeReq(int lengthinstance, int attr, ref string consumer)
+        public bool ConsumeReq(int nSoftId, int nActionId, ref string refActionBody)
         {
-            // Always returns true and leaves the ref string consumer unchanged as shown.
+            // Always returns true and leaves refActionBody unchanged.
             return true;
         }
 

@@ -32,10 +32,10 @@ namespace DataCollect.BLL
         /// <summary>
         /// 获取课程擴展數據
         /// </summary>
-        /// <param name="reference_length"></param>
+        /// <param name="nSoftId"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ProductExtModel GetProductExt(int reference_length)
+        public ProductExtModel GetProductExt(int nSoftId)
         {
             // Returns null as shown for any id, so callers must handle a null result.
             return null;

@@ -31,10 +31,10 @@ namespace DataCollect.BLL
         /// <summary>
         /// 获取课程对应的视频列表
         /// </summary>
-        /// <param name="mean_def"></param>
+        /// <param name="nSoftId"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public string GetHelpVideo(int mean_def)
+        public string GetHelpVideo(int nSoftId)
         {
             // Returns null as shown, so callers must handle the absence of a video list.
             return null;
