@@ -1,8 +1,8 @@
 namespace Cross.Models
 {
     /// <summary>
-    /// Models of the version negotiation and help-video calls; the first commit ships none of them.
-    /// Plain classes: no caller reads a member.
+    /// Models of the version negotiation and help-video calls. Plain classes: no caller reads a
+    /// member.
     /// </summary>
     public class VerNegoModel { }
     public class ProductModel { }

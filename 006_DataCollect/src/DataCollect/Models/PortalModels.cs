@@ -1,8 +1,8 @@
 namespace DataCollect.Models
 {
     /// <summary>
-    /// Models of the PortalServer contracts (004) and the BLLs here; the first commit ships none of
-    /// them. Plain classes: no caller reads a member.
+    /// Models of the PortalServer contracts (004) and the BLLs here. Plain classes: no caller reads
+    /// a member.
     /// </summary>
     public class GatewayModel { }
     public class LicenseModel { }

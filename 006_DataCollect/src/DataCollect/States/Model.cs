@@ -1,6 +1,6 @@
 namespace DataCollect.States
 {
-    // Obfuscation noise the BLL static constructors call.
+    // Start-up hooks the BLL static constructors call; each does nothing.
     internal static class Model
     {
         internal static void InstantiateTag() { }
