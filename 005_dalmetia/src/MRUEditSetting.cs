@@ -13,7 +13,7 @@ namespace dalmetia
         /// Kept out of inlining; the body currently changes nothing and ignores its flag.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Setting(MRUEdit spec, bool isresult = true)
+        public static void Setting(MRUEdit edit, bool isresult = true)
         {
             
         }

@@ -67,16 +67,16 @@ namespace dalmetia
         /// <summary>
         /// 像素转英尺
         /// </summary>
-        /// <param name="defY"></param>
+        /// <param name="pixel"></param>
         /// <returns></returns>
-        public static double Pixel2LM(int defY)
+        public static double Pixel2LM(int pixel)
         {
             using (var g = Graphics.FromHwnd(IntPtr.Zero))
             {
                 var dpi = g.DpiX;
                 // This is the inverse of LM2Pixel: 150 pixels at 144 DPI gives 150 / 144 * 96 =
                 // 100. The division is in floating point because dpi is a float.
-                return Convert.ToDouble(defY / dpi / 0.0104166667);
+                return Convert.ToDouble(pixel / dpi / 0.0104166667);
             }
         }
         [System.Runtime.InteropServices.DllImport("gdi32.dll")]

@@ -23,27 +23,27 @@ namespace dalmetia
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void SetContentList(this DevExpress.XtraEditors.MemoEdit res, List<string> b)
+		public static void SetContentList(this DevExpress.XtraEditors.MemoEdit memo, List<string> lines)
 		{
-			res.Text = string.Join(Environment.NewLine, b);
+			memo.Text = string.Join(Environment.NewLine, lines);
 		}
 
 		/// <summary>
 		/// 绑定当文件被拖动进来时的回调函数
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void BindEvent_DragFile(this DevExpress.XtraEditors.MemoEdit first, Func<string, bool> second, Action<string> c)
+		public static void BindEvent_DragFile(this DevExpress.XtraEditors.MemoEdit memo, Func<string, bool> filter, Action<string> handler)
 		{
-			first.AllowDrop = true;
-			first.DragEnter += (sender, e) =>
+			memo.AllowDrop = true;
+			memo.DragEnter += (sender, e) =>
 			{
 				// Only file drops show the link cursor; any other dragged data is refused.
 				e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Link : DragDropEffects.None;
 			};
-			first.DragDrop += (sender, e) =>
+			memo.DragDrop += (sender, e) =>
 			{
 				// A disabled box ignores drops even though it still accepts the drag.
-				if (!first.Enabled) return;
+				if (!memo.Enabled) return;
 				string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];
 				if (files == null || files.Length == 0) return;
 				// Only the first dropped file is used; any others are ignored.
@@ -52,16 +52,16 @@ namespace dalmetia
 				if (System.IO.File.Exists(tempstr))
 				{
 					// The path is shown even if the check callback then rejects it.
-					first.Text = tempstr;
+					memo.Text = tempstr;
 					//调用配置的当文件被拖动进来时的回调函数
-					if (second != null && second(tempstr))
+					if (filter != null && filter(tempstr))
 					{
 						//在控件中显示该文件
-						if (c != null)
+						if (handler != null)
 						{
 							// The show callback runs only when the check callback exists and
 							// returns true.
-							c(tempstr);
+							handler(tempstr);
 						}
 					}
 				}
@@ -69,16 +69,16 @@ namespace dalmetia
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void BindEvent_DragFileList(this DevExpress.XtraEditors.MemoEdit asset, Func<List<string>, bool> connection, Action<List<string>> consumer)
+		public static void BindEvent_DragFileList(this DevExpress.XtraEditors.MemoEdit memo, Func<List<string>, bool> filter, Action<List<string>> handler)
 		{
-			asset.AllowDrop = true;
-			asset.DragEnter += (sender, e) =>
+			memo.AllowDrop = true;
+			memo.DragEnter += (sender, e) =>
 			{
 				e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Link : DragDropEffects.None;
 			};
-			asset.DragDrop += (sender, e) =>
+			memo.DragDrop += (sender, e) =>
 			{
-				if (!asset.Enabled) return;
+				if (!memo.Enabled) return;
 				string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];
 				if (files == null || files.Length == 0) return;
 				List<string> temparr = files.ToList();
@@ -86,11 +86,11 @@ namespace dalmetia
 				// example a folder.
 				if (temparr.All(p => System.IO.File.Exists(p)))
 				{
-					if (connection != null && connection(temparr))
+					if (filter != null && filter(temparr))
 					{
-						if (consumer != null)
+						if (handler != null)
 						{
-							consumer(temparr);
+							handler(temparr);
 						}
 					}
 				}

@@ -46,11 +46,11 @@ namespace dalmetia
         /// <summary>
         /// Arguments are stored in order as text, value and checked state.
         /// </summary>
-        public MyCheckedComboItem(string setup, object caller, bool isutil)
+        public MyCheckedComboItem(string text, object value, bool isChecked)
         {
-            m_sText = setup;
-            m_Value = caller;
-            m_bChecked = isutil;
+            m_sText = text;
+            m_Value = value;
+            m_bChecked = isChecked;
         }
 
         /// <summary>

@@ -47,7 +47,7 @@ namespace dalmetia
         /// <summary>
         /// Arguments are accepted but not stored, so nothing passed here is kept.
         /// </summary>
-        public MyComboColorItem(string asset, object map, System.Drawing.Color tag = default(System.Drawing.Color))
+        public MyComboColorItem(string text, object value, System.Drawing.Color color = default(System.Drawing.Color))
         {}
 
         public override string ToString()

@@ -38,10 +38,10 @@ namespace dalmetia
         {
         }
 
-        public MyComboItem(string v, object col)
+        public MyComboItem(string text, object value)
         {
-            _Text = v;
-            _Value = col;
+            _Text = text;
+            _Value = value;
         }
 
         /// <summary>

@@ -9,26 +9,26 @@ namespace dalmetia
         /// Handlers are attached on every call, so calling this twice for the same pair adds
         /// duplicate handlers.
         /// </summary>
-        public static void Setting(NotifyIcon item,Form vis,string tag)
+        public static void Setting(NotifyIcon notifyIcon,Form form,string text)
         {
-            item.Text = tag;
-            item.Visible = false;
-            item.MouseDoubleClick += delegate (object sender, MouseEventArgs e)
+            notifyIcon.Text = text;
+            notifyIcon.Visible = false;
+            notifyIcon.MouseDoubleClick += delegate (object sender, MouseEventArgs e)
             {
-                vis.Visible = true;
+                form.Visible = true;
             };
 
             // The tray icon is shown exactly while the form is hidden, so hiding the form is what
             // sends it to the tray.
-            vis.VisibleChanged += delegate (object sender, EventArgs e)
+            form.VisibleChanged += delegate (object sender, EventArgs e)
             {
-                if (vis.Visible == false)
+                if (form.Visible == false)
                 {
-                    item.Visible = true;
+                    notifyIcon.Visible = true;
                 }
                 else
                 {
-                    item.Visible = false;
+                    notifyIcon.Visible = false;
                 }
             };
         }

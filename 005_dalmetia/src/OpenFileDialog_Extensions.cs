@@ -9,15 +9,15 @@ namespace dalmetia
         /// <summary>
         /// Returns (true, path) on OK and (false, null) on cancel or close.
         /// </summary>
-        public static (bool, string) OpenOneExcel(this OpenFileDialog v)
+        public static (bool, string) OpenOneExcel(this OpenFileDialog dialog)
         {
 			//设置此控件可选择的文件扩展名的筛选字符串。
-			v.Filter = "映射单(*.xlsx)|*.xlsx|所有文件 (*.*)|*.*";
+			dialog.Filter = "映射单(*.xlsx)|*.xlsx|所有文件 (*.*)|*.*";
 			// Rejects invalid file names in the dialog before it can return OK.
-			v.ValidateNames = true;
-			var temp = v.ShowDialog();
+			dialog.ValidateNames = true;
+			var temp = dialog.ShowDialog();
 			if (temp == DialogResult.OK)
-				return (true, v.FileName);
+				return (true, dialog.FileName);
 			return (false, null);
 		}
 
@@ -25,16 +25,16 @@ namespace dalmetia
 		/// Same as OpenOneExcel but multi-select; returns (false, null) rather than an empty list
 		/// when cancelled.
 		/// </summary>
-		public static (bool, List<string>) OpenMultiExcel(this OpenFileDialog reference)
+		public static (bool, List<string>) OpenMultiExcel(this OpenFileDialog dialog)
         {
 			//设置此控件可选择的文件扩展名的筛选字符串。
-			reference.Filter = "映射单(*.xlsx)|*.xlsx|所有文件 (*.*)|*.*";
-			reference.ValidateNames = true;
+			dialog.Filter = "映射单(*.xlsx)|*.xlsx|所有文件 (*.*)|*.*";
+			dialog.ValidateNames = true;
 			// Multiselect stays set on the passed dialog after this returns.
-			reference.Multiselect = true;
-			var temp = reference.ShowDialog();
+			dialog.Multiselect = true;
+			var temp = dialog.ShowDialog();
 			if (temp == DialogResult.OK)
-				return (true, reference.FileNames.ToList());
+				return (true, dialog.FileNames.ToList());
 			return (false, null);
 		}
     }

@@ -11,21 +11,21 @@ namespace dalmetia
     public class OptionValuesTypeConvertor : StringConverter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override bool GetStandardValuesSupported(ITypeDescriptorContext config) => true;
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context) => true;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override bool GetStandardValuesExclusive(ITypeDescriptorContext res) => true;
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) => true;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext reference)
+        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
         {
-            if (reference != null && reference.PropertyDescriptor != null)
+            if (context != null && context.PropertyDescriptor != null)
             {
                 // The attribute is found by matching the property name on the component type; an
                 // overload or a hidden member with the same name yields the first match.
-                PropertyInfo info = reference.PropertyDescriptor.ComponentType.GetProperties().Where(property =>
+                PropertyInfo info = context.PropertyDescriptor.ComponentType.GetProperties().Where(property =>
                 {
-                    return property.Name == reference.PropertyDescriptor.Name
+                    return property.Name == context.PropertyDescriptor.Name
                         && property.GetCustomAttributes(true).Any(item => item is OptionCollectionAttribute);
                 }).FirstOrDefault();
 
@@ -41,7 +41,7 @@ namespace dalmetia
 
             // Properties without the attribute fall back to StringConverter's default, which has
             // no standard values.
-            return base.GetStandardValues(reference);
+            return base.GetStandardValues(context);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

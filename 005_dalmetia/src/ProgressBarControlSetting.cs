@@ -7,18 +7,18 @@ namespace dalmetia
 {
     public class ProgressBarControlSetting
     {
-        public static void Setting(ProgressBarControl task, string second = "任务进度")
+        public static void Setting(ProgressBarControl progressBar, string title = "任务进度")
         {
-            task.Properties.ProgressViewStyle = ProgressViewStyle.Solid;
-            task.Properties.PercentView = false;
-            task.Properties.ShowTitle = true;
-            task.Properties.AllowHtmlDraw = DevExpress.Utils.DefaultBoolean.True;
-            task.Properties.ShowProgressInTaskBar = true;
-            task.Properties.CustomDisplayText += delegate (object sender, CustomDisplayTextEventArgs e)
+            progressBar.Properties.ProgressViewStyle = ProgressViewStyle.Solid;
+            progressBar.Properties.PercentView = false;
+            progressBar.Properties.ShowTitle = true;
+            progressBar.Properties.AllowHtmlDraw = DevExpress.Utils.DefaultBoolean.True;
+            progressBar.Properties.ShowProgressInTaskBar = true;
+            progressBar.Properties.CustomDisplayText += delegate (object sender, CustomDisplayTextEventArgs e)
             {
                 try
                 {
-                    ProgressBarControl ctl = task;
+                    ProgressBarControl ctl = progressBar;
                     // Tag must hold the start DateTime; a null or other Tag throws here and the
                     // catch leaves the default text.
                     TimeSpan span = (DateTime.Now - (DateTime)ctl.Tag);
@@ -36,7 +36,7 @@ namespace dalmetia
                     {
                         return;
                     }
-                    string timetag = " " + second + " 剩" + secondsRemaining.ToString("n0") + "秒";
+                    string timetag = " " + title + " 剩" + secondsRemaining.ToString("n0") + "秒";
                     double value = Convert.ToDouble(e.Value);
                     // The remaining time is shown only strictly between zero and Maximum, so a
                     // finished bar shows just the percent.

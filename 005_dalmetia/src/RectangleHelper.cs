@@ -39,14 +39,14 @@ namespace dalmetia
         /// <summary>
         /// 点是否在矩形区间内
         /// </summary>
-        /// <param name="v"></param>
+        /// <param name="rect"></param>
         /// <param name="point"></param>
         /// <returns></returns>
-        public static bool InRectangle(Rectangle v, Point point)
+        public static bool InRectangle(Rectangle rect, Point point)
         {
             // Contains includes the left and top edges but excludes the right and bottom ones, so
-            // a point at X = v.Right is outside.
-            return v.Contains(point);
+            // a point at X = rect.Right is outside.
+            return rect.Contains(point);
         }
         #endregion
         #endregion

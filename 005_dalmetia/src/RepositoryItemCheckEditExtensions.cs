@@ -7,30 +7,30 @@ namespace dalmetia
 {
     public static class RepositoryItemCheckEditExtensions
     {
-        public static void SetXPStyle(this RepositoryItemCheckEdit param)
+        public static void SetXPStyle(this RepositoryItemCheckEdit item)
         {
             // The second argument is ignored by ReflectPage.
-            ReflectPage(param, "");
+            ReflectPage(item, "");
         }
 
-        public static void SettingMultiSelect(this RepositoryItemCheckEdit key)
+        public static void SettingMultiSelect(this RepositoryItemCheckEdit item)
         {
-            key.SetXPStyle();
+            item.SetXPStyle();
         }
 
         /// <summary>
         /// Sets a public field named itemIndeterminate to false if the runtime type has one;
         /// otherwise nothing changes.
         /// </summary>
-        private static void ReflectPage(object ident, object map)
+        private static void ReflectPage(object item, object map)
         {
-            Type t = ident.GetType();
+            Type t = item.GetType();
             FieldInfo fi = t.GetField("itemIndeterminate");
             if (fi == null)
             {
                 return;
             }
-            fi.SetValue(ident, false);
+            fi.SetValue(item, false);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace dalmetia
         /// <summary>
         /// Takes the combo box editor to set up; nocol defaults to true when callers omit it.
         /// </summary>
-        public static void Setting(RepositoryItemComboBox ident, bool nocol = true)
+        public static void Setting(RepositoryItemComboBox comboBox, bool nocol = true)
         {
         }
     }

@@ -12,12 +12,12 @@ namespace dalmetia
     public static class RepositoryItemComboBoxExtensions
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void AddNames(this RepositoryItemComboBox i, List<string> second)
+        public static void AddNames(this RepositoryItemComboBox comboBox, List<string> names)
         {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void AddItems<T>(this RepositoryItemComboBox info, List<T> selection)
+        public static void AddItems<T>(this RepositoryItemComboBox comboBox, List<T> items)
         {
         }
 
@@ -25,7 +25,7 @@ namespace dalmetia
         /// As written this returns null, so callers must not use the result without a null check.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static MyComboItem AddItem(this RepositoryItemComboBox v, string token, object template)
+        public static MyComboItem AddItem(this RepositoryItemComboBox comboBox, string text, object value)
         {
             return default(MyComboItem);
         }
@@ -34,7 +34,7 @@ namespace dalmetia
         /// The minconsumer argument defaults to 0 when the caller leaves it out.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void AddItems(this RepositoryItemComboBox info, JArray pred, int minconsumer = 0)
+        public static void AddItems(this RepositoryItemComboBox comboBox, JArray items, int minconsumer = 0)
         {
         }
 
@@ -43,12 +43,12 @@ namespace dalmetia
         /// type at compile time.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetDataSourceEx(this RepositoryItemComboBox info, IList<MyComboItem> token)
+        public static void SetDataSourceEx(this RepositoryItemComboBox comboBox, IList<MyComboItem> items)
         {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetDataSourceEx(this RepositoryItemComboBox asset, IList<MyComboColorItem> col)
+        public static void SetDataSourceEx(this RepositoryItemComboBox comboBox, IList<MyComboColorItem> items)
         {
         }
         /// <summary>

@@ -15,11 +15,11 @@ namespace dalmetia
         /// </summary>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static RepositoryItemTextEdit GetMoneyPlug(int item = 2)
+        public static RepositoryItemTextEdit GetMoneyPlug(int digits = 2)
         {
             // With "n" followed by the digit count, 2 gives "n2": a grouped number with two
             // decimals, e.g. 1,234.50.
-            var mask = "n" + item;
+            var mask = "n" + digits;
             return CreateNumericPlug(mask);
         }
 
@@ -35,41 +35,41 @@ namespace dalmetia
         /// </summary>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static RepositoryItemTextEdit GetDecimalPlug(int task_start = 3) => CreateNumericPlug("f" + task_start);
+        public static RepositoryItemTextEdit GetDecimalPlug(int digits = 3) => CreateNumericPlug("f" + digits);
 
         /// <summary>
         /// 获取字符串
         /// </summary>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static RepositoryItemTextEdit GetStringPlug(int position_v = 0)
+        public static RepositoryItemTextEdit GetStringPlug(int maxLength = 0)
         {
             return new RepositoryItemTextEdit
             {
-                MaxLength = position_v
+                MaxLength = maxLength
             };
         }
 
         /// <summary>
         /// 获取下拉框
         /// </summary>
-        /// <param name="def"></param>
+        /// <param name="buttonKind"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static RepositoryItemComboBox GetComboBoxPlug(ButtonPredefines def = (ButtonPredefines)9,
-            int ivk_size = 0)
+        public static RepositoryItemComboBox GetComboBoxPlug(ButtonPredefines buttonKind = (ButtonPredefines)9,
+            int dropDownRows = 0)
         {
             RepositoryItemComboBox plug = new RepositoryItemComboBox();
             // The drop-down button kind is set only if the editor already has a button; otherwise
             // the argument is ignored.
             if (plug.Buttons.Count > 0)
             {
-                plug.Buttons[0].Kind = def;
+                plug.Buttons[0].Kind = buttonKind;
             }
             // Zero or a negative value keeps the editor's default number of drop-down rows.
-            if (ivk_size > 0)
+            if (dropDownRows > 0)
             {
-                plug.DropDownRows = ivk_size;
+                plug.DropDownRows = dropDownRows;
             }
             return plug;
         }
@@ -77,14 +77,14 @@ namespace dalmetia
         /// <summary>
         /// 获取下拉框
         /// </summary>
-        /// <param name="var1Z"></param>
+        /// <param name="maxLength"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static RepositoryItemPopupContainerEdit GetMemoEditPlug(int var1Z)
+        public static RepositoryItemPopupContainerEdit GetMemoEditPlug(int maxLength)
         {
             return new RepositoryItemPopupContainerEdit
             {
-                MaxLength = var1Z
+                MaxLength = maxLength
             };
         }
 

@@ -22,7 +22,7 @@ namespace dalmetia
         /// 设置编辑器按钮事件
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SettingActions(this RepositoryItemButtonEdit last, Action<object> result, Action<object> comp)
+        public static void SettingActions(this RepositoryItemButtonEdit item, Action<object> result, Action<object> comp)
         {
              
         }

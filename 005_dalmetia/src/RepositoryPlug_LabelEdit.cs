@@ -21,7 +21,7 @@ namespace dalmetia
         /// 设置编辑器按钮事件
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SettingActions(this RepositoryItemHypertextLabel v, Action reg)
+        public static void SettingActions(this RepositoryItemHypertextLabel item, Action reg)
         {
             
         }

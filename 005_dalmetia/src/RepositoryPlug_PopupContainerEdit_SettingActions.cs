@@ -9,24 +9,24 @@ namespace dalmetia
     /// </summary>
     public static class RepositoryPlug_PopupContainerEdit_SettingActions
     {
-        public static void SettingActions(this RepositoryItemPopupContainerEdit last,
+        public static void SettingActions(this RepositoryItemPopupContainerEdit item,
             Action<object> requestAction,
             Action<object> visitorAction)
         {
             // Hands the popup control to visitorAction each time the popup opens; a null action is
             // skipped.
-            last.Popup += (sender, e) =>
+            item.Popup += (sender, e) =>
             {
-                visitorAction?.Invoke(last.PopupControl);
+                visitorAction?.Invoke(item.PopupControl);
             };
-            last.Closed += delegate (object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
+            item.Closed += delegate (object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
             {
                 // Only a normal close runs requestAction, so other close modes send no request.
                 if (e.CloseMode != PopupCloseMode.Normal)
                 {
                     return;
                 }
-                requestAction?.Invoke(last.PopupControl);
+                requestAction?.Invoke(item.PopupControl);
             };
         }
     }

@@ -18,7 +18,7 @@ namespace dalmetia
         /// 设置编辑器按钮事件
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SettingValidActions(this RepositoryItemTextEdit init, Action<object> selection, Action<object> control = null)
+        public static void SettingValidActions(this RepositoryItemTextEdit item, Action<object> selection, Action<object> control = null)
         {
         }
 

@@ -10,7 +10,7 @@ namespace dalmetia
 		/// <summary>
 		/// Always returns true and leaves the control untouched.
 		/// </summary>
-		public static bool Setting(DevExpress.XtraRichEdit.RichEditControl reference)
+		public static bool Setting(DevExpress.XtraRichEdit.RichEditControl richEdit)
 		{
 			return true;
 		}

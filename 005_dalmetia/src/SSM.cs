@@ -26,12 +26,12 @@ namespace dalmetia
         /// action throws.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void OpenSSM(Form asset, string result = "请等待", string third = "正在加载中...", Action<SSM> attr2 = null)
+        public static void OpenSSM(Form owner, string caption = "请等待", string description = "正在加载中...", Action<SSM> action = null)
         {
-            SSM obj = OpenSSM2(asset, result, third);
+            SSM obj = OpenSSM2(owner, caption, description);
             try
             {
-                attr2?.Invoke(obj);
+                action?.Invoke(obj);
             }
             finally
             {
@@ -44,16 +44,16 @@ namespace dalmetia
         /// the form is closed either way.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static async Task<bool> OpenSSM_Async(Form ident, string caller = "请等待", string consumer = "正在加载中...", Func<SSM, Task> counter2 = null)
+        public static async Task<bool> OpenSSM_Async(Form owner, string caption = "请等待", string description = "正在加载中...", Func<SSM, Task> task = null)
         {
             SSM obj = null;
             try
             {
-                obj = OpenSSM2(ident, caller, consumer);
+                obj = OpenSSM2(owner, caption, description);
                 obj.UpdateLog("开始等待加载");
-                if (counter2 != null)
+                if (task != null)
                 {
-                    await counter2(obj);
+                    await task(obj);
                 }
                 return true;
             }
@@ -68,31 +68,31 @@ namespace dalmetia
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static SSM OpenSSM2(Form spec, string reg = "请等待", string proc = "正在加载中...")
+        public static SSM OpenSSM2(Form owner, string caption = "请等待", string description = "正在加载中...")
         {
             SSM obj = new SSM();
             // The wait form is tied to the given parent form.
-            obj._manager = new SplashScreenManager(spec, typeof(DemoWaitForm), true, true);
+            obj._manager = new SplashScreenManager(owner, typeof(DemoWaitForm), true, true);
             obj._manager.ShowWaitForm();
-            obj._manager.SetWaitFormCaption(reg);
-            obj._manager.SetWaitFormDescription(proc);
+            obj._manager.SetWaitFormCaption(caption);
+            obj._manager.SetWaitFormDescription(description);
             return obj;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void OpenSSM_LockAsync(Func<WaitFormDialog, Task> value, string attr = "请等待", string filter = "正在加载中...", bool readconfig2 = false)
+        public static void OpenSSM_LockAsync(Func<WaitFormDialog, Task> task, string caption = "请等待", string description = "正在加载中...", bool showError = false)
         {
             WaitFormDialog dialog = new WaitFormDialog();
             // The continuation runs on the UI thread, so it can close the dialog. ShowDialog
             // blocks the caller until the task finishes.
-            value(dialog).ContinueWith(prev =>
+            task(dialog).ContinueWith(prev =>
             {
                 dialog.Close();
-                // A failure is shown to the user only when readconfig2 is true; otherwise it is
+                // A failure is shown to the user only when showError is true; otherwise it is
                 // silently dropped.
-                if (prev.IsFaulted && readconfig2)
+                if (prev.IsFaulted && showError)
                 {
-                    MessageForm.Info(prev.Exception.GetBaseException().Message, attr);
+                    MessageForm.Info(prev.Exception.GetBaseException().Message, caption);
                 }
             }, TaskScheduler.FromCurrentSynchronizationContext());
             dialog.ShowDialog();
@@ -100,19 +100,19 @@ namespace dalmetia
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void UpdateLog(string ident) => UpdateLog(ident, null);
+        public void UpdateLog(string description) => UpdateLog(description, null);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void UpdateLog(string info, string pol)
+        public void UpdateLog(string description, string caption)
         {
             // Updates are ignored once the form is closed or was never shown.
             if (_manager != null && _manager.IsSplashFormVisible)
             {
-                if (!string.IsNullOrEmpty(pol))
+                if (!string.IsNullOrEmpty(caption))
                 {
-                    _manager.SetWaitFormCaption(pol);
+                    _manager.SetWaitFormCaption(caption);
                 }
-                _manager.SetWaitFormDescription(info);
+                _manager.SetWaitFormDescription(description);
             }
         }
 

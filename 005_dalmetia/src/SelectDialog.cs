@@ -86,18 +86,18 @@ namespace dalmetia
             this.Refresh();
         }
 
-        protected override void Dispose(bool isinstance)
+        protected override void Dispose(bool disposing)
         {
             // Components are released only on an explicit Dispose, not when called from the
             // finalizer.
-            if (isinstance)
+            if (disposing)
             {
                 if (this.components != null)
                     this.components.Dispose();
             }
 
             // Always runs, so the base form frees its own handles even when components is null.
-            base.Dispose(isinstance);
+            base.Dispose(disposing);
         }
 
         private void Sort()

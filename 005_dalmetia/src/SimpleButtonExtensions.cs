@@ -9,10 +9,10 @@ namespace dalmetia
     public static class SimpleButtonExtensions
     {
         /// <summary>
-        /// As written this always returns true, whatever the compareserv flag is.
+        /// As written this always returns true, whatever the visible flag is.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool SetLayoutItemVisible(this SimpleButton value, LayoutControl ord, bool compareserv)
+        public static bool SetLayoutItemVisible(this SimpleButton button, LayoutControl layoutControl, bool visible)
         {
             return true;
         }

@@ -7,10 +7,10 @@ namespace dalmetia
 {
     public static class SimpleButton_Extensions_Drag
     {
-        public static void BindEvent_DragFile(this SimpleButton config, Func<string, bool> cust, Action<string> pool)
+        public static void BindEvent_DragFile(this SimpleButton button, Func<string, bool> filter, Action<string> handler)
         {
             // Only file drops are accepted, so other dragged data shows the no-drop cursor.
-            config.DragEnter += (sender, e) =>
+            button.DragEnter += (sender, e) =>
             {
                 if (e.Data.GetDataPresent(DataFormats.FileDrop))
                     e.Effect = DragDropEffects.All;
@@ -19,7 +19,7 @@ namespace dalmetia
                     e.Effect = DragDropEffects.None;
             };
 
-            config.DragDrop += (sender, e) =>
+            button.DragDrop += (sender, e) =>
             {
                 if (e.Data.GetDataPresent(DataFormats.FileDrop))
                 {
@@ -29,11 +29,11 @@ namespace dalmetia
                     {
                         // The filter stops the whole loop at the first rejected path, so later
                         // files are skipped, not just that one.
-                        if (cust(fileloc) == false)
+                        if (filter(fileloc) == false)
                             break;
 
                         // A null handler is allowed, so the filter can act as the only handler.
-                        pool?.Invoke(fileloc);
+                        handler?.Invoke(fileloc);
                     }
                 }
             };
@@ -44,11 +44,11 @@ namespace dalmetia
         /// list.
         /// </summary>
         public static void BindEvent_DragFileList(
-            this SimpleButton reference,
-            Func<List<string>, bool> token,
-            Action<List<string>> template)
+            this SimpleButton button,
+            Func<List<string>, bool> filter,
+            Action<List<string>> handler)
         {
-            reference.DragEnter += (sender, e) =>
+            button.DragEnter += (sender, e) =>
             {
                 if (e.Data.GetDataPresent(DataFormats.FileDrop))
                     e.Effect = DragDropEffects.All;
@@ -57,7 +57,7 @@ namespace dalmetia
                     e.Effect = DragDropEffects.None;
             };
 
-            reference.DragDrop += (sender, e) =>
+            button.DragDrop += (sender, e) =>
             {
                 if (e.Data.GetDataPresent(DataFormats.FileDrop))
                 {
@@ -66,10 +66,10 @@ namespace dalmetia
                          );
 
                     // The filter judges the batch as a whole, so one rejection drops every file.
-                    if (token(fileslist) == false)
+                    if (filter(fileslist) == false)
                         return;
 
-                    template?.Invoke(fileslist);
+                    handler?.Invoke(fileslist);
                 }
             };
         }

@@ -13,7 +13,7 @@ namespace dalmetia
         /// <summary>
         /// Empty hook, so calling it leaves the SpinEdit exactly as configured.
         /// </summary>
-        public static void Setting(DevExpress.XtraEditors.SpinEdit instance)
+        public static void Setting(DevExpress.XtraEditors.SpinEdit spinEdit)
         {
 		}
 

@@ -13,15 +13,15 @@ namespace dalmetia
         /// Returns false only for a null description or view; the table may be null, and then only
         /// grid columns are built.
         /// </summary>
-        public static bool Create(JArray param, DataTable ivk, GridView field)
+        public static bool Create(JArray columnConfs, DataTable table, GridView view)
         {
-            if (param == null || field == null)
+            if (columnConfs == null || view == null)
             {
                 return false;
             }
             // Existing grid columns are dropped, but table columns are only added, never removed.
-            field.Columns.Clear();
-            foreach (JObject item in param.OfType<JObject>())
+            view.Columns.Clear();
+            foreach (JObject item in columnConfs.OfType<JObject>())
             {
                 string fieldName = (string)item[ColumnConf.FieldName];
                 // Entries without a field name are skipped, as are array items that are not
@@ -32,11 +32,11 @@ namespace dalmetia
                 }
                 // A table column that already exists keeps its type even if the description names
                 // another.
-                if (ivk != null && !ivk.Columns.Contains(fieldName))
+                if (table != null && !table.Columns.Contains(fieldName))
                 {
-                    ivk.Columns.Add(fieldName, GetDataType((string)item[ColumnConf.DataTypeName]));
+                    table.Columns.Add(fieldName, GetDataType((string)item[ColumnConf.DataTypeName]));
                 }
-                GridColumn column = field.Columns.AddField(fieldName);
+                GridColumn column = view.Columns.AddField(fieldName);
                 column.Name = (string)item[ColumnConf.Name] ?? fieldName;
                 column.Caption = (string)item[ColumnConf.Caption] ?? fieldName;
                 // Widths are applied min, max, then width, so the view can clamp width to the

@@ -11,7 +11,7 @@ namespace dalmetia
 	public static class TextEditExtensions
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void BeUsedAsInt32Num(this DevExpress.XtraEditors.TextEdit item)
+		public static void BeUsedAsInt32Num(this DevExpress.XtraEditors.TextEdit edit)
 		{
 			{
 				try
@@ -19,8 +19,8 @@ namespace dalmetia
 					int tempint32;
 					// A failed parse leaves the value at 0, so text like "abc" or out-of-range
 					// input becomes "0", and "007" becomes "7".
-					Int32.TryParse(item.Text, out tempint32);
-					item.Text = tempint32.ToString();
+					Int32.TryParse(edit.Text, out tempint32);
+					edit.Text = tempint32.ToString();
 				}
 				catch (Exception ex)
 				{
@@ -29,15 +29,15 @@ namespace dalmetia
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void BeUsedAsInt64Num(this DevExpress.XtraEditors.TextEdit v)
+		public static void BeUsedAsInt64Num(this DevExpress.XtraEditors.TextEdit edit)
 		{
 			{
 				try
 				{
 					long tempint64;
 					// Same rule for the 64-bit range: text that does not parse becomes "0".
-					Int64.TryParse(v.Text, out tempint64);
-					v.Text = tempint64.ToString();
+					Int64.TryParse(edit.Text, out tempint64);
+					edit.Text = tempint64.ToString();
 				}
 				catch (Exception ex)
 				{

@@ -19,9 +19,9 @@ namespace dalmetia
 		/// <summary>
 		/// On Enter, clears the box and passes the text it held to the handler.
 		/// </summary>
-		public static void BindEvent_EnterDoSomething(this DevExpress.XtraEditors.TextEdit config, Action<string> caller)
+		public static void BindEvent_EnterDoSomething(this DevExpress.XtraEditors.TextEdit edit, Action<string> handler)
         {
-            config.KeyDown += (sender, e) =>
+            edit.KeyDown += (sender, e) =>
             {
                 if (e.KeyCode == Keys.Enter)
                 {
@@ -29,12 +29,12 @@ namespace dalmetia
                     e.Handled = true;
                     // Text is read before clearing, because the box is emptied before the handler
                     // runs.
-                    var text = config.Text;
-                    config.Text = null;
+                    var text = edit.Text;
+                    edit.Text = null;
                     e.Handled = true;
 
-                    // caller is invoked without a null check, so it must not be null.
-                    caller(text);
+                    // handler is invoked without a null check, so it must not be null.
+                    handler(text);
                 }
             };
         }
@@ -42,9 +42,9 @@ namespace dalmetia
         /// <summary>
         /// Same rules as the SimpleButton version: the first path the filter rejects ends the loop.
         /// </summary>
-        public static void BindEvent_DragFile(this DevExpress.XtraEditors.TextEdit task, Func<string, bool> cont, Action<string> consumer)
+        public static void BindEvent_DragFile(this DevExpress.XtraEditors.TextEdit edit, Func<string, bool> filter, Action<string> handler)
         {
-            task.DragEnter += (sender, e) =>
+            edit.DragEnter += (sender, e) =>
             {
                 if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
                     e.Effect = DragDropEffects.All;
@@ -53,17 +53,17 @@ namespace dalmetia
                     e.Effect = DragDropEffects.None;
             };
 
-            task.DragDrop += (sender, e) =>
+            edit.DragDrop += (sender, e) =>
             {
                 if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
                 {
                     foreach (string fileloc in (string[])e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop)) // 多个文件
                     {
-                        if (cont(fileloc) == false)
+                        if (filter(fileloc) == false)
                             break;
 
-                        // A null consumer is allowed.
-                        consumer?.Invoke(fileloc);
+                        // A null handler is allowed.
+                        handler?.Invoke(fileloc);
                     }
                 }
             };
@@ -72,13 +72,13 @@ namespace dalmetia
         /// <summary>
         /// The Enter handler is empty, so the only effect is focusing the editor now.
         /// </summary>
-        public static void BindEvent_SwitchToEnglishInput(this DevExpress.XtraEditors.TextEdit init)
+        public static void BindEvent_SwitchToEnglishInput(this DevExpress.XtraEditors.TextEdit edit)
         {
-            init.Enter += (sender, e) =>
+            edit.Enter += (sender, e) =>
             {
             };
 
-            init.Focus();
+            edit.Focus();
         }
     }
 }

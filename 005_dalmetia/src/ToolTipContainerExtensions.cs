@@ -8,10 +8,10 @@ namespace dalmetia
     public static class ToolTipContainerExtensions
     {
         /// <summary>
-        /// When template is left out, the caption defaults to the string literal given here.
+        /// When caption is left out, the caption defaults to the string literal given here.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void ShowHintEx(this ToolTipController first, string result, string template = "温馨提示")
+        public static void ShowHintEx(this ToolTipController toolTipController, string text, string caption = "温馨提示")
         {
         }
         /// <summary>

@@ -37,13 +37,13 @@ namespace dalmetia
         /// <summary>
         /// 树节点选择器
         /// </summary>
-        public TreeListAutoRelSelector(TreeList instance, Action<DevExpress.XtraTreeList.Nodes.TreeListNode, bool> map, Action<List<int>, bool> control)
+        public TreeListAutoRelSelector(TreeList treeList, Action<DevExpress.XtraTreeList.Nodes.TreeListNode, bool> nodeAction, Action<List<int>, bool> relAction)
         {
             // The tree and both callbacks are stored as given; null arguments are not rejected
             // here.
-            this.m_ProccesorStruct = instance;
-            _FieldStruct = map;
-            _ListenerStruct = control;
+            this.m_ProccesorStruct = treeList;
+            _FieldStruct = nodeAction;
+            _ListenerStruct = relAction;
             this.BindEvent_AutoSelectRelNodes();
             // _IdSet is assigned only after BindEvent_AutoSelectRelNodes returns, so it is still
             // null during that call; anything the binding step touches must not rely on the set.
@@ -111,7 +111,7 @@ namespace dalmetia
 
     public static class TreeListExtensions_BestFit
     {
-        public static void BestShow(this TreeList last)
+        public static void BestShow(this TreeList treeList)
         {
         }
 
@@ -119,11 +119,11 @@ namespace dalmetia
         /// <summary>
         /// When omitted, the two limits default to 400 and 30.
         /// </summary>
-        public static void BestFitEx(this TreeList setup, int insert_ORDAt = 400, int remove_TAGAt = 30)
+        public static void BestFitEx(this TreeList treeList, int insert_ORDAt = 400, int remove_TAGAt = 30)
         {
         }
 
-        public static void BestFitScale(this TreeList setup, IGridConfBase config)
+        public static void BestFitScale(this TreeList treeList, IGridConfBase config)
         {
         }
 
@@ -160,7 +160,7 @@ namespace dalmetia
 
     public static class TreeListExtensions_CheckboxSelectorColumn
     {
-        public static void SetXPCheckboxSelectorColumn(this TreeList config)
+        public static void SetXPCheckboxSelectorColumn(this TreeList treeList)
         {
         }
 
@@ -219,7 +219,7 @@ namespace dalmetia
 
     public static class TreeListExtensions_Models
     {
-        public static T GetFocusedModelEx<T>(this TreeList task)
+        public static T GetFocusedModelEx<T>(this TreeList treeList)
         {
             // Returns default(T): null for reference types, zero or empty for value types.
             return default(T);
@@ -244,7 +244,7 @@ namespace dalmetia
         /// <summary>
         /// The callback receives a node and two integers per call.
         /// </summary>
-        public static void PreOrderScan(this TreeList res, System.Action<TreeListNode, int, int> col)
+        public static void PreOrderScan(this TreeList treeList, System.Action<TreeListNode, int, int> col)
         {
         }
 

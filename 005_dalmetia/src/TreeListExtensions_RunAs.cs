@@ -19,12 +19,12 @@ namespace dalmetia
         static string publisherStruct;
         static string adapterStruct;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetReadColumnListProperty(this TreeList reference, List<string> cont)
+        public static void SetReadColumnListProperty(this TreeList treeList, List<string> columns)
         {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetEditColumnListProperty(this TreeList reference, List<string> vis)
+        public static void SetEditColumnListProperty(this TreeList treeList, List<string> columns)
         {
         }
 
@@ -33,13 +33,13 @@ namespace dalmetia
         /// one.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static List<string> GetReadColumnListProperty(this TreeList last)
+        public static List<string> GetReadColumnListProperty(this TreeList treeList)
         {
             return default(List<string>);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetRunAsProperty(this TreeList first, EGridViewRunAs vis)
+        public static void SetRunAsProperty(this TreeList treeList, EGridViewRunAs runAs)
         {
         }
 
@@ -48,7 +48,7 @@ namespace dalmetia
         /// given.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static EGridViewRunAs GetRunAsProperty(this TreeList config)
+        public static EGridViewRunAs GetRunAsProperty(this TreeList treeList)
         {
             return default(EGridViewRunAs);
         }
@@ -57,12 +57,12 @@ namespace dalmetia
         /// The readtemplate flag defaults to true, so callers that omit it get that behaviour.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetRunAs(this TreeList reference, EGridViewRunAs vis, bool readtemplate = true)
+        public static void SetRunAs(this TreeList treeList, EGridViewRunAs runAs, bool readtemplate = true)
         {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void RunAsReader(this TreeList info)
+        public static void RunAsReader(this TreeList treeList)
         {
         }
 
@@ -70,22 +70,22 @@ namespace dalmetia
         /// The col callback is optional and defaults to null, so callers may leave it out.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void RunAsEditor(this TreeList v, Func<bool> col = null)
+        public static void RunAsEditor(this TreeList treeList, Func<bool> col = null)
         {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void RunAsPsiReader(this TreeList instance)
+        public static void RunAsPsiReader(this TreeList treeList)
         {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void RunAsPsiEditor(this TreeList ident)
+        public static void RunAsPsiEditor(this TreeList treeList)
         {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetCanEdit(this TreeList config, string map)
+        public static void SetCanEdit(this TreeList treeList, string map)
         {
         }
         /// <summary>

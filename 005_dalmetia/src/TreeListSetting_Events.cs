@@ -19,7 +19,7 @@ namespace dalmetia
         /// startselection defaults to 50 and last defaults to null when the caller omits them.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void BindEvent_CustomDrawRowIndicator(this TreeList reference, int startselection = 50, string last = null)
+        public static void BindEvent_CustomDrawRowIndicator(this TreeList treeList, int startselection = 50, string last = null)
         {
         }
 
@@ -28,15 +28,15 @@ namespace dalmetia
         /// a list of ints and a flag.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void BindEvent_AutoSelectRelNodes(this TreeList res, Action<TreeListNode, bool> map = null, Action<List<int>, bool> relAction = null)
+        public static void BindEvent_AutoSelectRelNodes(this TreeList treeList, Action<TreeListNode, bool> nodeAction = null, Action<List<int>, bool> relAction = null)
         {
         }
 
         /// <summary>
-        /// When second is omitted, the default text 没有数据! is used.
+        /// When text is omitted, the default text 没有数据! is used.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void BindEvent_CustomDrawEmptyForeground(this TreeList item, string second = "没有数据!")
+        public static void BindEvent_CustomDrawEmptyForeground(this TreeList treeList, string text = "没有数据!")
         {
         }
 

@@ -18,10 +18,10 @@ namespace dalmetia
     public static class XtraTabControlExtensions_Base
     {
         /// <summary>
-        /// The comparesecond flag is accepted, but the body does not read it or change item.
+        /// The visible flag is accepted, but the body does not read it or change tabControl.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetTabHeaderVisibleEx(this XtraTabControl item, bool comparesecond)
+        public static void SetTabHeaderVisibleEx(this XtraTabControl tabControl, bool visible)
         {
            
         }
@@ -30,7 +30,7 @@ namespace dalmetia
         /// Always reports true, whatever the control's actual header state.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool GetTabHeaderVisibleEx(this XtraTabControl item)
+        public static bool GetTabHeaderVisibleEx(this XtraTabControl tabControl)
         {
             // A constant result. Callers cannot tell from it whether headers were hidden earlier.
             return true;

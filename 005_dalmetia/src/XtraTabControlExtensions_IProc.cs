@@ -21,7 +21,7 @@ namespace dalmetia
         /// </summary>
         /// <typeparam name="T">标签页类型</typeparam>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static T GetIfc<T>(this XtraTabControl param, int remove_TOKENAt = -1) where T : class
+        public static T GetIfc<T>(this XtraTabControl tabControl, int remove_TOKENAt = -1) where T : class
         {
             // Always null, for every T and every remove_TOKENAt value, including the default -1.
             // Callers must handle a null result.
