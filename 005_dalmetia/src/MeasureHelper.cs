@@ -21,7 +21,7 @@ namespace dalmetia
         /// <summary>
         /// 默认帮助类
         /// </summary>
-        private static MeasureHelper m_LogHelper;
+        private static MeasureHelper m_DefaultHelper;
 
         #endregion
         #region 字符串的宽度和高度

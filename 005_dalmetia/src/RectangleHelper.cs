@@ -21,7 +21,7 @@ namespace dalmetia
         /// <summary>
         /// 默认帮助类
         /// </summary>
-        private static RectangleHelper m_LogHelper;
+        private static RectangleHelper m_DefaultHelper;
 
         #endregion
         #region 辅助函数

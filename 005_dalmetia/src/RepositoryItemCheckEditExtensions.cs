@@ -9,8 +9,8 @@ namespace dalmetia
     {
         public static void SetXPStyle(this RepositoryItemCheckEdit item)
         {
-            // The second argument is ignored by ReflectPage.
-            ReflectPage(item, "");
+            // The second argument is ignored by DisableIndeterminate.
+            DisableIndeterminate(item, "");
         }
 
         public static void SettingMultiSelect(this RepositoryItemCheckEdit item)
@@ -22,7 +22,7 @@ namespace dalmetia
         /// Sets a public field named itemIndeterminate to false if the runtime type has one;
         /// otherwise nothing changes.
         /// </summary>
-        private static void ReflectPage(object item, object map)
+        private static void DisableIndeterminate(object item, object map)
         {
             Type t = item.GetType();
             FieldInfo fi = t.GetField("itemIndeterminate");

@@ -73,13 +73,13 @@ namespace dalmetia
 			Close();
 		}
 
-		private void m_LabText_ShowMore(object sender, EventArgs e)
+		private void m_LabText_MouseEnter(object sender, EventArgs e)
 		{
 			// The timer is paused while the pointer is over the text.
 			m_Timer.Stop();
 		}
 
-		private void m_LabText_ShowLess(object sender, EventArgs e)
+		private void m_LabText_MouseLeave(object sender, EventArgs e)
 		{
 			// Stop followed by Start restarts the interval from zero, so the countdown begins
 			// fresh each time the pointer leaves the text.
@@ -98,7 +98,7 @@ namespace dalmetia
 			m_LabText.Appearance.Font = new Font(m_LabText.Font.FontFamily, size);
 		}
 
-		private void m_TextLink_Click(object sender, EventArgs e)
+		private void m_LabText_HyperlinkClick(object sender, EventArgs e)
 		{
 			// Clicking a link also stops the timer.
 			m_Timer.Stop();
@@ -181,9 +181,9 @@ namespace dalmetia
 			this.m_LabText.Size = new Size(376, 14);
 			this.m_LabText.StyleController = this.m_LayoutText;
 			this.m_LabText.TabIndex = 4;
-			this.m_LabText.HyperlinkClick += new DevExpress.Utils.HyperlinkClickEventHandler(this.m_TextLink_Click);
-			this.m_LabText.MouseEnter += new EventHandler(this.m_LabText_ShowMore);
-			this.m_LabText.MouseLeave += new EventHandler(this.m_LabText_ShowLess);
+			this.m_LabText.HyperlinkClick += new DevExpress.Utils.HyperlinkClickEventHandler(this.m_LabText_HyperlinkClick);
+			this.m_LabText.MouseEnter += new EventHandler(this.m_LabText_MouseEnter);
+			this.m_LabText.MouseLeave += new EventHandler(this.m_LabText_MouseLeave);
 			this.m_LabText.KeyPress += new KeyPressEventHandler(this.m_LabText_KeyPress);
 			// 
 			// m_LayoutTextGroup

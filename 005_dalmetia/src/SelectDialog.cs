@@ -28,11 +28,11 @@ namespace dalmetia
         public SelectDialog()
         {
             InitializeComponent();
-            // Query runs once, when the form first loads, after the designer controls exist.
-            this.Load += Query;
+            // FillTitles runs once, when the form first loads, after the designer controls exist.
+            this.Load += FillTitles;
         }
 
-        private void Query(object sender, EventArgs e)
+        private void FillTitles(object sender, EventArgs e)
         {
             // 窗口标题取 sCaption；JsonData 的每个属性名是一个可选标题，值为 true 的先勾上
             if (CrossPageData == null) return;
@@ -42,13 +42,13 @@ namespace dalmetia
                 this.selectDialogControl1.Items.Add(p.Name, p.Value.Type == JTokenType.Boolean && (bool)p.Value);
         }
 
-        async void Invoke()
+        async void ReturnTitles()
         {
             // Titles come from the embedded list control and go to the caller unchanged; nothing
             // here filters or sorts them.
-            List<string> ls = this.selectDialogControl1.GetTitles2();
+            List<string> titles = this.selectDialogControl1.GetCheckedTitles();
             // An empty selection ends here, so the callback is never invoked with an empty list.
-            if (ls.Count == 0) return;
+            if (titles.Count == 0) return;
 
             SCrossPageData scpd = CrossPageData;
             // The opener must set CrossPageData before this runs; when it is null, the selection
@@ -59,11 +59,11 @@ namespace dalmetia
             {
                 // The callback decides how the opening page refreshes; its boolean result is not
                 // used here.
-                bool rt = scpd.RefreshPageAction(ls);
+                bool rt = scpd.RefreshPageAction(titles);
             }
         }
 
-        private void Logout(object sender, EventArgs e)
+        private void Confirm(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -81,7 +81,7 @@ namespace dalmetia
         {
         }
 
-        private void Update(object sender, EventArgs e)
+        private void RefreshDialog(object sender, EventArgs e)
         {
             this.Refresh();
         }
@@ -191,13 +191,13 @@ namespace dalmetia
             // simpleButton3
             this.simpleButton3.Name = "simpleButton3";
             this.simpleButton3.Text = "刷新";
-            this.simpleButton3.Click += new EventHandler(this.Update);
+            this.simpleButton3.Click += new EventHandler(this.RefreshDialog);
             // simpleButton1
             this.simpleButton1.DialogResult = DialogResult.OK;
             this.simpleButton1.Name = "simpleButton1";
             this.simpleButton1.Text = "确定";
-            this.simpleButton1.Click += (s, e) => this.Invoke();
-            this.simpleButton1.Click += new EventHandler(this.Logout);
+            this.simpleButton1.Click += (s, e) => this.ReturnTitles();
+            this.simpleButton1.Click += new EventHandler(this.Confirm);
             // simpleButton2
             this.simpleButton2.DialogResult = DialogResult.Cancel;
             this.simpleButton2.Name = "simpleButton2";

@@ -17,7 +17,7 @@ namespace dalmetia
         /// <summary>
         /// 取得勾选的标题，按列表顺序
         /// </summary>
-        public List<string> GetTitles2()
+        public List<string> GetCheckedTitles()
         {
             return this.CheckedItems.Cast<object>().Select(o => o.ToString()).ToList();
         }

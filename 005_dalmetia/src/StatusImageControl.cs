@@ -95,12 +95,12 @@ namespace dalmetia
         /// Run before the control checks itself on click, so a group can uncheck every member
         /// first.
         /// </summary>
-        private Action _ClearSessionAction;
+        private Action _ClearGroupAction;
 
-        public Action ClearSessionAction
+        public Action ClearGroupAction
         {
-            get { return _ClearSessionAction; }
-            set { _ClearSessionAction = value; }
+            get { return _ClearGroupAction; }
+            set { _ClearGroupAction = value; }
         }
 
 
@@ -113,7 +113,7 @@ namespace dalmetia
         {
             // The order matters: the group clears all members, this one included, and then Checked
             // = true leaves only this one selected.
-            if (_ClearSessionAction != null) _ClearSessionAction();
+            if (_ClearGroupAction != null) _ClearGroupAction();
             Checked = true;
             if (BtnClick != null) BtnClick(this, e);
         }
@@ -198,9 +198,9 @@ namespace dalmetia
         {
             foreach (StatusImageControl control in ctlList)
             {
-                // Overwrites any earlier ClearSessionAction, so a control belongs only to the last
+                // Overwrites any earlier ClearGroupAction, so a control belongs only to the last
                 // group it was set into.
-                control.ClearSessionAction = delegate
+                control.ClearGroupAction = delegate
                 {
                     StatusImageControl[] controls = ctlList;
                     for (int i = 0; i < controls.Length; i++)

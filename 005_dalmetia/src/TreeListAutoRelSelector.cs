@@ -10,18 +10,18 @@ namespace dalmetia
     /// </summary>
     public class TreeListAutoRelSelector
     {
-        TreeList m_ProccesorStruct = null;
+        TreeList m_TreeList = null;
 
         /// <summary>
         /// Callback taking a tree node and a flag; supplied by the caller at construction.
         /// </summary>
-        Action<TreeListNode, bool> _FieldStruct = null;
+        Action<TreeListNode, bool> _NodeAction = null;
 
         /// <summary>
         /// Callback taking a list of integer ids and a flag; supplied by the caller at
         /// construction.
         /// </summary>
-        Action<List<int>, bool> _ListenerStruct = null;
+        Action<List<int>, bool> _RelAction = null;
 
         /// <summary>
         /// Public and replaceable by callers, so code using it should not assume it is the instance
@@ -41,9 +41,9 @@ namespace dalmetia
         {
             // The tree and both callbacks are stored as given; null arguments are not rejected
             // here.
-            this.m_ProccesorStruct = treeList;
-            _FieldStruct = nodeAction;
-            _ListenerStruct = relAction;
+            this.m_TreeList = treeList;
+            _NodeAction = nodeAction;
+            _RelAction = relAction;
             this.BindEvent_AutoSelectRelNodes();
             // _IdSet is assigned only after BindEvent_AutoSelectRelNodes returns, so it is still
             // null during that call; anything the binding step touches must not rely on the set.

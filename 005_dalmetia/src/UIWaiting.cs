@@ -75,23 +75,23 @@ namespace dalmetia
             // and exits. Each pass awaits at least one Task.Delay tick, so real granularity is the
             // timer resolution, not 1 ms.
             DateTime start_time = DateTime.Now;
-            long ll = 0;
+            long passCount = 0;
             while (true)
             {
                 await Task.Delay(1);
                 if ((DateTime.Now - start_time).TotalMilliseconds > (nWaitMs))
                 {
-                    if (actLog != null) actLog(ll.ToString());
+                    if (actLog != null) actLog(passCount.ToString());
                     break;
                 }
                 // actContinueTask must not be null; actLog is optional. The logged count is the
                 // number of completed passes that ended without exiting.
                 if (actContinueTask())
                 {
-                    if (actLog != null) actLog(ll.ToString());
+                    if (actLog != null) actLog(passCount.ToString());
                     break;
                 }
-                ll += 1;
+                passCount += 1;
             }
         }
     }

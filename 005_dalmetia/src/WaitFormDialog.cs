@@ -29,29 +29,29 @@ namespace dalmetia
         {
             get
             {
-                return m_Property;
+                return m_CrossPageData;
             }
             set
             {
-                m_Property = value;
+                m_CrossPageData = value;
             }
         }
         
-        private SCrossPageData m_Property;
+        private SCrossPageData m_CrossPageData;
         // 页面加载
         private async void WaitFormDialog_Load(object sender, EventArgs e)
         {
             try
             {
-                if (m_Property != null)
+                if (m_CrossPageData != null)
                 {
-                    progressPanel1.Caption = m_Property.sCaption;
-                    progressPanel1.Description = m_Property.sDesc;
-                    if (m_Property.actDoing != null)
+                    progressPanel1.Caption = m_CrossPageData.sCaption;
+                    progressPanel1.Description = m_CrossPageData.sDesc;
+                    if (m_CrossPageData.actDoing != null)
                     {
                         // The form stays open until the supplied task completes, then closes itself;
                         // with null CrossPageData or null actDoing it closes straight after loading.
-                        await m_Property.actDoing(this);
+                        await m_CrossPageData.actDoing(this);
                     }
                 }
             }
@@ -86,14 +86,14 @@ namespace dalmetia
         {
             // Requires CrossPageData to be set, as OpenWaitFormDialog always does. Can be called
             // from a background thread; the label update is marshalled to the form's UI thread.
-            m_Property.sDesc = a_desc;
+            m_CrossPageData.sDesc = a_desc;
             // The disposal check and Invoke are not atomic, so a close between them can still make
             // Invoke throw.
             if (!this.IsDisposed)
             {
                 this.Invoke(new Action(() =>
                 {
-                    SetDesc(m_Property.sDesc);
+                    SetDesc(m_CrossPageData.sDesc);
                 }));
             }
         }

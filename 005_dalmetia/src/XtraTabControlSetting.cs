@@ -47,17 +47,17 @@ namespace dalmetia
             tabControl.AppearancePage.HeaderHotTracked.Options.UseForeColor = true;
             #endregion
             // Subscribing again on a second call makes one click close more than one page.
-            tabControl.CloseButtonClick += Reference_CloseButtonClick;//关闭按钮
+            tabControl.CloseButtonClick += TabControl_CloseButtonClick;//关闭按钮
             // The close button shows only on the active page header, so removing the selected page
             // closes the clicked one.
             tabControl.ClosePageButtonShowMode = DevExpress.XtraTab.ClosePageButtonShowMode.InActiveTabPageHeader;
         }
 
-        private static void Reference_CloseButtonClick(object sender, EventArgs e)
+        private static void TabControl_CloseButtonClick(object sender, EventArgs e)
         {
-            var xtra=(XtraTabControl)sender;
+            var tabControl=(XtraTabControl)sender;
             // With no selected page, SelectedTabPage is null and is passed straight to Remove.
-            xtra.TabPages.Remove(xtra.SelectedTabPage);
+            tabControl.TabPages.Remove(tabControl.SelectedTabPage);
         }
     }
 }
