@@ -41,8 +41,7 @@ namespace dalmetia
             // the current display scaling.
             using (Graphics graphic = form.CreateGraphics())
             {
-                SizeF fSize = graphic.MeasureString(text, font);
-                return fSize;
+                return graphic.MeasureString(text, font);
             }
         }
         #endregion
@@ -76,7 +75,7 @@ namespace dalmetia
                 var dpi = g.DpiX;
                 // This is the inverse of LM2Pixel: 150 pixels at 144 DPI gives 150 / 144 * 96 =
                 // 100. The division is in floating point because dpi is a float.
-                return Convert.ToDouble(pixel / dpi / 0.0104166667);
+                return pixel / dpi / 0.0104166667;
             }
         }
         [System.Runtime.InteropServices.DllImport("gdi32.dll")]

@@ -15,8 +15,7 @@ namespace dalmetia
 			dialog.Filter = "映射单(*.xlsx)|*.xlsx|所有文件 (*.*)|*.*";
 			// Rejects invalid file names in the dialog before it can return OK.
 			dialog.ValidateNames = true;
-			var temp = dialog.ShowDialog();
-			if (temp == DialogResult.OK)
+			if (dialog.ShowDialog() == DialogResult.OK)
 				return (true, dialog.FileName);
 			return (false, null);
 		}
@@ -32,8 +31,7 @@ namespace dalmetia
 			dialog.ValidateNames = true;
 			// Multiselect stays set on the passed dialog after this returns.
 			dialog.Multiselect = true;
-			var temp = dialog.ShowDialog();
-			if (temp == DialogResult.OK)
+			if (dialog.ShowDialog() == DialogResult.OK)
 				return (true, dialog.FileNames.ToList());
 			return (false, null);
 		}

@@ -18,19 +18,18 @@ namespace dalmetia
             {
                 try
                 {
-                    ProgressBarControl ctl = progressBar;
                     // Tag must hold the start DateTime; a null or other Tag throws here and the
                     // catch leaves the default text.
-                    TimeSpan span = (DateTime.Now - (DateTime)ctl.Tag);
+                    TimeSpan span = (DateTime.Now - (DateTime)progressBar.Tag);
                     double secondsRemaining = 0.0;
                     // EditValue is cast to int, so a non-int value throws and is swallowed; at
                     // zero no estimate can be made and the default text stays.
-                    if (ctl.EditValue != null && (int)ctl.EditValue > 0.0
-                        && ctl.Tag != null)
+                    if (progressBar.EditValue != null && (int)progressBar.EditValue > 0.0
+                        && progressBar.Tag != null)
                     {
                         // Elapsed time scaled by the percent done gives the total, minus elapsed
                         // leaves the rest: 30 s at 25% gives 30/0.25 - 30 = 90 s.
-                        secondsRemaining = span.TotalSeconds / (double)((int)ctl.EditValue / 100.0) - span.TotalSeconds;
+                        secondsRemaining = span.TotalSeconds / ((int)progressBar.EditValue / 100.0) - span.TotalSeconds;
                     }
                     else
                     {
@@ -40,13 +39,13 @@ namespace dalmetia
                     double value = Convert.ToDouble(e.Value);
                     // The remaining time is shown only strictly between zero and Maximum, so a
                     // finished bar shows just the percent.
-                    if (value > 0.0 && value < (double)ctl.Properties.Maximum)
+                    if (value > 0.0 && value < (double)progressBar.Properties.Maximum)
                     {
-                        e.DisplayText = ctl.EditValue.ToString() + "%" + timetag;
+                        e.DisplayText = progressBar.EditValue.ToString() + "%" + timetag;
                     }
                     else
                     {
-                        e.DisplayText = ctl.EditValue.ToString() + "%";
+                        e.DisplayText = progressBar.EditValue.ToString() + "%";
                     }
                 }
                 catch (Exception)

@@ -19,8 +19,7 @@ namespace dalmetia
         {
             // With "n" followed by the digit count, 2 gives "n2": a grouped number with two
             // decimals, e.g. 1,234.50.
-            var mask = "n" + digits;
-            return CreateNumericPlug(mask);
+            return CreateNumericPlug("n" + digits);
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace dalmetia
             {
                 // The callback decides how the opening page refreshes; its boolean result is not
                 // used here.
-                bool rt = scpd.RefreshPageAction(titles);
+                scpd.RefreshPageAction(titles);
             }
         }
 

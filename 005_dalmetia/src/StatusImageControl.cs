@@ -202,11 +202,9 @@ namespace dalmetia
                 // group it was set into.
                 control.ClearGroupAction = delegate
                 {
-                    StatusImageControl[] controls = ctlList;
-                    for (int i = 0; i < controls.Length; i++)
+                    for (int i = 0; i < ctlList.Length; i++)
                     {
-                        StatusImageControl other = controls[i];
-                        other.Checked = false;
+                        ctlList[i].Checked = false;
                     }
                 };
                 // Adds to BtnClick, so calling this twice for the same control runs the task twice

@@ -173,13 +173,13 @@ namespace dalmetia
                     if (_ListDataSource.Count == 1)
                     {
                         graphics.FillRectangle(new SolidBrush(_ForeColorActive), Width / 2 - 117, 20, 45, 45);
-                        graphics.DrawString((i + 1).ToString(), new Font("Arial", (float)17, FontStyle.Regular), new SolidBrush(_ForeColorInActive), Width / 2 - 100, 34);
+                        graphics.DrawString((i + 1).ToString(), new Font("Arial", 17f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), Width / 2 - 100, 34);
                         using (StringFormat format = new StringFormat())
                         {
                             format.LineAlignment = StringAlignment.Center;
                             format.Alignment = StringAlignment.Center;
-                            graphics.DrawString(_ListDataSource[i].StepName, this.Font, new SolidBrush(Color.Black), new RectangleF((float)(Width / 2 - 150), 80, (float)210, 15), format);
-                            graphics.DrawString(_ListDataSource[i].StepDesc, this.Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(Width / 2 - 150), 100, (float)280, 15), format);
+                            graphics.DrawString(_ListDataSource[i].StepName, this.Font, new SolidBrush(Color.Black), new RectangleF(Width / 2 - 150, 80, 210, 15), format);
+                            graphics.DrawString(_ListDataSource[i].StepDesc, this.Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(Width / 2 - 150, 100, 280, 15), format);
                         }
                     }
                     // Three steps: boxes sit at slot starts. Box 3 (i = 2) is pushed a further 80
@@ -189,37 +189,37 @@ namespace dalmetia
                         if (i == 0)
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i, 20, 45, 45);
-                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), (float)(stepSpace / _ListDataSource.Count * i - 8), (float)27);
+                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i - 8, 27);
                             using (StringFormat stringFormat = new StringFormat())
                             {
                                 stringFormat.LineAlignment = StringAlignment.Center;
                                 stringFormat.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(stepSpace / _ListDataSource.Count * i - 50), 80, 130, 15), stringFormat);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(stepSpace / _ListDataSource.Count * i - 65), 100, 150, 15), stringFormat);
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(stepSpace / _ListDataSource.Count * i - 50, 80, 130, 15), stringFormat);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(stepSpace / _ListDataSource.Count * i - 65, 100, 150, 15), stringFormat);
                             }
                         }
                         else if (i % 2 == 1)
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i, 20, 45, 45);
-                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), (float)(stepSpace / _ListDataSource.Count * i - 8), (float)27);
+                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i - 8, 27);
                             using (StringFormat stringFormat2 = new StringFormat())
                             {
                                 stringFormat2.LineAlignment = StringAlignment.Center;
                                 stringFormat2.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(stepSpace / _ListDataSource.Count * i - 50), 80, 130, 15), stringFormat2);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(stepSpace / _ListDataSource.Count * i - 65), 100, 150, 15), stringFormat2);
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(stepSpace / _ListDataSource.Count * i - 50, 80, 130, 15), stringFormat2);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(stepSpace / _ListDataSource.Count * i - 65, 100, 150, 15), stringFormat2);
                             }
                         }
                         else
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i + 80, 20, 45, 45);
-                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), (float)(stepSpace / _ListDataSource.Count * i + 102), (float)27);
+                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i + 102, 27);
                             using (StringFormat stringFormat3 = new StringFormat())
                             {
                                 stringFormat3.LineAlignment = StringAlignment.Center;
                                 stringFormat3.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(stepSpace / _ListDataSource.Count * i + 65), 80, 130, 15), stringFormat3);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(stepSpace / _ListDataSource.Count * i + 65), 100, 150, 15), stringFormat3);
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(stepSpace / _ListDataSource.Count * i + 65, 80, 130, 15), stringFormat3);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(stepSpace / _ListDataSource.Count * i + 65, 100, 150, 15), stringFormat3);
                             }
                         }
                     }
@@ -228,25 +228,25 @@ namespace dalmetia
                         if (i == 0)
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), Width / 2 - 150, 20, 45, 45);
-                            graphics.DrawString((i + 1).ToString(), new Font("Arial", (float)17, FontStyle.Regular), new SolidBrush(_ForeColorInActive), Width / 2 - 133, (float)34);
+                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 17f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), Width / 2 - 133, 34);
                             using (StringFormat stringFormat4 = new StringFormat())
                             {
                                 stringFormat4.LineAlignment = StringAlignment.Center;
                                 stringFormat4.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(Width / 2 - 150), 80, (float)210, 15), stringFormat4);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(Width / 2 - 150), 100, (float)280, 15), stringFormat4);
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(Width / 2 - 150, 80, 210, 15), stringFormat4);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(Width / 2 - 150, 100, 280, 15), stringFormat4);
                             }
                         }
                         else
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), Width / 2 + 100, 20, 45, 45);
-                            graphics.DrawString((i + 1).ToString(), new Font("Arial", (float)17, FontStyle.Regular), new SolidBrush(_ForeColorInActive), Width / 2 + 117, (float)34);
+                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 17f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), Width / 2 + 117, 34);
                             using (StringFormat stringFormat5 = new StringFormat())
                             {
                                 stringFormat5.LineAlignment = StringAlignment.Center;
                                 stringFormat5.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(Width / 2 + 100), 80, (float)210, 15), stringFormat5);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(Width / 2 + 100), 100, (float)280, 15), stringFormat5);
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(Width / 2 + 100, 80, 210, 15), stringFormat5);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(Width / 2 + 100, 100, 280, 15), stringFormat5);
                             }
                         }
                     }
@@ -255,7 +255,7 @@ namespace dalmetia
                         if (i == 0)
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i + 25, 20, 45, 45);
-                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), (float)(stepSpace / _ListDataSource.Count * i + 38), (float)27);
+                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i + 38, 27);
                             using (StringFormat stringFormat6 = new StringFormat())
                             {
                                 stringFormat6.LineAlignment = StringAlignment.Center;
@@ -267,7 +267,7 @@ namespace dalmetia
                         else if (i % 2 == 1)
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i - 55, 20, 45, 45);
-                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), (float)(stepSpace / _ListDataSource.Count * i - 8 - 55), (float)27);
+                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i - 8 - 55, 27);
                             using (StringFormat stringFormat7 = new StringFormat())
                             {
                                 stringFormat7.LineAlignment = StringAlignment.Center;
@@ -279,7 +279,7 @@ namespace dalmetia
                         else if (i == _ListDataSource.Count - 1)
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i + 90, 20, 45, 45);
-                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), (float)(stepSpace / _ListDataSource.Count * i + 103), (float)27);
+                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i + 103, 27);
                             using (StringFormat stringFormat8 = new StringFormat())
                             {
                                 stringFormat8.LineAlignment = StringAlignment.Center;
@@ -294,7 +294,7 @@ namespace dalmetia
                         else
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i + 80, 20, 45, 45);
-                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), (float)(stepSpace / _ListDataSource.Count * i + 72), (float)27);
+                            graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i + 72, 27);
                             using (StringFormat stringFormat9 = new StringFormat())
                             {
                                 stringFormat9.LineAlignment = StringAlignment.Center;

@@ -31,7 +31,6 @@ namespace dalmetia
                     // runs.
                     var text = edit.Text;
                     edit.Text = null;
-                    e.Handled = true;
 
                     // handler is invoked without a null check, so it must not be null.
                     handler(text);

@@ -48,13 +48,9 @@ namespace dalmetia
         {
             Graphics graphics = e.Graphics;
             Pen pen = new Pen(Color.FromArgb(240, 240, 240));
-            int offset = this._Offset;
-            int height = this.Height;
-            int y = this._Y0;
             // The end is measured from the bottom. With Height 100 and Y1 = -10 the line ends at y
             // 90, and a positive Y1 runs past the visible area.
-            int num = height + this._Y1;
-            graphics.DrawLine(pen, offset, y, offset, num);
+            graphics.DrawLine(pen, this._Offset, this._Y0, this._Offset, this.Height + this._Y1);
             pen.Dispose();
         }
 
