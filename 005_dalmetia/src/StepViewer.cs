@@ -190,36 +190,36 @@ namespace dalmetia
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i, 20, 45, 45);
                             graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i - 8, 27);
-                            using (StringFormat stringFormat = new StringFormat())
+                            using (StringFormat format = new StringFormat())
                             {
-                                stringFormat.LineAlignment = StringAlignment.Center;
-                                stringFormat.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(stepSpace / _ListDataSource.Count * i - 50, 80, 130, 15), stringFormat);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(stepSpace / _ListDataSource.Count * i - 65, 100, 150, 15), stringFormat);
+                                format.LineAlignment = StringAlignment.Center;
+                                format.Alignment = StringAlignment.Center;
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(stepSpace / _ListDataSource.Count * i - 50, 80, 130, 15), format);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(stepSpace / _ListDataSource.Count * i - 65, 100, 150, 15), format);
                             }
                         }
                         else if (i % 2 == 1)
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i, 20, 45, 45);
                             graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i - 8, 27);
-                            using (StringFormat stringFormat2 = new StringFormat())
+                            using (StringFormat format = new StringFormat())
                             {
-                                stringFormat2.LineAlignment = StringAlignment.Center;
-                                stringFormat2.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(stepSpace / _ListDataSource.Count * i - 50, 80, 130, 15), stringFormat2);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(stepSpace / _ListDataSource.Count * i - 65, 100, 150, 15), stringFormat2);
+                                format.LineAlignment = StringAlignment.Center;
+                                format.Alignment = StringAlignment.Center;
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(stepSpace / _ListDataSource.Count * i - 50, 80, 130, 15), format);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(stepSpace / _ListDataSource.Count * i - 65, 100, 150, 15), format);
                             }
                         }
                         else
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i + 80, 20, 45, 45);
                             graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i + 102, 27);
-                            using (StringFormat stringFormat3 = new StringFormat())
+                            using (StringFormat format = new StringFormat())
                             {
-                                stringFormat3.LineAlignment = StringAlignment.Center;
-                                stringFormat3.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(stepSpace / _ListDataSource.Count * i + 65, 80, 130, 15), stringFormat3);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(stepSpace / _ListDataSource.Count * i + 65, 100, 150, 15), stringFormat3);
+                                format.LineAlignment = StringAlignment.Center;
+                                format.Alignment = StringAlignment.Center;
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(stepSpace / _ListDataSource.Count * i + 65, 80, 130, 15), format);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(stepSpace / _ListDataSource.Count * i + 65, 100, 150, 15), format);
                             }
                         }
                     }
@@ -229,24 +229,24 @@ namespace dalmetia
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), Width / 2 - 150, 20, 45, 45);
                             graphics.DrawString((i + 1).ToString(), new Font("Arial", 17f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), Width / 2 - 133, 34);
-                            using (StringFormat stringFormat4 = new StringFormat())
+                            using (StringFormat format = new StringFormat())
                             {
-                                stringFormat4.LineAlignment = StringAlignment.Center;
-                                stringFormat4.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(Width / 2 - 150, 80, 210, 15), stringFormat4);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(Width / 2 - 150, 100, 280, 15), stringFormat4);
+                                format.LineAlignment = StringAlignment.Center;
+                                format.Alignment = StringAlignment.Center;
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(Width / 2 - 150, 80, 210, 15), format);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(Width / 2 - 150, 100, 280, 15), format);
                             }
                         }
                         else
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), Width / 2 + 100, 20, 45, 45);
                             graphics.DrawString((i + 1).ToString(), new Font("Arial", 17f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), Width / 2 + 117, 34);
-                            using (StringFormat stringFormat5 = new StringFormat())
+                            using (StringFormat format = new StringFormat())
                             {
-                                stringFormat5.LineAlignment = StringAlignment.Center;
-                                stringFormat5.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(Width / 2 + 100, 80, 210, 15), stringFormat5);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(Width / 2 + 100, 100, 280, 15), stringFormat5);
+                                format.LineAlignment = StringAlignment.Center;
+                                format.Alignment = StringAlignment.Center;
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF(Width / 2 + 100, 80, 210, 15), format);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF(Width / 2 + 100, 100, 280, 15), format);
                             }
                         }
                     }
@@ -256,51 +256,51 @@ namespace dalmetia
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i + 25, 20, 45, 45);
                             graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i + 38, 27);
-                            using (StringFormat stringFormat6 = new StringFormat())
+                            using (StringFormat format = new StringFormat())
                             {
-                                stringFormat6.LineAlignment = StringAlignment.Center;
-                                stringFormat6.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(0.75479771039144712 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 47.5), 80, 120, 15), stringFormat6);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(0.73 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 50.0), 100, 150, 15), stringFormat6);
+                                format.LineAlignment = StringAlignment.Center;
+                                format.Alignment = StringAlignment.Center;
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(0.75479771039144712 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 47.5), 80, 120, 15), format);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(0.73 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 50.0), 100, 150, 15), format);
                             }
                         }
                         else if (i % 2 == 1)
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i - 55, 20, 45, 45);
                             graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i - 8 - 55, 27);
-                            using (StringFormat stringFormat7 = new StringFormat())
+                            using (StringFormat format = new StringFormat())
                             {
-                                stringFormat7.LineAlignment = StringAlignment.Center;
-                                stringFormat7.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(0.81 * (double)stepSpace / (double)_ListDataSource.Count * (double)i - 55.0), 80, 130, 15), stringFormat7);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(0.78 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 20.0 / (double)i - 55.0), 100, 150, 15), stringFormat7);
+                                format.LineAlignment = StringAlignment.Center;
+                                format.Alignment = StringAlignment.Center;
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(0.81 * (double)stepSpace / (double)_ListDataSource.Count * (double)i - 55.0), 80, 130, 15), format);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(0.78 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 20.0 / (double)i - 55.0), 100, 150, 15), format);
                             }
                         }
                         else if (i == _ListDataSource.Count - 1)
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i + 90, 20, 45, 45);
                             graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i + 103, 27);
-                            using (StringFormat stringFormat8 = new StringFormat())
+                            using (StringFormat format = new StringFormat())
                             {
-                                stringFormat8.LineAlignment = StringAlignment.Center;
-                                stringFormat8.Alignment = StringAlignment.Center;
+                                format.LineAlignment = StringAlignment.Center;
+                                format.Alignment = StringAlignment.Center;
                                 // Unlike the other four-step branches, this divides the slot width
                                 // as integers before scaling, so fractions of the slot are dropped
                                 // first.
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(0.75479771039144712 * (double)(stepSpace / _ListDataSource.Count) * (double)i + 80.0 - 32.5), 80, 120, 15), stringFormat8);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(0.73 * (double)(stepSpace / _ListDataSource.Count) * (double)i + 80.0 - 20.0), 100, 150, 15), stringFormat8);
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(0.75479771039144712 * (double)(stepSpace / _ListDataSource.Count) * (double)i + 80.0 - 32.5), 80, 120, 15), format);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(0.73 * (double)(stepSpace / _ListDataSource.Count) * (double)i + 80.0 - 20.0), 100, 150, 15), format);
                             }
                         }
                         else
                         {
                             graphics.FillRectangle(new SolidBrush(_ForeColorActive), stepSpace / _ListDataSource.Count * i + 80, 20, 45, 45);
                             graphics.DrawString((i + 1).ToString(), new Font("Arial", 20f, FontStyle.Regular), new SolidBrush(_ForeColorInActive), stepSpace / _ListDataSource.Count * i + 72, 27);
-                            using (StringFormat stringFormat9 = new StringFormat())
+                            using (StringFormat format = new StringFormat())
                             {
-                                stringFormat9.LineAlignment = StringAlignment.Center;
-                                stringFormat9.Alignment = StringAlignment.Center;
-                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(0.81 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 80.0 - 30.0), 80, 130, 15), stringFormat9);
-                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(0.78 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 80.0 - 40.0), 100, 150, 15), stringFormat9);
+                                format.LineAlignment = StringAlignment.Center;
+                                format.Alignment = StringAlignment.Center;
+                                graphics.DrawString(_ListDataSource[i].StepName, Font, new SolidBrush(Color.Black), new RectangleF((float)(0.81 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 80.0 - 30.0), 80, 130, 15), format);
+                                graphics.DrawString(_ListDataSource[i].StepDesc, Font, new SolidBrush(Color.FromArgb(101, 101, 101)), new RectangleF((float)(0.78 * (double)stepSpace / (double)_ListDataSource.Count * (double)i + 80.0 - 40.0), 100, 150, 15), format);
                             }
                         }
                     }
