@@ -113,7 +113,7 @@ namespace dalmetia
 		private void m_LabText_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Enter on the text returns OK even when the OK button is hidden.
-			if (e.KeyChar == 13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				m_BtnOk_Click(this, null);
 			}
