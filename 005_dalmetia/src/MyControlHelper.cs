@@ -37,14 +37,14 @@ namespace dalmetia
             }
         }
 
-        public static void SetDataSource(ListBoxControl obj, IList<MyComboItem> sources)
+        public static void SetDataSource(ListBoxControl listBox, IList<MyComboItem> sources)
         {
             // Lists the objects directly, so the display text comes from ToString.
-            obj.Items.Clear();
-            obj.Items.AddRange(sources.ToArray());
+            listBox.Items.Clear();
+            listBox.Items.AddRange(sources.ToArray());
 
-            obj.ValueMember = "Value";
-            obj.DisplayMember = "Text";
+            listBox.ValueMember = "Value";
+            listBox.DisplayMember = "Text";
         }
         /// <summary>
         /// 安全刷新UI
@@ -56,16 +56,16 @@ namespace dalmetia
         /// <summary>
         /// 安全延时
         /// </summary>
-        /// <param name="i_Low">延时ms</param>
-        public static void Wait(int i_Low)
+        /// <param name="milliseconds">延时ms</param>
+        public static void Wait(int milliseconds)
         {
             // One millisecond is 10,000 ticks, so 50 ms is 500,000 ticks. The loop keeps pumping
             // messages, so other handlers can run during the wait.
-            long mTicks_Y = System.DateTime.Now.Ticks;
+            long startTicks = System.DateTime.Now.Ticks;
             do
             {
                 Application.DoEvents();//当前线程将一直被挂起，直到这个队列中的所有消息都已经被处理完才会返回。
-            } while (System.DateTime.Now.Ticks - mTicks_Y < ((long)i_Low) * 10000);
+            } while (System.DateTime.Now.Ticks - startTicks < ((long)milliseconds) * 10000);
         }
 
         /// <summary>

@@ -12,12 +12,12 @@ namespace dalmetia
 	public static class NavBarControlExtensions
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void ShowIt(this DevExpress.XtraNavBar.NavBarControl def)
+		public static void ShowIt(this DevExpress.XtraNavBar.NavBarControl navBar)
 		{
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void HideIt(this DevExpress.XtraNavBar.NavBarControl setup)
+		public static void HideIt(this DevExpress.XtraNavBar.NavBarControl navBar)
 		{
 		}
 	}
