@@ -65,7 +65,7 @@ namespace dalmetia
             do
             {
                 Application.DoEvents();//当前线程将一直被挂起，直到这个队列中的所有消息都已经被处理完才会返回。
-            } while (System.DateTime.Now.Ticks - startTicks < ((long)milliseconds) * 10000);
+            } while (System.DateTime.Now.Ticks - startTicks < ((long)milliseconds) * TimeSpan.TicksPerMillisecond);
         }
 
         /// <summary>
