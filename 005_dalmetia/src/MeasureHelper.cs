@@ -21,7 +21,7 @@ namespace dalmetia
         /// <summary>
         /// 默认帮助类
         /// </summary>
-        private static MeasureHelper m_LogHelper;
+        private static MeasureHelper m_DefaultHelper;
 
         #endregion
         #region 字符串的宽度和高度
@@ -41,8 +41,7 @@ namespace dalmetia
             // the current display scaling.
             using (Graphics graphic = form.CreateGraphics())
             {
-                SizeF fSize = graphic.MeasureString(text, font);
-                return fSize;
+                return graphic.MeasureString(text, font);
             }
         }
         #endregion
@@ -67,16 +66,16 @@ namespace dalmetia
         /// <summary>
         /// 像素转英尺
         /// </summary>
-        /// <param name="defY"></param>
+        /// <param name="pixel"></param>
         /// <returns></returns>
-        public static double Pixel2LM(int defY)
+        public static double Pixel2LM(int pixel)
         {
             using (var g = Graphics.FromHwnd(IntPtr.Zero))
             {
                 var dpi = g.DpiX;
                 // This is the inverse of LM2Pixel: 150 pixels at 144 DPI gives 150 / 144 * 96 =
                 // 100. The division is in floating point because dpi is a float.
-                return Convert.ToDouble(defY / dpi / 0.0104166667);
+                return pixel / dpi / 0.0104166667;
             }
         }
         [System.Runtime.InteropServices.DllImport("gdi32.dll")]
