@@ -8,12 +8,12 @@ namespace dalmetia;
 
 public class DisplayDialog : DevExpress.XtraEditors.XtraForm
 {
-    private IContainer _RuleInvocation;
-    private Timer m_ComposerInvocation;
-    private DevExpress.XtraEditors.LabelControl serviceInvocation;
-    private DevExpress.XtraLayout.LayoutControl serializerInvocation;
-    private DevExpress.XtraLayout.LayoutControlGroup _BaseInvocation;
-    private DevExpress.XtraLayout.LayoutControlItem broadcasterInvocation;
+    private IContainer components;
+    private Timer m_Timer;
+    private DevExpress.XtraEditors.LabelControl m_LabText;
+    private DevExpress.XtraLayout.LayoutControl m_LayoutText;
+    private DevExpress.XtraLayout.LayoutControlGroup m_LayoutTextGroup;
+    private DevExpress.XtraLayout.LayoutControlItem m_LayoutTextItem;
     internal static DisplayDialog CustomizeRef;
 
     public DisplayDialog()
@@ -23,7 +23,7 @@ public class DisplayDialog : DevExpress.XtraEditors.XtraForm
         ReflectStruct(default,default);
     }
 
-    public bool Setting(string i,int vismin=2)
+    public bool Setting(string text,int vismin=2)
     {
         return true;
     }
@@ -52,21 +52,21 @@ public class DisplayDialog : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// 清理所有正在使用的资源。
     /// </summary>
-    /// <param name="isvalue">如果应释放托管资源，为 true；否则为 false。</param>
-    protected override void Dispose(bool isvalue)
+    /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+    protected override void Dispose(bool disposing)
     {
         // The container is disposed only on an explicit dispose, not from a finalizer, and stays
         // null until it is created.
-        if (isvalue && (_RuleInvocation != null))
+        if (disposing && (components != null))
         {
-            _RuleInvocation.Dispose();
+            components.Dispose();
         }
-        base.Dispose(isvalue);
+        base.Dispose(disposing);
     }
 
     private void DestroyStruct()
     {
-        _RuleInvocation = new System.ComponentModel.Container();
+        components = new System.ComponentModel.Container();
     }
 
     static DisplayDialog()

@@ -10,27 +10,27 @@ namespace dalmetia;
 
 public class FrmContentDialog : DevExpress.XtraEditors.XtraForm
 {
-    private FrmContentDialog.SCrossPageData m_ValInvocation;
-    private System.ComponentModel.IContainer writerInvocation;
-    private DevExpress.XtraLayout.LayoutControl workerInvocation;
-    private DevExpress.XtraLayout.LayoutControlGroup m_ManagerInvocation;
-    private DevExpress.XtraEditors.MemoEdit _IndexerInvocation;
-    private DevExpress.XtraLayout.LayoutControlItem _ConnectionInvocation;
-    private DevExpress.XtraEditors.SimpleButton mapperInvocation;
-    private DevExpress.XtraEditors.SimpleButton _CodeInvocation;
-    private DevExpress.XtraLayout.LayoutControlItem _RecordInvocation;
-    private DevExpress.XtraLayout.LayoutControlItem m_ExporterInvocation;
-    private DevExpress.XtraLayout.EmptySpaceItem m_ProcInvocation;
+    private FrmContentDialog.SCrossPageData m_CrossPageData;
+    private System.ComponentModel.IContainer components;
+    private DevExpress.XtraLayout.LayoutControl layoutControl1;
+    private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+    private DevExpress.XtraEditors.MemoEdit memoEdit1;
+    private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+    private DevExpress.XtraEditors.SimpleButton simpleButton1;
+    private DevExpress.XtraEditors.SimpleButton simpleButton2;
+    private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+    private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
+    private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
     private static FrmContentDialog PatchRef;
 
     public FrmContentDialog.SCrossPageData CrossPageData
     {
-        get { return m_ValInvocation; }
+        get { return m_CrossPageData; }
         set
         {
             // Stored as given with no copy and no null check, so the dialog and the caller share
             // one instance.
-            this.m_ValInvocation = value;
+            this.m_CrossPageData = value;
         }
     }
 
@@ -73,16 +73,16 @@ public class FrmContentDialog : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// 清理所有正在使用的资源。
     /// </summary>
-    /// <param name="setupstop">如果应释放托管资源，为 true；否则为 false。</param>
-    protected override void Dispose(bool setupstop)
+    /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+    protected override void Dispose(bool disposing)
     {
         // The container is disposed only on an explicit dispose and is skipped while it is still
         // null.
-        if (setupstop && (writerInvocation != null))
+        if (disposing && (components != null))
         {
-            writerInvocation.Dispose();
+            components.Dispose();
         }
-        base.Dispose(setupstop);
+        base.Dispose(disposing);
     }
 
     private void ValidateStruct()
@@ -162,43 +162,43 @@ public class FrmContentDialog : DevExpress.XtraEditors.XtraForm
 
     public class SCrossPageData
     {
-        private string _ListenerPage;
-        private string databasePage;
-        private string m_PublisherPage;
-        private Action<string> adapterPage;
+        private string m_Title;
+        private string m_TipText;
+        private string m_Content;
+        private Action<string> m_RefreshPageAction;
         private static SCrossPageData CustomizeTokenizer;
 
         public string Title
         {
             get
             {
-                return _ListenerPage;
+                return m_Title;
             }
             set
             {
-                _ListenerPage = value;
+                m_Title = value;
             }
         }
         public string TipText
         {
             get
             {
-                return databasePage;
+                return m_TipText;
             }
             set
             {
-                databasePage = value;
+                m_TipText = value;
             }
         }
         public string Content
         {
             get
             {
-                return m_PublisherPage;
+                return m_Content;
             }
             set
             {
-                m_PublisherPage = value;
+                m_Content = value;
             }
         }
         /// <summary>
@@ -208,11 +208,11 @@ public class FrmContentDialog : DevExpress.XtraEditors.XtraForm
         {
             get
             {
-                return adapterPage;
+                return m_RefreshPageAction;
             }
             set
             {
-                adapterPage = value;
+                m_RefreshPageAction = value;
             }
         }
 
@@ -256,7 +256,7 @@ public class FrmContentDialog : DevExpress.XtraEditors.XtraForm
 
     private sealed class PageTextBuffer
     {
-        public string _ItemPage;
+        public string Text;
         internal static PageTextBuffer ManageTokenizer;
 
         public PageTextBuffer() { }
@@ -266,7 +266,7 @@ public class FrmContentDialog : DevExpress.XtraEditors.XtraForm
             // Appends the new text after a separator line. When the buffer starts out null, the
             // null concatenates as an empty string, so the first append begins with the separator:
             // appending "a" gives "\n-----------\na".
-            _ItemPage = _ItemPage + "\n-----------\n" + strValue;
+            Text = Text + "\n-----------\n" + strValue;
         }
 
         internal static bool InterruptTokenizer()

@@ -528,14 +528,14 @@ namespace dalmetia
         /// <summary>
         /// 关闭复用settingpage的方法
         /// </summary>
-        /// <param name="havesetup"></param>
-        protected override void Dispose(bool havesetup)
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
         {
-            if (havesetup && this.components != null)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
-            base.Dispose(havesetup);
+            base.Dispose(disposing);
         }
         /// <summary>
         /// 保存设置页面

@@ -142,14 +142,14 @@ namespace dalmetia
             }
         }
 
-        protected override void Dispose(bool isinstance)
+        protected override void Dispose(bool disposing)
         {
-            if (isinstance && components != null)
+            if (disposing && components != null)
             {
                 this.components.Dispose();
             }
 
-            base.Dispose(isinstance);
+            base.Dispose(disposing);
         }
 
         private void Finish()
