@@ -13,9 +13,7 @@ namespace dalmetia
         /// <returns></returns>
         public static BindingFlags GetAllBindingFlags()
         {
-            // Zero is BindingFlags.Default, meaning no flags are set.
-            BindingFlags bd = 0;
-            return bd;
+            return BindingFlags.Default;
         }
     }
 }
