@@ -14,10 +14,9 @@ namespace dalmetia
     public class BoardNews : DevExpress.XtraEditors.XtraUserControl
     {
         /// <summary>
-        /// Index of the next message to show, not a tick count; wraps back to zero after the last
-        /// message.
+        /// Index of the next message to show; wraps back to zero after the last message.
         /// </summary>
-        int SwitchIntervalCount = default;
+        int NextIndex = default;
         /// <summary>
         /// Index of the message on show, the first one before any tick.
         /// </summary>
@@ -69,9 +68,9 @@ namespace dalmetia
             try
             {
                 // An empty or null list clears the text and resets the background to white.
-                if (BoardMsgLst != null && BoardMsgLst.Count > this.SwitchIntervalCount)
+                if (BoardMsgLst != null && BoardMsgLst.Count > this.NextIndex)
                 {
-                    var jobj = BoardMsgLst[this.ShownIndex = this.SwitchIntervalCount];
+                    var jobj = BoardMsgLst[this.ShownIndex = this.NextIndex];
 
                     lblMsg.Text = (jobj != null && jobj["msg"] != null) ? jobj["msg"].ToString() : null;
 
@@ -86,15 +85,15 @@ namespace dalmetia
 
                 // Counter is padded to three characters each side, e.g. index 0 of 12 shows "  1/
                 // 12".
-                this.lblIndex.Text = (this.SwitchIntervalCount + 1).ToString().PadLeft(3, ' ') + "/" + (this.BoardMsgLst?.Count ?? 0).ToString().PadLeft(3, ' ');
+                this.lblIndex.Text = (this.NextIndex + 1).ToString().PadLeft(3, ' ') + "/" + (this.BoardMsgLst?.Count ?? 0).ToString().PadLeft(3, ' ');
 
                 // After the last message the index returns to 0; with one message it stays at 0,
                 // e.g. with 3 messages it goes 0,1,2,0.
-                if ((this.BoardMsgLst == null || this.BoardMsgLst.Count <= this.SwitchIntervalCount + 1)
-                    && SwitchIntervalCount > 0)
-                    SwitchIntervalCount = 0;
-                else if (this.BoardMsgLst != null && this.BoardMsgLst.Count > this.SwitchIntervalCount + 1)
-                    SwitchIntervalCount++;
+                if ((this.BoardMsgLst == null || this.BoardMsgLst.Count <= this.NextIndex + 1)
+                    && NextIndex > 0)
+                    NextIndex = 0;
+                else if (this.BoardMsgLst != null && this.BoardMsgLst.Count > this.NextIndex + 1)
+                    NextIndex++;
             }
             catch { }
         }

@@ -52,13 +52,13 @@ namespace dalmetia
 			idlg.TipText = tip;
 			idlg.Content = defaultVal;
 
-			var shareplace = idlg.ShowDialog();
+			var result = idlg.ShowDialog();
 			// newVal is read after the dialog closes, so it holds the edit text even on Cancel.
 			// Callers must check the returned result before using it.
 			newVal = idlg.m_Edit.Text;
 			idlg.Dispose();
 
-			return shareplace;
+			return result;
 		}
 
 		private void m_BtnOk_Click(object sender, System.EventArgs e)
