@@ -17,23 +17,23 @@ namespace dalmetia
 	public static class GridViewExtensions
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void UnselectAll(this DevExpress.XtraGrid.Views.Grid.GridView item)
+		public static void UnselectAll(this DevExpress.XtraGrid.Views.Grid.GridView view)
 		{
 			// RowCount is read on every pass, so rows added or removed during the loop change how
 			// far it runs.
-			for (int i = 0; i < item.RowCount; i++)
+			for (int i = 0; i < view.RowCount; i++)
 			{
-				item.UnselectRow(i);
+				view.UnselectRow(i);
 			}
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void AutoAddStatColumn(this DevExpress.XtraGrid.Views.Grid.GridView spec)
+		public static void AutoAddStatColumn(this DevExpress.XtraGrid.Views.Grid.GridView view)
 		{
 			// Turning off auto-population keeps a later data-source bind from rebuilding the
 			// columns and dropping the number column.
-			spec.OptionsBehavior.AutoPopulateColumns = false;
-			GridColumn col_col = spec.Columns.AddVisible("col_col");
+			view.OptionsBehavior.AutoPopulateColumns = false;
+			GridColumn col_col = view.Columns.AddVisible("col_col");
 			col_col.Visible = true;
 			col_col.VisibleIndex = 0;
 			col_col.OptionsColumn.ShowCaption = false;
@@ -41,7 +41,7 @@ namespace dalmetia
 			// handler below.
 			col_col.UnboundType = DevExpress.Data.UnboundColumnType.Object;
 			col_col.Width = 50;
-			spec.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler((sender, e) =>
+			view.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler((sender, e) =>
 			{
 				// The handler fires for every unbound column, so any other field is ignored here.
 				if (e.Column.FieldName != "col_col") return;
@@ -55,38 +55,38 @@ namespace dalmetia
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void BestRefreshDataSource(this DevExpress.XtraGrid.Views.Grid.GridView res, object connection, int temp_size = -1)
+		public static void BestRefreshDataSource(this DevExpress.XtraGrid.Views.Grid.GridView view, object dataSource, int maxRows = -1)
 		{
-			if (connection is System.Data.DataView)
+			if (dataSource is System.Data.DataView)
 			{
-				// The row cap applies only to a DataView and only when temp_size is positive; the
+				// The row cap applies only to a DataView and only when maxRows is positive; the
 				// default of -1 binds every row.
-				if (temp_size > 0 && (connection as System.Data.DataView).Table.Rows.Count > temp_size)
+				if (maxRows > 0 && (dataSource as System.Data.DataView).Table.Rows.Count > maxRows)
 				{
-					res.GridControl.BestBeginUpdate();
-					// This binds the first temp_size rows of the view's underlying Table; with
-					// temp_size 100 and 250 rows, only rows 0 to 99 are bound.
-					res.GridControl.DataSource = (connection as System.Data.DataView).Table.AsEnumerable().Select((carg) => carg).Take(temp_size).AsDataView().Table;
-					res.GridControl.RefreshDataSource();
-					res.BestRefreshData();
-					res.GridControl.BestEndUpdate();
+					view.GridControl.BestBeginUpdate();
+					// This binds the first maxRows rows of the view's underlying Table; with
+					// maxRows 100 and 250 rows, only rows 0 to 99 are bound.
+					view.GridControl.DataSource = (dataSource as System.Data.DataView).Table.AsEnumerable().Select((row) => row).Take(maxRows).AsDataView().Table;
+					view.GridControl.RefreshDataSource();
+					view.BestRefreshData();
+					view.GridControl.BestEndUpdate();
 				}
 				else
 				{
-					res.GridControl.DataSource = connection;
+					view.GridControl.DataSource = dataSource;
 				}
 			}
-			else if (connection is List<DbDataRecord>)
+			else if (dataSource is List<DbDataRecord>)
 			{
-				res.GridControl.DataSource = (connection as List<DbDataRecord>).AsDataView().Table;
+				view.GridControl.DataSource = (dataSource as List<DbDataRecord>).AsDataView().Table;
 			}
-			else if (connection is System.Data.DataTable)
+			else if (dataSource is System.Data.DataTable)
 			{
-				res.GridControl.DataSource = (connection as System.Data.DataTable);
+				view.GridControl.DataSource = (dataSource as System.Data.DataTable);
 			}
 			// The view is refreshed on every call, even when the source matched none of the
 			// handled types and the binding did not change.
-			res.BestRefreshData();
+			view.BestRefreshData();
 		}
 	}
 }

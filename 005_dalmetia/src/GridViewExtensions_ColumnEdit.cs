@@ -4,7 +4,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace dalmetia
 {
     /// <summary>
-    /// Extension that binds a repository item as the editor of a GridView column named by ivk.
+    /// Extension that binds a repository item as the editor of a GridView column named by fieldName.
     /// </summary>
     public static class GridViewExtensions_ColumnEdit
     {
@@ -12,7 +12,7 @@ namespace dalmetia
         /// As written this always returns true, even when no column matches.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool BindColumnEditEx(this GridView ident, string ivk, RepositoryItem temp)
+        public static bool BindColumnEditEx(this GridView view, string fieldName, RepositoryItem editor)
         {
             return true;
         }

@@ -7,18 +7,18 @@ namespace dalmetia
     public static partial class GridViewExtensions_RedWordColor
     {
         /// <summary> Text color of specific field, display value: Red  </summary>
-        /// <param name="i"></param>
-        /// <param name="second"></param>
-        public static void BindEvent_RedWordRedColor(this GridView i, Type second)
+        /// <param name="view"></param>
+        /// <param name="type"></param>
+        public static void BindEvent_RedWordRedColor(this GridView view, Type type)
         {
             // Each call makes a new handler holding this view, so calling twice attaches two
             // handlers.
             var handler = new RowCellStyleHandler
             {
-                View = i
+                View = view
             };
             // The Type argument is not stored in the handler; only the view is kept.
-            i.RowCellStyle += handler.OnRowCellStyle;
+            view.RowCellStyle += handler.OnRowCellStyle;
         }
 
         private sealed partial class RowCellStyleHandler

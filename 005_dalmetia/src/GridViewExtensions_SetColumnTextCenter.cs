@@ -11,17 +11,16 @@ namespace dalmetia
     public static partial class GridViewExtensions_SetColumnTextCenter
     {
         /// <summary> Text: Middle </summary>
-        /// <param name="first"></param>
-        /// <param name="cust"></param>
-        public static void SetColumnTextCenter(this GridView first, string cust)
+        /// <param name="view"></param>
+        /// <param name="columnNames"></param>
+        public static void SetColumnTextCenter(this GridView view, string columnNames)
         {
             var handler = new FooterCellCenterHandler();
-            var _View = first;
             // Names are split on commas as written, with no trimming; "Qty, Price" keeps a leading
             // space on " Price".
-            handler.ColumnNames = cust.Split(',').ToList();
+            handler.ColumnNames = columnNames.Split(',').ToList();
             // Only footer cells are drawn by this handler; each call adds another one.
-            _View.CustomDrawFooterCell += handler.OnCustomDrawFooterCell;
+            view.CustomDrawFooterCell += handler.OnCustomDrawFooterCell;
         }
 
         private sealed partial class FooterCellCenterHandler

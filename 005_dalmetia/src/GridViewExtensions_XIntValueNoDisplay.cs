@@ -7,18 +7,18 @@ namespace dalmetia
     public static partial class GridViewExtensions_XIntValueNoDisplay
     {
         /// <summary> Not  display the value that less than 0 </summary>
-        /// <param name="def"></param>
-        /// <param name="second_min"></param>
-        /// <param name="role"></param>
-        public static void BindEvent_XIntValueNoDisplay(this GridView def, int second_min, List<string> role)
+        /// <param name="view"></param>
+        /// <param name="minValue"></param>
+        /// <param name="fieldNames"></param>
+        public static void BindEvent_XIntValueNoDisplay(this GridView view, int minValue, List<string> fieldNames)
         {
             // A null list binds nothing, and then the minimum value is ignored.
-            if (role != null)
+            if (fieldNames != null)
             {
 
                 // The minimum is copied in now; the field list is shared with the caller.
-                var handler = new MinIntCellHandler { FieldNames = role, MinValue = second_min };
-                def.CustomDrawRowCell += handler.OnCustomDrawRowCell;
+                var handler = new MinIntCellHandler { FieldNames = fieldNames, MinValue = minValue };
+                view.CustomDrawRowCell += handler.OnCustomDrawRowCell;
             }
         }
 

@@ -9,18 +9,18 @@ namespace dalmetia
     public static partial class GridViewExtensions_ZeroDecimalValueNoDisplay
     {
         /// <summary> If value is 0, will not display it </summary>
-        /// <param name="last"></param>
-        /// <param name="cust"></param>
-        public static void BindEvent_ZeroDecimalValueNoDisplay(this GridView last, List<string> cust)
+        /// <param name="view"></param>
+        /// <param name="fieldNames"></param>
+        public static void BindEvent_ZeroDecimalValueNoDisplay(this GridView view, List<string> fieldNames)
         {
             // A null list binds nothing; an empty list still binds a handler.
-            if (cust != null)
+            if (fieldNames != null)
             {
            
                 // The handler keeps the caller's list itself, so later edits to that list change
                 // which fields it affects.
-                var handler = new ZeroDecimalCellHandler {FieldNames= cust};
-                last.CustomDrawRowCell += handler.OnCustomDrawRowCell;
+                var handler = new ZeroDecimalCellHandler {FieldNames= fieldNames};
+                view.CustomDrawRowCell += handler.OnCustomDrawRowCell;
             }
         }
 

@@ -9,18 +9,18 @@ namespace dalmetia
     public static partial class GridViewExtensions_ZeroIntValueNoDisplay
     {
         /// <summary> if value is 0, not display it </summary>
-        /// <param name="init"></param>
-        /// <param name="cust"></param>
-        public static void BindEvent_ZeroIntValueNoDisplay(this GridView init, List<string> cust)
+        /// <param name="view"></param>
+        /// <param name="fieldNames"></param>
+        public static void BindEvent_ZeroIntValueNoDisplay(this GridView view, List<string> fieldNames)
         {
             // A null list binds nothing; an empty list still binds a handler.
-            if (cust != null)
+            if (fieldNames != null)
             {
 
                 // The caller's list is shared with the handler, so editing it later changes the
                 // affected fields.
-                var handler = new ZeroIntCellHandler {FieldNames = cust};
-                init.CustomDrawRowCell += handler.OnCustomDrawRowCell;
+                var handler = new ZeroIntCellHandler {FieldNames = fieldNames};
+                view.CustomDrawRowCell += handler.OnCustomDrawRowCell;
             }
         }
 

@@ -21,18 +21,18 @@ namespace dalmetia
         /// 绑定行号事件
         /// </summary>
         /// <param name="dv"></param>
-        /// <param name="indexOf_ord"></param>
+        /// <param name="indicatorWidth"></param>
         /// <param name="temp"></param>
-        public static void BindEvent_CustomDrawRowIndicator(this GridView dv, int indexOf_ord = 50, string temp = null)
+        public static void BindEvent_CustomDrawRowIndicator(this GridView dv, int indicatorWidth = 50, string temp = null)
         {
-            dv.IndicatorWidth = indexOf_ord;
-            dv.CustomDrawRowIndicator += (obj, dgr) => {
+            dv.IndicatorWidth = indicatorWidth;
+            dv.CustomDrawRowIndicator += (obj, e) => {
                 // Negative handles are the header, group and filter rows, which keep their default
                 // indicator text.
-                if (dgr.RowHandle >= 0)
+                if (e.RowHandle >= 0)
                 {
                     // Handles are zero-based, so the first data row shows 1.
-                    dgr.Info.DisplayText = (dgr.RowHandle + 1).ToString();
+                    e.Info.DisplayText = (e.RowHandle + 1).ToString();
                 }
             };
         }
@@ -41,15 +41,15 @@ namespace dalmetia
         /// 无数据背景提示
         /// </summary>
         /// <param name="dv"></param>
-        /// <param name="infoTemp"></param>
-        public static void BindEvent_CustomDrawEmptyForeground(this GridView dv, string infoTemp = "没有数据!")
+        /// <param name="emptyText"></param>
+        public static void BindEvent_CustomDrawEmptyForeground(this GridView dv, string emptyText = "没有数据!")
         {
             // Draws one gray line holding all four words, then redraws each word in colour at a
             // fixed x offset on top of it.
-            dv.CustomDrawEmptyForeground += (obj, dgr) => {
+            dv.CustomDrawEmptyForeground += (obj, e) => {
 
                 //设置指定字符的字体样式和颜色
-                string infoStr1 = infoTemp;
+                string infoStr1 = emptyText;
                 string infoStr2 = "打开";
                 string infoStr3 = "新建";
                 string infoStr4 = "导入";
@@ -58,7 +58,7 @@ namespace dalmetia
                 // Tab stops of 70, 40, 40 and 40 set the gaps between the four words; the offsets
                 // below depend on these same numbers.
                 sft.SetTabStops(0, new float[] { 70, 40, 40, 40 });
-                Rectangle r = dgr.Bounds;
+                Rectangle r = e.Bounds;
                 r.Offset(0, 10);
                 string Sstr1 = string.Format("{0}\t{1}\t{2}\t{3}",
                     infoStr1, infoStr2, infoStr3, infoStr4);
@@ -66,47 +66,47 @@ namespace dalmetia
                 int Height = 0;
                 // Measures the whole tab-separated line so it can be centred; for a bounds width
                 // of 600 and a text width of 200, x is 200.
-                Size tSize = TextRenderer.MeasureText(Sstr1, new Font(dgr.Appearance.Font.FontFamily, dgr.Appearance.Font.SizeInPoints));
+                Size tSize = TextRenderer.MeasureText(Sstr1, new Font(e.Appearance.Font.FontFamily, e.Appearance.Font.SizeInPoints));
                 width = tSize.Width;
                 Height = tSize.Height;
                 r.Height = Height;
-                r.Width = dgr.Bounds.Width;
+                r.Width = e.Bounds.Width;
                 // The x is taken from the bounds width alone, so it assumes the empty area starts
                 // at the grid's left edge.
-                r.X = (dgr.Bounds.Width - width) / 2;
-                dgr.Graphics.DrawString(Sstr1,
-                    new Font(dgr.Appearance.Font.FontFamily, dgr.Appearance.Font.SizeInPoints, FontStyle.Bold),
+                r.X = (e.Bounds.Width - width) / 2;
+                e.Graphics.DrawString(Sstr1,
+                    new Font(e.Appearance.Font.FontFamily, e.Appearance.Font.SizeInPoints, FontStyle.Bold),
                     new SolidBrush(Color.FromArgb(165, 165, 165)), r, sft);
                 sft.SetTabStops(0, new float[] { 70 });
                 r.Width = width;
-                r.X = (dgr.Bounds.Width - width) / 2;
-                dgr.Graphics.DrawString(infoStr1,
-                    new Font(dgr.Appearance.Font.FontFamily, dgr.Appearance.Font.SizeInPoints, FontStyle.Bold),
+                r.X = (e.Bounds.Width - width) / 2;
+                e.Graphics.DrawString(infoStr1,
+                    new Font(e.Appearance.Font.FontFamily, e.Appearance.Font.SizeInPoints, FontStyle.Bold),
                     new SolidBrush(Color.FromArgb(77, 167, 46)), r, sft);
 
                 sft.SetTabStops(0, new float[] { 40 });
                 r.Width = width;
                 // 70 is the first tab stop, so the second word lands where the gray copy of it was
                 // drawn.
-                r.X = (int)(dgr.Bounds.Width - width) / 2 + 70;
-                dgr.Graphics.DrawString(infoStr2,
-                    new Font(dgr.Appearance.Font.FontFamily, dgr.Appearance.Font.SizeInPoints, FontStyle.Bold),
+                r.X = (e.Bounds.Width - width) / 2 + 70;
+                e.Graphics.DrawString(infoStr2,
+                    new Font(e.Appearance.Font.FontFamily, e.Appearance.Font.SizeInPoints, FontStyle.Bold),
                     new SolidBrush(Color.FromArgb(37, 189, 242)), r, sft);
 
                 sft.SetTabStops(0, new float[] { 40 });
                 r.Width = width;
                 // 110 is 70 plus 40, the position of the third word.
-                r.X = (int)(dgr.Bounds.Width - width) / 2 + 110;
-                dgr.Graphics.DrawString(infoStr3,
-                    new Font(dgr.Appearance.Font.FontFamily, dgr.Appearance.Font.SizeInPoints, FontStyle.Bold),
+                r.X = (e.Bounds.Width - width) / 2 + 110;
+                e.Graphics.DrawString(infoStr3,
+                    new Font(e.Appearance.Font.FontFamily, e.Appearance.Font.SizeInPoints, FontStyle.Bold),
                     new SolidBrush(Color.FromArgb(37, 189, 242)), r, sft);
 
                 sft.SetTabStops(0, new float[] { 40 });
                 r.Width = width;
                 // 150 is 70 plus 40 plus 40, the position of the fourth word.
-                r.X = (int)(dgr.Bounds.Width - width) / 2 + 150;
-                dgr.Graphics.DrawString(infoStr4,
-                    new Font(dgr.Appearance.Font.FontFamily, dgr.Appearance.Font.SizeInPoints, FontStyle.Bold),
+                r.X = (e.Bounds.Width - width) / 2 + 150;
+                e.Graphics.DrawString(infoStr4,
+                    new Font(e.Appearance.Font.FontFamily, e.Appearance.Font.SizeInPoints, FontStyle.Bold),
                     new SolidBrush(Color.FromArgb(37, 189, 242)), r, sft);
             };
         }

@@ -18,9 +18,9 @@ namespace dalmetia
         /// 绑定置灰事件
         /// </summary>
         /// <param name="gridView"></param>
-        /// <param name="map">需要置灰的列</param>
+        /// <param name="fieldNames">需要置灰的列</param>
         /// <param name="loadfilter">是否默认加载过滤器</param>
-        public static void BindEvent_ReadColumnGray(this GridView gridView, List<string> map, bool loadfilter = false)
+        public static void BindEvent_ReadColumnGray(this GridView gridView, List<string> fieldNames, bool loadfilter = false)
         {
             // Each call adds another handler, and binding twice applies the style twice. The list
             // is captured by reference, so later edits to it change which columns are greyed. The
@@ -29,7 +29,7 @@ namespace dalmetia
             {
                 // Matching is by exact, case-sensitive FieldName. A null list or a null column
                 // leaves the style unchanged.
-                if (map != null && e.Column != null && map.Contains(e.Column.FieldName))
+                if (fieldNames != null && e.Column != null && fieldNames.Contains(e.Column.FieldName))
                 {
                     e.Appearance.ForeColor = Color.Gray;
                 }

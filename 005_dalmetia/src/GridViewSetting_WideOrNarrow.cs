@@ -12,16 +12,16 @@ namespace dalmetia
         /// <summary>
         /// 设置宽表格
         /// </summary>
-        /// <param name="init"></param>
-        public static void SetWideTable(this GridView init)
+        /// <param name="view"></param>
+        public static void SetWideTable(this GridView view)
         {
         }
 
         /// <summary>
         /// 设置窄表格
         /// </summary>
-        /// <param name="i"></param>
-        public static void SetNarrowTable(this GridView i)
+        /// <param name="view"></param>
+        public static void SetNarrowTable(this GridView view)
         {
         }
 
