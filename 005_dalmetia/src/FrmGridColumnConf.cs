@@ -131,28 +131,28 @@ namespace dalmetia
         /// <summary>
         /// 显示弹框
         /// </summary>
-        /// <param name="task">定义的列头</param>
-        public void Setting(JArray task)
+        /// <param name="conf">定义的列头</param>
+        public void Setting(JArray conf)
         {
             // Keeps a reference to the caller's array rather than a copy, so GetUserConf returns
             // the same instance until SaveSettings replaces it.
-            this.columnConf = task;
+            this.columnConf = conf;
             // A row counts as selected when its "isVisible" value is true; a missing value reads as
             // false.
-            var everyFunc = new Func<JObject, bool>(v => v.Value<bool>("isVisible"));
+            var isVisible = new Func<JObject, bool>(v => v.Value<bool>("isVisible"));
             // Clears the table first so Setting can be called again by reset and clear without
             // duplicating rows.
             this.gridView.GetTable().Clear();
             // Entries that are not JSON objects are skipped. Row values go in column order:
             // caption, width, textAlign, isRequired, isVisible.
-            task.Select(v => v as JObject).Where(v => v != null).ToList().ForEach(v =>
+            conf.Select(v => v as JObject).Where(v => v != null).ToList().ForEach(v =>
             {
                 this.gridView.GetTable().Rows.Add(v.Value<string>("caption"), v.Value<string>("width"),
                     v.Value<string>("textAlign"),
                     v.Value<bool>("isRequired"), v.Value<bool>("isVisible"));
                 // Any one unselected row turns showTopButtons on; it is never turned back off, so
                 // a later Setting call keeps it set.
-                if (everyFunc(v)) return;
+                if (isVisible(v)) return;
                 this.showTopButtons = true;
             });
             // These are process-wide WindowsFormsSettings, so they affect every DevExpress editor
@@ -563,9 +563,9 @@ namespace dalmetia
             {
                 var request = new RequestContext { Data = new { name = this.ActiveSettingName, value = this.columnConf.ToString(UtilsAsset.Json), isAllUser = false }, Identity = new UserIdentity { Id = ObrenoClient.Id ?? "" }, QueryParams = new { ReqId = Guid.NewGuid().ToString() } };
                 // Runs only when IsOrder is set. The server's reply shows success or the error.
-                this.SessionConfig.RaiseEvent(EventType.SaveConfig, xy =>
+                this.SessionConfig.RaiseEvent(EventType.SaveConfig, reply =>
                 {
-                    var response = xy.Parse<ResponseResult>();
+                    var response = reply.Parse<ResponseResult>();
                     if (!response.Ok)
                     {
                         MessageShower.ShowInformation("保存失败！原因：" + response.Error);
@@ -596,9 +596,9 @@ namespace dalmetia
                 QueryParams = new { ReqId = Guid.NewGuid().ToString() }
             };
 
-            this.SessionConfig.RaiseEvent(EventType.DeleteConfig, xy =>
+            this.SessionConfig.RaiseEvent(EventType.DeleteConfig, reply =>
             {
-                var response = xy.Parse<ResponseResult>();
+                var response = reply.Parse<ResponseResult>();
 
                 if (!response.Ok)
                 {
