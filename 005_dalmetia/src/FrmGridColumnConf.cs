@@ -494,7 +494,7 @@ namespace dalmetia
             var row = view.GetDataRow(view.RowCount - 2);
             row["isVisible"] = true;
             row["isRequired"] = false;
-            row["width"] = (double?) null;
+            row["width"] = null;
             row["textAlign"] = "left";
             view.UpdateCurrentRow();
             // Focuses the row at RowCount - 2 as counted after the add.
@@ -631,7 +631,7 @@ namespace dalmetia
             // The new data row sits just before the new-item row, hence rowHandle - 1.
             var row = this.gridView.GetDataRow(rowHandle - 1); // uid 前
             row["notify"] = false;
-            row["defaultValue"] = (double?)null;
+            row["defaultValue"] = null;
             row["textAlign"] = "left";
 
             this.gridView.AddNewRow();
@@ -640,7 +640,7 @@ namespace dalmetia
 
             row = this.gridView.GetDataRow(rowHandle - 1); // uid 前
             row["notify"] = false;
-            row["defaultValue"] = (double?)null;
+            row["defaultValue"] = null;
             row["textAlign"] = "left";
 
             // Focus is cleared later through BeginInvoke, so it runs after the grid has finished
