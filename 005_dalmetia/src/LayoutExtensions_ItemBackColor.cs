@@ -10,18 +10,18 @@ namespace dalmetia
     public static class LayoutExtensions_ItemBackColor
     {
         /// 设置间隔布局的背景色
-        public static void SetBackColorEx(this EmptySpaceItem def, Color pol) {
-            def.BackColor = pol;
+        public static void SetBackColorEx(this EmptySpaceItem item, Color color) {
+            item.BackColor = color;
         }
 
         /// 设置布局的背景色
-        public static void SetBackColorEx(this LayoutControlItem var1, Color map) {
-            var1.BackColor = map;
+        public static void SetBackColorEx(this LayoutControlItem item, Color color) {
+            item.BackColor = color;
         }
 
         /// 设置布局的背景图
-        public static void SetBackImage(this LayoutControl setup, Image result) {
-            setup.BackgroundImage = result;
+        public static void SetBackImage(this LayoutControl layoutControl, Image image) {
+            layoutControl.BackgroundImage = image;
         }
     }
 }

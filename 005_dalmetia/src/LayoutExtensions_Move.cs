@@ -7,31 +7,31 @@ namespace dalmetia
     public static class LayoutExtensions_Move
     {
         /// 设置布局位置。可以移动布局，也可以移动非布局的。
-        public static bool SetItemPosition(this LayoutItem i, LayoutItem second, DevExpress.XtraLayout.Utils.InsertType filter, EMoveTypeEx cust2 = EMoveTypeEx.Inside) {
+        public static bool SetItemPosition(this LayoutItem item, LayoutItem target, DevExpress.XtraLayout.Utils.InsertType insertType, EMoveTypeEx moveType = EMoveTypeEx.Inside) {
             // The move is made through the first item's own LayoutControl, so both items are
             // expected to sit in that same layout.
-            return i.LayoutControl.SetItemPosition(i, second, filter, cust2);
+            return item.LayoutControl.SetItemPosition(item, target, insertType, moveType);
         }
 
         /// 设置布局位置。可以移动布局，也可以移动非布局的。
-        public static bool SetItemPosition(this LayoutItem value, Control selection, DevExpress.XtraLayout.Utils.InsertType third, EMoveTypeEx spec2 = EMoveTypeEx.Inside) {
-            return value.LayoutControl.SetControlPosition(value.Control, selection, third, spec2);
+        public static bool SetItemPosition(this LayoutItem item, Control target, DevExpress.XtraLayout.Utils.InsertType insertType, EMoveTypeEx moveType = EMoveTypeEx.Inside) {
+            return item.LayoutControl.SetControlPosition(item.Control, target, insertType, moveType);
         }
 
         /// 设置控件位置
-        public static bool SetControlPosition(this LayoutControl task, Control pol, Control state, DevExpress.XtraLayout.Utils.InsertType last2, EMoveTypeEx counter3 = EMoveTypeEx.Inside) {
+        public static bool SetControlPosition(this LayoutControl layoutControl, Control control, Control target, DevExpress.XtraLayout.Utils.InsertType insertType, EMoveTypeEx moveType = EMoveTypeEx.Inside) {
             // The target control is first resolved to its layout item, so this overload ends in
             // the control-to-item overload below.
-            var controlForCentrol = task.GetLayoutItem(state);
-            return task.SetControlPosition(pol, controlForCentrol, last2, counter3);
+            var targetItem = layoutControl.GetLayoutItem(target);
+            return layoutControl.SetControlPosition(control, targetItem, insertType, moveType);
         }
 
         /// 设置控件位置
-        public static bool SetControlPosition(this LayoutControl spec, Control pred, LayoutItem c, DevExpress.XtraLayout.Utils.InsertType item2, EMoveTypeEx reg3 = EMoveTypeEx.Inside) {
+        public static bool SetControlPosition(this LayoutControl layoutControl, Control control, LayoutItem target, DevExpress.XtraLayout.Utils.InsertType insertType, EMoveTypeEx moveType = EMoveTypeEx.Inside) {
             // The moved control is resolved to its item too, so every overload ends in the
             // item-to-item move.
-            var layoutForCentrol = spec.GetLayoutItem(pred);
-            return spec.SetItemPosition(layoutForCentrol, c, item2, reg3);
+            var controlItem = layoutControl.GetLayoutItem(control);
+            return layoutControl.SetItemPosition(controlItem, target, insertType, moveType);
         }
     }
 }

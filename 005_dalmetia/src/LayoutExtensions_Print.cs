@@ -10,9 +10,9 @@ namespace dalmetia
     public static class LayoutExtensions_Print
     {
         /// 辅助方法，用于测试时打印当前层级信息
-        public static void PrintInfos(this LayoutControl first) {
+        public static void PrintInfos(this LayoutControl layoutControl) {
 
-            first.Root.RecursivelyListGroupInfos(delegate(LayoutControlGroup group, int nLevel) {
+            layoutControl.Root.RecursivelyListGroupInfos(delegate(LayoutControlGroup group, int nLevel) {
 
                 // Groups of zero size are left out of the output, but their child items are still
                 // listed.
@@ -46,8 +46,8 @@ namespace dalmetia
             });
         }
 
-        public static void PrintInfos(this LayoutItem ident) {
-            System.Console.WriteLine(ident.Text + " item.Size " + ident.Size + " Visibility " + ident.Visibility);
+        public static void PrintInfos(this LayoutItem item) {
+            System.Console.WriteLine(item.Text + " item.Size " + item.Size + " Visibility " + item.Visibility);
         }
     }
 }

@@ -8,21 +8,21 @@ namespace dalmetia
     public static class LayoutExtensions_Remove
     {
         /// 删除控件
-        public static bool RemoveControlEx(this LayoutControl key, Control result) {
-            if (result == null)
+        public static bool RemoveControlEx(this LayoutControl layoutControl, Control control) {
+            if (control == null)
             {
                 // Only null gives false; any other control gives true, even when no layout item
                 // was found.
                 return false;
             }
             
-            DevExpress.XtraLayout.LayoutControlItem itemEx = key.FindLayoutItemByControlEx(result);
+            DevExpress.XtraLayout.LayoutControlItem itemEx = layoutControl.FindLayoutItemByControlEx(control);
 
             if (itemEx != null)
             {
                 // The flag is set before removal so the item is destroyed along with its control.
                 itemEx.DestroyOnParentRemoval = true;
-                key.Controls.Remove(result);
+                layoutControl.Controls.Remove(control);
             }
 
             return true;
