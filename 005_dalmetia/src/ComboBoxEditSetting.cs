@@ -13,7 +13,7 @@ namespace dalmetia
         /// <summary>
         /// Currently makes no change to the editor, so every argument is ignored.
         /// </summary>
-        public static void Setting(ComboBoxEdit info, bool extractord = true, int meanpool = 20)
+        public static void Setting(ComboBoxEdit comboBox, bool extractord = true, int meanpool = 20)
         {
 
         }

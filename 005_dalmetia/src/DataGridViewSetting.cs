@@ -8,7 +8,7 @@ namespace dalmetia
         /// <summary>
         /// Currently leaves the grid unchanged.
         /// </summary>
-        public static void Setting(DataGridView asset)
+        public static void Setting(DataGridView grid)
         {
             
         }
@@ -16,9 +16,9 @@ namespace dalmetia
         /// Forces black text on white for every cell, including selected ones, by painting each
         /// cell itself.
         /// </summary>
-        public static void Clear(DataGridView info)
+        public static void Clear(DataGridView grid)
         {
-            info.CellPainting += delegate (object sender, DataGridViewCellPaintingEventArgs e)
+            grid.CellPainting += delegate (object sender, DataGridViewCellPaintingEventArgs e)
             {
                 e.CellStyle.BackColor = Color.White;
                 e.CellStyle.ForeColor = Color.Black;

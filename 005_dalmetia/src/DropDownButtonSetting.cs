@@ -8,7 +8,7 @@ namespace dalmetia
     /// </summary>
     public class DropDownButtonSetting
     {
-        public static void Setting(DropDownButton v)
+        public static void Setting(DropDownButton button)
         {
             
         }

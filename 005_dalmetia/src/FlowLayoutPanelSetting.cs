@@ -9,9 +9,9 @@ namespace dalmetia
         /// Scrolls the panel when the wheel turns over the flow layout panel, one notch (120) per
         /// event.
         /// </summary>
-        public static void Setting(FlowLayoutPanel param, XtraScrollableControl vis)
+        public static void Setting(FlowLayoutPanel panel, XtraScrollableControl scrollable)
         {
-            param.MouseWheel += delegate (object sender, MouseEventArgs e)
+            panel.MouseWheel += delegate (object sender, MouseEventArgs e)
             {
                 switch (e.Delta)
                 {
@@ -19,12 +19,12 @@ namespace dalmetia
                         {
                             // Upward notch; values within 120 of the minimum snap to the minimum
                             // instead of going below it.
-                            if (vis.VerticalScroll.Value < vis.VerticalScroll.Minimum + 120)
+                            if (scrollable.VerticalScroll.Value < scrollable.VerticalScroll.Minimum + 120)
                             {
-                                vis.VerticalScroll.Value = vis.VerticalScroll.Minimum;
+                                scrollable.VerticalScroll.Value = scrollable.VerticalScroll.Minimum;
                                 return;
                             }
-                            vis.VerticalScroll.Value -= 120;
+                            scrollable.VerticalScroll.Value -= 120;
                             break;
                         }
                     // Small positive deltas just above one notch are ignored.
@@ -42,12 +42,12 @@ namespace dalmetia
                             {
                                 // Clamps at Maximum minus LargeChange, the last reachable
                                 // position, e.g. 1000 and 300 give 700.
-                                if (vis.VerticalScroll.Value + 120 > vis.VerticalScroll.Maximum - vis.VerticalScroll.LargeChange)
+                                if (scrollable.VerticalScroll.Value + 120 > scrollable.VerticalScroll.Maximum - scrollable.VerticalScroll.LargeChange)
                                 {
-                                    vis.VerticalScroll.Value = vis.VerticalScroll.Maximum - vis.VerticalScroll.LargeChange;
+                                    scrollable.VerticalScroll.Value = scrollable.VerticalScroll.Maximum - scrollable.VerticalScroll.LargeChange;
                                     return;
                                 }
-                                vis.VerticalScroll.Value += 120;
+                                scrollable.VerticalScroll.Value += 120;
                                 return;
                             }
                             break;

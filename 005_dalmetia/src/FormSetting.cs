@@ -9,9 +9,9 @@ namespace dalmetia
         /// <summary>
         /// Scrolls the panel when the wheel is turned over the form, one notch (120) at a time.
         /// </summary>
-        public static void SetMouseWhellToScrollableControl(Form last, XtraScrollableControl map)
+        public static void SetMouseWhellToScrollableControl(Form form, XtraScrollableControl scrollable)
         {
-            last.MouseWheel += delegate (object sender, MouseEventArgs e)
+            form.MouseWheel += delegate (object sender, MouseEventArgs e)
             {
                 // Any turn counts as one notch in its direction, so fast spins and touchpad
                 // deltas scroll too.
@@ -21,12 +21,12 @@ namespace dalmetia
                     // snap to the minimum so Value never goes below it.
                     case 120:
                         {
-                            if (map.VerticalScroll.Value < map.VerticalScroll.Minimum + 120)
+                            if (scrollable.VerticalScroll.Value < scrollable.VerticalScroll.Minimum + 120)
                             {
-                                map.VerticalScroll.Value = map.VerticalScroll.Minimum;
+                                scrollable.VerticalScroll.Value = scrollable.VerticalScroll.Minimum;
                                 return;
                             }
-                            map.VerticalScroll.Value -= 120;
+                            scrollable.VerticalScroll.Value -= 120;
                             break;
                         }
                     // The switch value is only 120, -120 or 0, so these never arrive here.
@@ -43,12 +43,12 @@ namespace dalmetia
                             {
                                 // The largest reachable Value is Maximum minus LargeChange, e.g.
                                 // Maximum 1000 and LargeChange 300 clamp at 700.
-                                if (map.VerticalScroll.Value + 120 > map.VerticalScroll.Maximum - map.VerticalScroll.LargeChange)
+                                if (scrollable.VerticalScroll.Value + 120 > scrollable.VerticalScroll.Maximum - scrollable.VerticalScroll.LargeChange)
                                 {
-                                    map.VerticalScroll.Value = map.VerticalScroll.Maximum - map.VerticalScroll.LargeChange;
+                                    scrollable.VerticalScroll.Value = scrollable.VerticalScroll.Maximum - scrollable.VerticalScroll.LargeChange;
                                     return;
                                 }
-                                map.VerticalScroll.Value += 120;
+                                scrollable.VerticalScroll.Value += 120;
                                 return;
                             }
                             break;

@@ -15,59 +15,59 @@ namespace dalmetia
 		/// 显示成功的提示信息
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void WriteSuccInfo(this DevExpress.XtraEditors.LabelControl key, string vis)
+		public static void WriteSuccInfo(this DevExpress.XtraEditors.LabelControl label, string msg)
 		{
 			// The text is set before the refresh, so the repaint shows the new message.
-			key.Text = vis;
-			key.PaintAppearance.ForeColor = Color.Green;
-			key.PaintAppearance.FontStyleDelta = FontStyle.Bold;
-			key.RefreshEx();
-			key.SetCenterVerticalStyle();
+			label.Text = msg;
+			label.PaintAppearance.ForeColor = Color.Green;
+			label.PaintAppearance.FontStyleDelta = FontStyle.Bold;
+			label.RefreshEx();
+			label.SetCenterVerticalStyle();
 		}
 
 		/// <summary>
 		/// 显示失败的提示信息
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void WriteFailedInfo(this DevExpress.XtraEditors.LabelControl item, string cust)
+		public static void WriteFailedInfo(this DevExpress.XtraEditors.LabelControl label, string msg)
 		{
-			item.Text = cust;
-			item.PaintAppearance.ForeColor = Color.Red;
-			item.PaintAppearance.FontStyleDelta = FontStyle.Bold;
-			item.RefreshEx();
-			item.SetCenterVerticalStyle();
+			label.Text = msg;
+			label.PaintAppearance.ForeColor = Color.Red;
+			label.PaintAppearance.FontStyleDelta = FontStyle.Bold;
+			label.RefreshEx();
+			label.SetCenterVerticalStyle();
 		}
 
 		/// <summary>
 		/// 显示提示信息
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void WriteTipInfo(this DevExpress.XtraEditors.LabelControl init, string selection, string res)
+		public static void WriteTipInfo(this DevExpress.XtraEditors.LabelControl label, string selection, string msg)
 		{
-			// Only res is shown; unlike the success and failure messages, this does not set a
+			// Only msg is shown; unlike the success and failure messages, this does not set a
 			// colour or bold style.
-			init.Text = res;
-			init.SetCenterVerticalStyle();
-			init.RefreshEx();
+			label.Text = msg;
+			label.SetCenterVerticalStyle();
+			label.RefreshEx();
 		}
 
 		/// <summary>
 		/// 清除显示的提示信息
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void ClearInfo(this DevExpress.XtraEditors.LabelControl def)
+		public static void ClearInfo(this DevExpress.XtraEditors.LabelControl label)
 		{
-			def.Text = string.Empty;
-			def.RefreshEx();
+			label.Text = string.Empty;
+			label.RefreshEx();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void SetCenterVerticalStyle(this DevExpress.XtraEditors.LabelControl item)
+		public static void SetCenterVerticalStyle(this DevExpress.XtraEditors.LabelControl label)
 		{
 			// Only a label with zero height is resized, to 40 high; a zero width becomes 1, so the
 			// label never ends up with an empty size.
-			if (1 > item.Size.Height)
-				item.Size = new Size((item.Size.Width == 0 ? 1 : item.Size.Width), 40);
+			if (1 > label.Size.Height)
+				label.Size = new Size((label.Size.Width == 0 ? 1 : label.Size.Width), 40);
 		}
 	}
 }

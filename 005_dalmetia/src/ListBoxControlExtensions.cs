@@ -10,10 +10,10 @@ namespace dalmetia
 	public static class ListBoxControlExtensions
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static void ClearAllItems(this DevExpress.XtraEditors.ListBoxControl value)
+		public static void ClearAllItems(this DevExpress.XtraEditors.ListBoxControl listBox)
 		{
 			// Every item is removed through BestClearItems.
-			value.BestClearItems();
+			listBox.BestClearItems();
 		}
 	}
 }
