@@ -99,26 +99,25 @@ namespace dalmetia
 
         //根据预置枚举返回图标
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Icon GetIcon(FontIcons reference, int mean_ivk = 32, Color? field = null,
-            Color? attr2 = null)
+        public static Icon GetIcon(FontIcons icon, int pixelSize = 32, Color? foreColor = null,
+            Color? backColor = null)
         {
-            return ToIcon(GetImage(reference, mean_ivk, field, attr2), mean_ivk);
+            return ToIcon(GetImage(icon, pixelSize, foreColor, backColor), pixelSize);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Bitmap GetImage(FontIcons setup, int column_visitor = 32,
-            Color? filter = null, Color? last2 = null)
+        public static Bitmap GetImage(FontIcons icon, int pixelSize = 32,
+            Color? foreColor = null, Color? backColor = null)
         {
             // The pixel size sets both the font and the square bitmap; the glyph is centred in it.
-            int cust = column_visitor;
-            Font font = GetFont(cust);
-            Size size = MeasureSize(setup, font, cust);
+            Font font = GetFont(pixelSize);
+            Size size = MeasureSize(icon, font, pixelSize);
             Bitmap bmp = new Bitmap(size.Width, size.Height);
             Graphics graphics = Graphics.FromImage(bmp);
 
             graphics.SmoothingMode = SmoothingMode.HighQuality;
             graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
-            SolidBrush brush = new SolidBrush(filter == null ? Color.White : filter.Value);
+            SolidBrush brush = new SolidBrush(foreColor == null ? Color.White : foreColor.Value);
 
             StringFormat format = new StringFormat(StringFormatFlags.NoClip)
             {
@@ -127,15 +126,15 @@ namespace dalmetia
             };
             // The background circle is inset 4 pixels on each side, so sizes of 8 or less leave it
             // with no area.
-            if (last2 != null)
+            if (backColor != null)
             {
-                using (SolidBrush back = new SolidBrush(last2.Value))
+                using (SolidBrush back = new SolidBrush(backColor.Value))
                 {
                     graphics.FillEllipse(back, 4, 4, size.Width - 8, size.Height - 8);
                 }
             }
             // Each FontIcons value is the glyph's character code in the icon font.
-            graphics.DrawString(((char)setup).ToString(), font, brush, size.Width / 2, size.Height / 2, format);
+            graphics.DrawString(((char)icon).ToString(), font, brush, size.Width / 2, size.Height / 2, format);
             graphics.Dispose();
             brush.Dispose();
             format.Dispose();
@@ -143,19 +142,19 @@ namespace dalmetia
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static Size MeasureSize(FontIcons first, object result, object res)
+        private static Size MeasureSize(FontIcons icon, object font, object pixelSize)
         {
             // Only the pixel size matters: the result is always a square of that side, whatever
             // the glyph or font.
-            int length = Convert.ToInt32(res);
+            int length = Convert.ToInt32(pixelSize);
             return new Size(length, length);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static Icon ToIcon(object setup, int custHigh)
+        private static Icon ToIcon(object image, int pixelSize)
         {
             // The bitmap passed in is disposed here, so callers must not use it after this call.
-            using (Bitmap bmp = (Bitmap)setup)
+            using (Bitmap bmp = (Bitmap)image)
             {
                 // A non-square image is centred on a square canvas before being turned into an
                 // icon.
