@@ -22,13 +22,13 @@ namespace dalmetia
         /// <param name="TemplateConfigFile"></param>
         public static void CreateDesktopShortCut(string TemplateConfigFile)
         {
-            String strDeskTop = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu);
+            String strStartMenu = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu);
             try
             {
                 // The link goes into the current user's Start Menu folder, not onto the desktop.
                 // Its working directory is the Templates folder under the application base
                 // directory, which ends with a separator, so the appended text joins cleanly.
-                CreateShortcutFile(strDeskTop + "\\selTemplate.lnk", TemplateConfigFile, AppDomain.CurrentDomain.BaseDirectory + @"Templates\");
+                CreateShortcutFile(strStartMenu + "\\selTemplate.lnk", TemplateConfigFile, AppDomain.CurrentDomain.BaseDirectory + @"Templates\");
             }
             catch (Exception ex)
             {

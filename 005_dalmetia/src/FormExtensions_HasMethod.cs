@@ -12,7 +12,7 @@ namespace dalmetia
         /// As written this returns true for any method name, including null or empty ones.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsDefinedMethod(this XtraForm value, string col)
+        public static bool IsDefinedMethod(this XtraForm form, string methodName)
         {
             return true;
         }
@@ -21,7 +21,7 @@ namespace dalmetia
         /// The visitor name defaults to an empty string; as written the result is always true.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool ExeAutoInitIfDefined(this XtraForm v, string visitor = "")
+        public static bool ExeAutoInitIfDefined(this XtraForm form, string visitor = "")
         {
             return true;
         }
@@ -30,7 +30,7 @@ namespace dalmetia
         /// As written this returns default(T): null for reference types, zero for numeric types.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static T ExeMethodIfDefined<T>(this XtraForm init, string cfg, string role)
+        public static T ExeMethodIfDefined<T>(this XtraForm form, string cfg, string role)
         {
             return default(T);
         }
@@ -50,11 +50,11 @@ namespace dalmetia
         {
         }
         /// <summary>
-        /// Name matcher for MethodInfo values; the name to match is held in _ParamPool.
+        /// Name matcher for MethodInfo values; the name to match is held in strMethodName.
         /// </summary>
         sealed class MethodNameMatcher
         {
-            public string _ParamPool;
+            public string strMethodName;
             static MethodNameMatcher InstantiateManager;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public MethodNameMatcher()

@@ -11,28 +11,28 @@ namespace dalmetia
         /// <summary>
         /// 文件打开对话框
         /// </summary>
-        /// <param name="config"></param>
-        /// <param name="info"></param>
+        /// <param name="path"></param>
+        /// <param name="description"></param>
         /// <returns></returns>
-        public static bool OpenFolderDialog(out string config, string info = @"请选择文件路径")
+        public static bool OpenFolderDialog(out string path, string description = @"请选择文件路径")
         {
-            using (FolderBrowserDialog profresponse = new FolderBrowserDialog())
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             {
                 // Pending window messages are processed before the dialog opens, so earlier
                 // repaints finish first.
                 System.Windows.Forms.Application.DoEvents();
-                profresponse.Description = info;
-                profresponse.ShowNewFolderButton = true;
-                if (profresponse.ShowDialog() == DialogResult.OK)
+                dialog.Description = description;
+                dialog.ShowNewFolderButton = true;
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     // On OK, surrounding whitespace is trimmed from the path; on cancel or close,
-                    // config is null and the method returns false.
-                    config = profresponse.SelectedPath.Trim();
+                    // path is null and the method returns false.
+                    path = dialog.SelectedPath.Trim();
                     return true;
                 }
                 else
                 {
-                    config = null;
+                    path = null;
                 }
             }
             return false;
@@ -41,13 +41,13 @@ namespace dalmetia
         /// <summary>
         /// 保存数据文件到excel
         /// </summary>
-        /// <param name="item"></param>
+        /// <param name="fileName"></param>
         /// <param name="dialogInfo"></param>
         /// <returns></returns>
-        public static bool OpenSaveExcelDialog(out string item, SaveFileDialogInfo dialogInfo)
+        public static bool OpenSaveExcelDialog(out string fileName, SaveFileDialogInfo dialogInfo)
         {
             // As written, this always reports no selection, whatever dialogInfo holds.
-            item = null;
+            fileName = null;
             return false;
         }
 
