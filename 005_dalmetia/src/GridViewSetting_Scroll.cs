@@ -51,7 +51,7 @@ namespace dalmetia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void PrintPage(object sender, MouseEventArgs e)
+        void GridView_MouseDown(object sender, MouseEventArgs e)
         {
         }
 
@@ -60,7 +60,7 @@ namespace dalmetia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void RunPage(object sender, MouseEventArgs e)
+        private void GridView_MouseUp(object sender, MouseEventArgs e)
         {
         }
     }
