@@ -82,7 +82,7 @@ namespace dalmetia
 			}
 			else if (dataSource is System.Data.DataTable)
 			{
-				view.GridControl.DataSource = (dataSource as System.Data.DataTable);
+				view.GridControl.DataSource = dataSource;
 			}
 			// The view is refreshed on every call, even when the source matched none of the
 			// handled types and the binding did not change.

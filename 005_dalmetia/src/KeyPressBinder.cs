@@ -92,7 +92,7 @@ namespace dalmetia
         {
             // KeyChar is compared with the Keys values; Enter is 13 and Escape is 27, which match
             // the carriage return and escape characters.
-            if ((int)e.KeyChar == (int)Keys.Enter)
+            if (e.KeyChar == (int)Keys.Enter)
             {
                 if (_ActivatedAction != null)
                 {
@@ -105,7 +105,7 @@ namespace dalmetia
                     _EnterAction();
                 }
             }
-            else if ((int)e.KeyChar == (int)Keys.Escape)
+            else if (e.KeyChar == (int)Keys.Escape)
             {
                 if (_EscAction != null)
                 {

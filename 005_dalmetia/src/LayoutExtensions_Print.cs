@@ -36,7 +36,7 @@ namespace dalmetia
                             System.Console.WriteLine(" strParentName " + (group.Parent != null ? group.Parent.Text : ""));
                             // Items are indented one step deeper than their group, so an item in a
                             // level-2 group gets "___".
-                            System.Console.WriteLine(string.Join<char>("", (IEnumerable<char>)Enumerable.Repeat<char>('_', nLevel + 1)) + el.Text + " el.Size " + el.Size + " el.Visibility " + el.Visibility);
+                            System.Console.WriteLine(string.Join<char>("", Enumerable.Repeat<char>('_', nLevel + 1)) + el.Text + " el.Size " + el.Size + " el.Visibility " + el.Visibility);
                         }
 
                     }
