@@ -28,17 +28,17 @@ public class DisplayDialog : DevExpress.XtraEditors.XtraForm
         return true;
     }
 
-    private void ReflectStruct(object ident, System.EventArgs cust)
+    private void ReflectStruct(object sender, System.EventArgs e)
     {
     }
 
-    private void ManageStruct(object spec, System.EventArgs cust)
+    private void ManageStruct(object sender, System.EventArgs e)
     {
         // Records the open instance so static callers can reach the dialog while it is shown.
         CustomizeRef = this;
     }
 
-    private void CompareStruct(object item, System.EventArgs map)
+    private void CompareStruct(object sender, System.EventArgs e)
     {
         // Clears the open-instance reference; it is only cleared here, so it stays set until this
         // handler runs.

@@ -41,7 +41,7 @@ public class FrmContentDialog : DevExpress.XtraEditors.XtraForm
         WriteStruct(default, default);
     }
 
-    private void WriteStruct(object first, EventArgs vis)
+    private void WriteStruct(object sender, EventArgs e)
     {
     }
 
@@ -49,11 +49,11 @@ public class FrmContentDialog : DevExpress.XtraEditors.XtraForm
     {
     }
 
-    private void RegisterStruct(object sender, EventArgs ord)
+    private void RegisterStruct(object sender, EventArgs e)
     {
     }
 
-    private void PrepareStruct(object sender, EventArgs col)
+    private void PrepareStruct(object sender, EventArgs e)
     {
     }
 
