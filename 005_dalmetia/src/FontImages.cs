@@ -27,7 +27,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         static FontImages()
         {
-            string tmp;
+            string assemblyDir;
             string strFileName;
             float size;
 
@@ -38,14 +38,14 @@ namespace dalmetia
 
             // The code base is a URI, so a prefix is stripped before taking the directory; the
             // result is the folder the font file is written to and read from.
-            tmp = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase.Replace(PrototypeStructStruct.StopClass(10108), ""));
-            string fontDir = Path.Combine(tmp, GetText(10128));
+            assemblyDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase.Replace(PrototypeStructStruct.StopClass(10108), ""));
+            string fontDir = Path.Combine(assemblyDir, GetText(10128));
             if (!Directory.Exists(fontDir))
             {
                 Directory.CreateDirectory(fontDir);
             }
 
-            strFileName = Path.Combine(tmp, GetText(10148));
+            strFileName = Path.Combine(assemblyDir, GetText(10148));
             // The font is extracted from the embedded resource only once; an existing file on disk
             // is reused as is, even if it differs from the resource.
             if (!File.Exists(strFileName))
