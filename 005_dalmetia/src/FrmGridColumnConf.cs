@@ -131,28 +131,28 @@ namespace dalmetia
         /// <summary>
         /// 显示弹框
         /// </summary>
-        /// <param name="task">定义的列头</param>
-        public void Setting(JArray task)
+        /// <param name="conf">定义的列头</param>
+        public void Setting(JArray conf)
         {
             // Keeps a reference to the caller's array rather than a copy, so GetUserConf returns
             // the same instance until SaveSettings replaces it.
-            this.columnConf = task;
+            this.columnConf = conf;
             // A row counts as selected when its "isVisible" value is true; a missing value reads as
             // false.
-            var everyFunc = new Func<JObject, bool>(v => v.Value<bool>("isVisible"));
+            var isVisible = new Func<JObject, bool>(v => v.Value<bool>("isVisible"));
             // Clears the table first so Setting can be called again by reset and clear without
             // duplicating rows.
             this.gridView.GetTable().Clear();
             // Entries that are not JSON objects are skipped. Row values go in column order:
             // caption, width, textAlign, isRequired, isVisible.
-            task.Select(v => v as JObject).Where(v => v != null).ToList().ForEach(v =>
+            conf.Select(v => v as JObject).Where(v => v != null).ToList().ForEach(v =>
             {
                 this.gridView.GetTable().Rows.Add(v.Value<string>("caption"), v.Value<string>("width"),
                     v.Value<string>("textAlign"),
                     v.Value<bool>("isRequired"), v.Value<bool>("isVisible"));
                 // Any one unselected row turns showTopButtons on; it is never turned back off, so
                 // a later Setting call keeps it set.
-                if (everyFunc(v)) return;
+                if (isVisible(v)) return;
                 this.showTopButtons = true;
             });
             // These are process-wide WindowsFormsSettings, so they affect every DevExpress editor
@@ -494,7 +494,7 @@ namespace dalmetia
             var row = view.GetDataRow(view.RowCount - 2);
             row["isVisible"] = true;
             row["isRequired"] = false;
-            row["width"] = (double?) null;
+            row["width"] = null;
             row["textAlign"] = "left";
             view.UpdateCurrentRow();
             // Focuses the row at RowCount - 2 as counted after the add.
@@ -528,14 +528,14 @@ namespace dalmetia
         /// <summary>
         /// 关闭复用settingpage的方法
         /// </summary>
-        /// <param name="havesetup"></param>
-        protected override void Dispose(bool havesetup)
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
         {
-            if (havesetup && this.components != null)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
-            base.Dispose(havesetup);
+            base.Dispose(disposing);
         }
         /// <summary>
         /// 保存设置页面
@@ -563,9 +563,9 @@ namespace dalmetia
             {
                 var request = new RequestContext { Data = new { name = this.ActiveSettingName, value = this.columnConf.ToString(UtilsAsset.Json), isAllUser = false }, Identity = new UserIdentity { Id = ObrenoClient.Id ?? "" }, QueryParams = new { ReqId = Guid.NewGuid().ToString() } };
                 // Runs only when IsOrder is set. The server's reply shows success or the error.
-                this.SessionConfig.RaiseEvent(EventType.SaveConfig, xy =>
+                this.SessionConfig.RaiseEvent(EventType.SaveConfig, reply =>
                 {
-                    var response = xy.Parse<ResponseResult>();
+                    var response = reply.Parse<ResponseResult>();
                     if (!response.Ok)
                     {
                         MessageShower.ShowInformation("保存失败！原因：" + response.Error);
@@ -596,9 +596,9 @@ namespace dalmetia
                 QueryParams = new { ReqId = Guid.NewGuid().ToString() }
             };
 
-            this.SessionConfig.RaiseEvent(EventType.DeleteConfig, xy =>
+            this.SessionConfig.RaiseEvent(EventType.DeleteConfig, reply =>
             {
-                var response = xy.Parse<ResponseResult>();
+                var response = reply.Parse<ResponseResult>();
 
                 if (!response.Ok)
                 {
@@ -631,7 +631,7 @@ namespace dalmetia
             // The new data row sits just before the new-item row, hence rowHandle - 1.
             var row = this.gridView.GetDataRow(rowHandle - 1); // uid 前
             row["notify"] = false;
-            row["defaultValue"] = (double?)null;
+            row["defaultValue"] = null;
             row["textAlign"] = "left";
 
             this.gridView.AddNewRow();
@@ -640,7 +640,7 @@ namespace dalmetia
 
             row = this.gridView.GetDataRow(rowHandle - 1); // uid 前
             row["notify"] = false;
-            row["defaultValue"] = (double?)null;
+            row["defaultValue"] = null;
             row["textAlign"] = "left";
 
             // Focus is cleared later through BeginInvoke, so it runs after the grid has finished
