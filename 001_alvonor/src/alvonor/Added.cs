@@ -1,7 +1,7 @@
 namespace alvonor.States
 {
     /// <summary>
-    /// Obfuscation noise called from static constructors; does nothing.
+    /// Called from static constructors; does nothing.
     /// </summary>
     public class ConnectionAnnotationStatus
     {
@@ -14,7 +14,7 @@ namespace alvonor.States
 namespace alvonor.Definitions
 {
     /// <summary>
-    /// Obfuscation noise called from static constructors; does nothing.
+    /// Called from static constructors; does nothing.
     /// </summary>
     public class HelperSetterDef
     {
@@ -35,7 +35,7 @@ namespace alvonor.Definitions
 namespace alvonor
 {
     /// <summary>
-    /// MySQL 数据访问基类（006 的 BLL 只继承它，不调用任何成员）
+    /// MySQL 数据访问基类（DataCollect 的 BLL 只继承它，不调用任何成员）
     /// </summary>
     public class MySql_BaseBLL<T> where T : class
     {
