@@ -32,12 +32,12 @@ namespace alvonor
         /// <summary>
         /// 设定缓冲列表
         /// </summary>
-        /// <param name="key"></param>
+        /// <param name="headerCookies"></param>
         /// <returns></returns>
-        public virtual bool SetHeadCookies(SHeaderCookies key) {
-            if (key == null) return false;
+        public virtual bool SetHeadCookies(SHeaderCookies headerCookies) {
+            if (headerCookies == null) return false;
 
-            this.m_List = key;
+            this.m_List = headerCookies;
             return true;
         }
         /// <summary>
@@ -54,27 +54,27 @@ namespace alvonor
         /// 得到数据集方法
         /// </summary>
         /// <param name="res"></param>
-        /// <param name="cfg">命令类型</param>
-        /// <param name="serv">（CommandType.Text）命令（CommandType.StoredProcedure）存储过程名称</param>
+        /// <param name="commandType">命令类型</param>
+        /// <param name="commandText">（CommandType.Text）命令（CommandType.StoredProcedure）存储过程名称</param>
         /// <param name="paras"></param>
         /// <returns></returns>
-        public DataTable GetList(string res, CommandType cfg, string serv, params SQLiteParameter[] paras)
+        public DataTable GetList(string res, CommandType commandType, string commandText, params SQLiteParameter[] paras)
         {
-            return GetDataSetOrTable(res, cfg, serv,paras).Tables[0];
+            return GetDataSetOrTable(res, commandType, commandText,paras).Tables[0];
         }
 
         /// <summary>
         /// 得到数量
         /// </summary>
-        /// <param name="task"></param>
-        /// <param name="pred"></param>
-        /// <param name="proc"></param>
+        /// <param name="condition"></param>
+        /// <param name="paras"></param>
+        /// <param name="queryType"></param>
         /// <returns></returns>
-        public int GetCount(string task,  SQLiteParameter[] pred, EDataQueryType proc = EDataQueryType.ValidData)
+        public int GetCount(string condition,  SQLiteParameter[] paras, EDataQueryType queryType = EDataQueryType.ValidData)
         {
             string column=GetPrimaryKeyName();
-            string strSql = "select count({0}) from {1}.{2} ".FormatWith(column, GetDbName(), GetTableName()) + task + GetDeletedSql("and",proc);
-            object o = ExecuteNonQueryScalarBySql(strSql, pred);
+            string strSql = "select count({0}) from {1}.{2} ".FormatWith(column, GetDbName(), GetTableName()) + condition + GetDeletedSql("and",queryType);
+            object o = ExecuteNonQueryScalarBySql(strSql, paras);
             if (o == null)
             {
                 return 0;
@@ -84,10 +84,10 @@ namespace alvonor
                 return Int32.Parse(o.ToString());
             }
         }
-        public bool Exist(string info, SQLiteParameter[] token,EDataQueryType third = EDataQueryType.ValidData)
+        public bool Exist(string condition, SQLiteParameter[] paras,EDataQueryType queryType = EDataQueryType.ValidData)
         {
-            string strSql = "select count(Id) from {0}.{1} where {2} ".FormatWith(GetDbName(), GetTableName(), info) + GetDeletedSql("and", third);
-            object o = ExecuteNonQueryScalarBySql(strSql, token);
+            string strSql = "select count(Id) from {0}.{1} where {2} ".FormatWith(GetDbName(), GetTableName(), condition) + GetDeletedSql("and", queryType);
+            object o = ExecuteNonQueryScalarBySql(strSql, paras);
             if (o == null)
             {
                 return false;
@@ -100,13 +100,13 @@ namespace alvonor
         /// <summary>
         /// 是否存在该记录，condition格式:'columnName='columnValue
         /// </summary>
-        /// <param name="res"></param>
+        /// <param name="condition"></param>
         /// <param name="b"></param>
-        /// <param name="role"></param>
+        /// <param name="queryType"></param>
         /// <returns></returns>
-        public bool ExistByName(string res, string b, EDataQueryType role = EDataQueryType.ValidData)
+        public bool ExistByName(string condition, string b, EDataQueryType queryType = EDataQueryType.ValidData)
         {
-            string strSql = "select count(Id) from {0}.{1} where {2} ".FormatWith(GetDbName(),GetTableName(), res) + GetDeletedSql("and",role);
+            string strSql = "select count(Id) from {0}.{1} where {2} ".FormatWith(GetDbName(),GetTableName(), condition) + GetDeletedSql("and",queryType);
             object o = ExecuteNonQueryScalarBySql(strSql, CommonHelper.EmptySqlParameter);
             if (o == null)
             {
@@ -121,13 +121,13 @@ namespace alvonor
         /// <summary>
         /// 是否存在该记录，只查询已逻辑删除的数据
         /// </summary>
-        /// <param name="info"></param>
+        /// <param name="condition"></param>
         /// <param name="counter"></param>
         /// <returns></returns>
-        public bool ExistButIsDeleted(string info, string counter)
+        public bool ExistButIsDeleted(string condition, string counter)
         {
             if (!ExistIsDeletedColumn()) return false;
-            string strSql = "select count(Id) from {0}.{1} where {2} and IsDeleted=1".FormatWith(GetDbName(), GetTableName(), info);
+            string strSql = "select count(Id) from {0}.{1} where {2} and IsDeleted=1".FormatWith(GetDbName(), GetTableName(), condition);
             object o = ExecuteNonQueryScalarBySql(strSql, CommonHelper.EmptySqlParameter);
             if (o == null)
             {
@@ -141,19 +141,19 @@ namespace alvonor
         /// <summary>
         /// 获取某数据是不存在/存在有效部分/存在删除部分/既存在有效部分又存在已删除部分
         /// </summary>
-        /// <param name="def"></param>
+        /// <param name="condition"></param>
         /// <param name="cfg"></param>
         /// <returns></returns>
-        public EDataExistType GetExistType(string def, string cfg)
+        public EDataExistType GetExistType(string condition, string cfg)
         {
             bool existValidData = false;
             bool existDeletedData = false;
             
-            if (Exist(def,CommonHelper.EmptySqlParameter))
+            if (Exist(condition,CommonHelper.EmptySqlParameter))
             {
                 existValidData = true;
             }
-            if (ExistButIsDeleted(def, null))
+            if (ExistButIsDeleted(condition, null))
             {
                 existDeletedData = true;
             }
@@ -168,71 +168,71 @@ namespace alvonor
         /// <summary>
         /// Linq Datatable to entity from table sys_datadictionary by storage proc
         /// </summary>
-        /// <param name="ident"></param>
-        /// <param name="attr"></param>
-        /// <param name="dir"></param>
+        /// <param name="commandText"></param>
+        /// <param name="commandType"></param>
+        /// <param name="paras"></param>
         /// <param name="x2"></param>
         /// <returns></returns>
-        public List<T> GetModelListByProc(string ident, CommandType attr, SQLiteParameter[] dir,string x2)
+        public List<T> GetModelListByProc(string commandText, CommandType commandType, SQLiteParameter[] paras,string x2)
         {
-            return DataTableToModelList(ident,attr,dir);
+            return DataTableToModelList(commandText,commandType,paras);
         }
 
 
         /// <summary>
         /// Linq Datatable to entity from table sys_datadictionary by sql
         /// </summary>
-        /// <param name="param"></param>
+        /// <param name="condition"></param>
         /// <param name="caller"></param>
         /// <param name="comp"></param>
-        /// <param name="cust2"></param>
-        /// <param name="item3"></param>
+        /// <param name="paras"></param>
+        /// <param name="queryType"></param>
         /// <returns></returns>
-        public List<T> GetModelList(string param, string caller, string comp, SQLiteParameter[] cust2, EDataQueryType item3 = EDataQueryType.ValidData)
+        public List<T> GetModelList(string condition, string caller, string comp, SQLiteParameter[] paras, EDataQueryType queryType = EDataQueryType.ValidData)
         {
-            string strSql = "select * from {0}.{1} ".FormatWith(GetDbName(), GetTableName()) + param + GetDeletedSql("and", item3);
-            return DataTableToModelList(strSql, CommandType.Text, cust2); ;
+            string strSql = "select * from {0}.{1} ".FormatWith(GetDbName(), GetTableName()) + condition + GetDeletedSql("and", queryType);
+            return DataTableToModelList(strSql, CommandType.Text, paras); ;
         }
 
         /// <summary>
         /// Linq Datatable to entity from table sys_datadictionary by proc display some kind of data
         /// </summary>
         /// <param name="res"></param>
-        /// <param name="token"></param>
+        /// <param name="queryType"></param>
         /// <returns></returns>
-        public List<T> GetModelList(string res, EDataQueryType token = EDataQueryType.ValidData)
+        public List<T> GetModelList(string res, EDataQueryType queryType = EDataQueryType.ValidData)
         {
-            string strSql = "select * from {0}.{1} ".FormatWith(GetDbName(), GetTableName()) + GetDeletedSql("where", token);
+            string strSql = "select * from {0}.{1} ".FormatWith(GetDbName(), GetTableName()) + GetDeletedSql("where", queryType);
             return DataTableToModelList(strSql, CommandType.Text, new SQLiteParameter[] { }); ;
         }
         /// <summary>
         /// order by element or something else order by
         /// </summary>
-        /// <param name="res"></param>
+        /// <param name="sql"></param>
         /// <param name="b"></param>
-        /// <param name="dic"></param>
+        /// <param name="paras"></param>
         /// <returns></returns>
-        public List<T> GetModelListByDirectSql(string res, string b, SQLiteParameter[] dic)
+        public List<T> GetModelListByDirectSql(string sql, string b, SQLiteParameter[] paras)
         {
-            return DataTableToModelList(res, CommandType.Text, dic);
+            return DataTableToModelList(sql, CommandType.Text, paras);
         }
         /// <summary>
         /// SQLDataReader to entity
         /// </summary>
-        /// <param name="task"></param>
+        /// <param name="reader"></param>
         /// <param name="token"></param>
         /// <returns></returns>
-        public List<T> GetModelListByReader(SQLiteDataReader task, string token)
+        public List<T> GetModelListByReader(SQLiteDataReader reader, string token)
         {
             List<T> modelList = new List<T>();
 
-            while (task.Read())
+            while (reader.Read())
             {
-                T model=TransitionSetterDef<T>.GetNewInstance(task);
+                T model=TransitionSetterDef<T>.GetNewInstance(reader);
                 modelList.Add(model);
             }
 
-            task.Close();
+            reader.Close();
             return modelList;
         }
         /// <summary>
@@ -248,15 +248,15 @@ namespace alvonor
         /// <summary>
         /// Linq Datatable to entity from table sys_datadictionary by sql
         /// </summary>
-        /// <param name="var1"></param>
+        /// <param name="pageIndex"></param>
         /// <param name="ord"></param>
-        /// <param name="consumer"></param>
-        /// <param name="setup2"></param>
+        /// <param name="paras"></param>
+        /// <param name="queryType"></param>
         /// <returns></returns>
-        public List<T> GetRowsModelList(string var1, string ord, SQLiteParameter[] consumer, EDataQueryType setup2 = EDataQueryType.ValidData)
+        public List<T> GetRowsModelList(string pageIndex, string ord, SQLiteParameter[] paras, EDataQueryType queryType = EDataQueryType.ValidData)
         {
-            string strSql = SQLite_CreateSql.GetRowsSelectSql<T>(GetDeletedSql("and",setup2),var1);
-            return DataTableToModelList(strSql, CommandType.Text, consumer); ;
+            string strSql = SQLite_CreateSql.GetRowsSelectSql<T>(GetDeletedSql("and",queryType),pageIndex);
+            return DataTableToModelList(strSql, CommandType.Text, paras); ;
         }
 
         #endregion
@@ -267,13 +267,13 @@ namespace alvonor
         /// Linq Datatable to entity from table sys_datadictionary by proc
         /// </summary>
         /// <param name="info"></param>
-        /// <param name="ivk"></param>
-        /// <param name="role"></param>
-        /// <param name="pred2"></param>
+        /// <param name="commandType"></param>
+        /// <param name="paras"></param>
+        /// <param name="commandText"></param>
         /// <returns></returns>
-        public T GetModelByProc(string info, CommandType ivk, SQLiteParameter[] role, string pred2)
+        public T GetModelByProc(string info, CommandType commandType, SQLiteParameter[] paras, string commandText)
         {
-            DataTable dt= GetList(info,ivk,pred2,role);
+            DataTable dt= GetList(info,commandType,commandText,paras);
             if (dt.Rows.Count == 0)
             {
                 return default(T);
@@ -288,20 +288,20 @@ namespace alvonor
         /// <summary>
         /// Linq Datatable to entity from table sys_datadictionary by sql
         /// </summary>
-        /// <param name="item"></param>
+        /// <param name="condition"></param>
         /// <param name="vis"></param>
-        /// <param name="third"></param>
-        /// <param name="config2"></param>
+        /// <param name="paras"></param>
+        /// <param name="queryType"></param>
         /// <returns></returns>
-        public T GetModel(string item, string vis, SQLiteParameter[] third, EDataQueryType config2 = EDataQueryType.ValidData)
+        public T GetModel(string condition, string vis, SQLiteParameter[] paras, EDataQueryType queryType = EDataQueryType.ValidData)
         {
-            List<T> models = GetModelList(item, vis, "=", third, config2);
+            List<T> models = GetModelList(condition, vis, "=", paras, queryType);
             return models.Count > 0 ? models[0] : default(T);
         }
 
-        public M GetModel<M>(string value, string cfg, SQLiteParameter[] control, EDataQueryType cfg2 = EDataQueryType.ValidData)
+        public M GetModel<M>(string condition, string cfg, SQLiteParameter[] paras, EDataQueryType queryType = EDataQueryType.ValidData)
         {
-            List<T> models = GetModelList(value, cfg, "=", control, cfg2);
+            List<T> models = GetModelList(condition, cfg, "=", paras, queryType);
 
             return ObjectConvert.ConvertModel<M, T>(models.Count > 0 ? models[0] : default(T));
 
@@ -309,14 +309,14 @@ namespace alvonor
         /// <summary>
         /// Linq Datatable to entity from table sys_datadictionary by sql
         /// </summary>
-        /// <param name="init"></param>
+        /// <param name="id"></param>
         /// <param name="cont"></param>
         /// <returns></returns>
-        public T GetModelById(int init,string cont)
+        public T GetModelById(int id,string cont)
         {
             string strsql = "select * from {0}.{1} where {2}=@{2}".FormatWith(GetDbName(), GetTableName(), GetPrimaryKeyName());
             List<SQLiteParameter>lstParams=new List<SQLiteParameter>();
-            lstParams.Add(new SQLiteParameter("@{0}".FormatWith(GetPrimaryKeyName()), init));
+            lstParams.Add(new SQLiteParameter("@{0}".FormatWith(GetPrimaryKeyName()), id));
             List<T> models=DataTableToModelList(strsql, CommandType.Text, lstParams.ToArray());
             return models.Count > 0 ? models[0] : default(T);
             
@@ -324,13 +324,13 @@ namespace alvonor
         /// <summary>
         /// Linq Datatable to entity from table sys_datadictionary which had deleted
         /// </summary>
-        /// <param name="info"></param>
+        /// <param name="condition"></param>
         /// <param name="vis"></param>
-        /// <param name="state"></param>
+        /// <param name="paras"></param>
         /// <returns></returns>
-        public T GetLogicDeletedModel(string info, string vis, SQLiteParameter[] state)
+        public T GetLogicDeletedModel(string condition, string vis, SQLiteParameter[] paras)
         {
-            List<T> models = GetModelList(info, vis, "=", state, EDataQueryType.DeletedData);
+            List<T> models = GetModelList(condition, vis, "=", paras, EDataQueryType.DeletedData);
             return models.Count > 0 ? models[0] : default(T);
         }
         #endregion
@@ -355,11 +355,11 @@ namespace alvonor
         /// <summary>
         /// 得到该实体的主键值
         /// </summary>
-        /// <param name="asset"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public object GetPrimaryKeyValue(T asset)
+        public object GetPrimaryKeyValue(T model)
         {
-           return RepositoryFilter.GetPrimaryKeyValue<T>(asset);
+           return RepositoryFilter.GetPrimaryKeyValue<T>(model);
         }
 
         #endregion

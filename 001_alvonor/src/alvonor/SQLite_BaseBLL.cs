@@ -22,7 +22,7 @@ namespace alvonor
         /// <summary>
         /// 数据访问对象，与本对象共用 HeaderCookies（含连接串）
         /// </summary>
-        private SQLite_BaseDAL<T> _Attribute { get { return m_Dal; } set { m_Dal = value; m_Dal.HeaderCookies = HeaderCookies; } }
+        private SQLite_BaseDAL<T> Dal { get { return m_Dal; } set { m_Dal = value; m_Dal.HeaderCookies = HeaderCookies; } }
 
 
         #endregion
@@ -32,15 +32,15 @@ namespace alvonor
         /// <summary>
         /// 继承实现添加的增，只返回bool类型.添加类型
         /// </summary>
-        /// <param name="last"></param>
+        /// <param name="model"></param>
         /// <param name="connection"></param>
         /// <returns></returns>
-        public bool Add(T last, string connection)
+        public bool Add(T model, string connection)
         {
             try
             {
-                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
-                return _Attribute.Add(last, connection) > 0;
+                Dal = Dal ?? new SQLite_BaseDAL<T>();
+                return Dal.Add(model, connection) > 0;
             }
             catch
             {
@@ -51,16 +51,16 @@ namespace alvonor
         /// <summary>
         /// 继承实现添加的增，返回影响行数
         /// </summary>
-        /// <param name="item"></param>
+        /// <param name="model"></param>
         /// <param name="attr"></param>
-        /// <param name="template"></param>
+        /// <param name="returnType"></param>
         /// <returns></returns>
-        public int Add<M>(M item, string attr, ERetunType template = ERetunType.ReturnNormal)
+        public int Add<M>(M model, string attr, ERetunType returnType = ERetunType.ReturnNormal)
         {
             try
             {
-                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
-                return _Attribute.Add(item, attr, template);
+                Dal = Dal ?? new SQLite_BaseDAL<T>();
+                return Dal.Add(model, attr, returnType);
             }
             catch
             {
@@ -71,26 +71,26 @@ namespace alvonor
         /// <summary>
         /// 继承实现添加的增，返回自增ID
         /// </summary>
-        /// <param name="var1"></param>
+        /// <param name="model"></param>
         /// <param name="pol"></param>
         /// <returns></returns>
-        public int AddReturnId(T var1, string pol)
+        public int AddReturnId(T model, string pol)
         {
-            return Add(var1, pol, ERetunType.ReturnAutoInc);
+            return Add(model, pol, ERetunType.ReturnAutoInc);
         }
 
         /// <summary>
         ///  继承实现批量添加的方法
         /// </summary>
-        /// <param name="item"></param>
+        /// <param name="models"></param>
         /// <param name="selection"></param>
         /// <returns></returns>
-        public bool AddList(List<T> item, string selection)
+        public bool AddList(List<T> models, string selection)
         {
             try
             {
-                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
-                return _Attribute.AddList(item, selection);
+                Dal = Dal ?? new SQLite_BaseDAL<T>();
+                return Dal.AddList(models, selection);
             }
             catch
             {
@@ -104,15 +104,15 @@ namespace alvonor
         /// <summary>
         /// 继承实现更新的改
         /// </summary>
-        /// <param name="i"></param>
+        /// <param name="model"></param>
         /// <param name="ord"></param>
         /// <returns></returns>
-        public bool Update(T i, string ord)
+        public bool Update(T model, string ord)
         {
             try
             {
-                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
-                return _Attribute.Update(i, ord);
+                Dal = Dal ?? new SQLite_BaseDAL<T>();
+                return Dal.Update(model, ord);
             }
             catch
             {
@@ -124,15 +124,15 @@ namespace alvonor
         /// <summary>
         /// 继承实现对象更新的改
         /// </summary>
-        /// <param name="spec"></param>
+        /// <param name="model"></param>
         /// <param name="reg"></param>
         /// <returns></returns>
-        public bool Update<M>(M spec, string reg)
+        public bool Update<M>(M model, string reg)
         {
             try
             {
-                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
-                return _Attribute.Update(spec, reg);
+                Dal = Dal ?? new SQLite_BaseDAL<T>();
+                return Dal.Update(model, reg);
             }
             catch
             {
@@ -143,17 +143,17 @@ namespace alvonor
         /// <summary>
         /// 继承实现带where条件更新的改
         /// </summary>
-        /// <param name="def"></param>
-        /// <param name="ord"></param>
-        /// <param name="control"></param>
+        /// <param name="model"></param>
+        /// <param name="tableName"></param>
+        /// <param name="condition"></param>
         /// <param name="paras"></param>
         /// <returns></returns>
-        public bool Update(T def, string ord, string control, params SQLiteParameter[] paras)
+        public bool Update(T model, string tableName, string condition, params SQLiteParameter[] paras)
         {
             try
             {
-                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
-                return _Attribute.Update(def, ord, control, paras);
+                Dal = Dal ?? new SQLite_BaseDAL<T>();
+                return Dal.Update(model, tableName, condition, paras);
             }
             catch
             {
@@ -163,17 +163,17 @@ namespace alvonor
         /// <summary>
         /// 继承实现对象带where条件更新的改
         /// </summary>
-        /// <param name="init"></param>
-        /// <param name="reg"></param>
-        /// <param name="comp"></param>
+        /// <param name="model"></param>
+        /// <param name="tableName"></param>
+        /// <param name="condition"></param>
         /// <param name="paras"></param>
         /// <returns></returns>
-        public bool Update<M>(M init, string reg, string comp, params SQLiteParameter[] paras)
+        public bool Update<M>(M model, string tableName, string condition, params SQLiteParameter[] paras)
         {
             try
             {
-                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
-                return _Attribute.Update<M>(init, reg, comp, paras);
+                Dal = Dal ?? new SQLite_BaseDAL<T>();
+                return Dal.Update<M>(model, tableName, condition, paras);
             }
             catch
             {
@@ -183,16 +183,16 @@ namespace alvonor
         /// <summary>
         /// 继承实现的批量更新
         /// </summary>
-        /// <param name="param"></param>
+        /// <param name="models"></param>
         /// <param name="pred"></param>
         /// <param name="state"></param>
         /// <returns></returns>
-        public bool UpdateList(List<T> param, string pred, string state = "")
+        public bool UpdateList(List<T> models, string pred, string state = "")
         {
             try
             {
-                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
-                return _Attribute.UpdateList(param, pred, state);
+                Dal = Dal ?? new SQLite_BaseDAL<T>();
+                return Dal.UpdateList(models, pred, state);
             }
             catch
             {
@@ -205,14 +205,14 @@ namespace alvonor
         /// <summary>
         /// 继承实现删除的删
         /// </summary>
-        /// <param name="next_key"></param>
+        /// <param name="id"></param>
         /// <returns></returns>
-        public bool Delete(int next_key)
+        public bool Delete(int id)
         {
             try
             {
-                _Attribute = _Attribute ?? new SQLite_BaseDAL<T>();
-                return _Attribute.Delete(next_key);
+                Dal = Dal ?? new SQLite_BaseDAL<T>();
+                return Dal.Delete(id);
             }
             catch
             {

@@ -17,44 +17,44 @@ namespace alvonor
         /// <summary>
         /// Add添加model
         /// </summary>
-        /// <param name="config"></param>
+        /// <param name="model"></param>
         /// <param name="ord"></param>
         /// <returns></returns>
-        public int Add(T config, string ord, ERetunType field = ERetunType.ReturnNormal)
+        public int Add(T model, string ord, ERetunType returnType = ERetunType.ReturnNormal)
         {
-            return Add<T>(config, ord, field);
+            return Add<T>(model, ord, returnType);
         }
         /// <summary>
         /// Add对象添加model，返回影响行或自增ID
         /// </summary>
-        /// <param name="instance"></param>
+        /// <param name="model"></param>
         /// <param name="pol"></param>
-        /// <param name="template"></param>
+        /// <param name="returnType"></param>
         /// <returns></returns>
-        public int Add<M>(M instance, string pol, ERetunType res = ERetunType.ReturnNormal)
+        public int Add<M>(M model, string pol, ERetunType returnType = ERetunType.ReturnNormal)
         {
-            SQLite_SqlModel sqlModel = SQLite_CreateSql.GetInsertSqlModel<M>(instance, pol, res);
-            int rows=res == ERetunType.ReturnAutoInc ? System.Convert.ToInt32(ExecuteNonQueryScalarBySql(sqlModel.InsertSql, sqlModel.Parameters)) : ExecuteNonQueryBySql(sqlModel.InsertSql, sqlModel.Parameters);
+            SQLite_SqlModel sqlModel = SQLite_CreateSql.GetInsertSqlModel<M>(model, pol, returnType);
+            int rows=returnType == ERetunType.ReturnAutoInc ? System.Convert.ToInt32(ExecuteNonQueryScalarBySql(sqlModel.InsertSql, sqlModel.Parameters)) : ExecuteNonQueryBySql(sqlModel.InsertSql, sqlModel.Parameters);
             
             return rows;
         }
         /// <summary>
         /// 添加类列表
         /// </summary>
-        /// <param name="res"></param>
+        /// <param name="models"></param>
         /// <param name="b"></param>
-        public bool AddList(List<T> res, string b)
+        public bool AddList(List<T> models, string b)
         {
-            if (res.Count == 0) return false;
+            if (models.Count == 0) return false;
 
             SQLiteHelper.SQLiteHelper helper = WarehouseAssignment();
             SQLiteCommand cmd = new SQLiteCommand();
             cmd.Connection = helper.Connection();
-            SQLiteTransaction togIn = cmd.Connection.BeginTransaction();
+            SQLiteTransaction transaction = cmd.Connection.BeginTransaction();
 
             try
             {
-                foreach (var item in res)
+                foreach (var item in models)
                 {
                     SQLite_SqlModel model = SQLite_CreateSql.GetInsertSqlModel(item, b);
                     cmd.CommandText = model.InsertSql;
@@ -63,12 +63,12 @@ namespace alvonor
                     cmd.ExecuteNonQuery();
                 }
 
-                togIn.Commit();
+                transaction.Commit();
                 return true;
             }
             catch
             {
-                togIn.Rollback();
+                transaction.Rollback();
                 return false;
             }
             finally
@@ -84,42 +84,42 @@ namespace alvonor
         /// <summary>
         /// Update更新model
         /// </summary>
-        /// <param name="config"></param>
+        /// <param name="model"></param>
         /// <param name="visitor"></param>
         /// <returns></returns>
-        public bool Update(T config, string visitor)
+        public bool Update(T model, string visitor)
         {
-            return Update<T>(config, visitor);
+            return Update<T>(model, visitor);
         }
 
         /// <summary>
         /// Update更新对象model
         /// </summary>
-        /// <param name="def"></param>
+        /// <param name="model"></param>
         /// <param name="cust"></param>
         /// <returns></returns>
-        public bool Update<M>(M def, string cust)
+        public bool Update<M>(M model, string cust)
         {
-            SQLite_SqlModel sqlmodel = SQLite_CreateSql.GetUpdateSqlModel(def, cust, "");
+            SQLite_SqlModel sqlmodel = SQLite_CreateSql.GetUpdateSqlModel(model, cust, "");
             int value=ExecuteNonQueryBySql(sqlmodel.InsertSql, sqlmodel.Parameters);
             return value > 0;
         }
         /// <summary>
         /// Update带where条件更新model
         /// </summary>
-        /// <param name="asset"></param>
-        /// <param name="cust"></param>
-        /// <param name="tag"></param>
+        /// <param name="model"></param>
+        /// <param name="tableName"></param>
+        /// <param name="condition"></param>
         /// <param name="paras"></param>
         /// <returns></returns>
-        public bool Update(T asset,string cust,string tag,params SQLiteParameter[] paras)
+        public bool Update(T model,string tableName,string condition,params SQLiteParameter[] paras)
         {
             string strSql = "update {0}.{1} set {2} where {3}";
-            strSql = strSql.FormatWith(base.GetDbName(), base.GetTableName(), GetUpdateFields(asset), tag);
+            strSql = strSql.FormatWith(base.GetDbName(), base.GetTableName(), GetUpdateFields(model), condition);
             List<SQLiteParameter> lstParam = new List<SQLiteParameter>();
-            if (cust != null && cust.ToString() != "")
+            if (tableName != null && tableName.ToString() != "")
             {
-                lstParam = GetAllSqlPar(asset);
+                lstParam = GetAllSqlPar(model);
             }
             lstParam.AddRange(paras);
             return ExecuteNonQueryBySql(strSql, lstParam.ToArray()) > 0;
@@ -129,19 +129,19 @@ namespace alvonor
         /// <summary>
         /// Update带where条件更新对象model
         /// </summary>
-        /// <param name="setup"></param>
-        /// <param name="ivk"></param>
-        /// <param name="role"></param>
+        /// <param name="model"></param>
+        /// <param name="tableName"></param>
+        /// <param name="condition"></param>
         /// <param name="paras"></param>
         /// <returns></returns>
-        public bool Update<M>(M setup, string ivk, string role,params SQLiteParameter[] paras)
+        public bool Update<M>(M model, string tableName, string condition,params SQLiteParameter[] paras)
         {
             string strSql = "update {0} set {1} where {2}";
-            strSql = strSql.FormatWith(ivk, GetUpdateFieldsByModel<M>(setup), role);
+            strSql = strSql.FormatWith(tableName, GetUpdateFieldsByModel<M>(model), condition);
             List<SQLiteParameter> lstParam = new List<SQLiteParameter>();
-            if (ivk != null && ivk.ToString() != "")
+            if (tableName != null && tableName.ToString() != "")
             {
-                lstParam = GetAllSqlPar(setup);
+                lstParam = GetAllSqlPar(model);
             }
             lstParam.AddRange(paras);
             return ExecuteNonQueryBySql(strSql, lstParam.ToArray()) > 0;
@@ -149,20 +149,20 @@ namespace alvonor
         /// <summary>
         /// 更新类列表
         /// </summary>
-        /// <param name="value"></param>
+        /// <param name="models"></param>
         /// <param name="b"></param>
         /// <param name="template"></param>
-        public bool UpdateList(List<T> value, string b, string template = "")
+        public bool UpdateList(List<T> models, string b, string template = "")
         {
-            if (value.Count == 0) return false;
+            if (models.Count == 0) return false;
             SQLiteHelper.SQLiteHelper helper = WarehouseAssignment();
             SQLiteCommand cmd = new SQLiteCommand();
             cmd.Connection = helper.Connection();
-            SQLiteTransaction config = cmd.Connection.BeginTransaction();
+            SQLiteTransaction transaction = cmd.Connection.BeginTransaction();
 
             try
             {
-                foreach (var item in value)
+                foreach (var item in models)
                 {
                     SQLite_SqlModel model = SQLite_CreateSql.GetUpdateSqlModel(item, b, template);
                     cmd.CommandText = model.InsertSql;
@@ -170,12 +170,12 @@ namespace alvonor
                     cmd.Parameters.AddRange(model.Parameters);
                     cmd.ExecuteNonQuery();
                 }
-                config.Commit();
+                transaction.Commit();
                 return true;
             }
             catch
             {
-                config.Rollback();
+                transaction.Rollback();
                 return false;
             }
             finally
@@ -191,22 +191,22 @@ namespace alvonor
         /// <summary>
         /// Delete删除model
         /// </summary>
-        /// <param name="key_end"></param>
-        /// <param name="connection"></param>
+        /// <param name="id"></param>
+        /// <param name="deleteType"></param>
         /// <returns></returns>
-        public bool Delete(int key_end, EDeleteType connection = EDeleteType.LogicalDelete)
+        public bool Delete(int id, EDeleteType deleteType = EDeleteType.LogicalDelete)
         {
-            if (connection == EDeleteType.LogicalDelete)
+            if (deleteType == EDeleteType.LogicalDelete)
             {
-                SQLite_SqlModel sqlModel = SQLite_CreateSql.GetLogicDeleteSqlModel<T>(key_end);
+                SQLite_SqlModel sqlModel = SQLite_CreateSql.GetLogicDeleteSqlModel<T>(id);
                 return ExecuteNonQueryBySql(sqlModel.DeleteSql, sqlModel.Parameters) > 0;
 
             }
-            else if (connection == EDeleteType.PhysicalDelete)
+            else if (deleteType == EDeleteType.PhysicalDelete)
             {
                 string strSql = SQLite_CreateSql.GetDeleteSql<T>("{0}=@{0}".FormatWith(GetPrimaryKeyName()));
                 var value = new List<SQLiteParameter>();
-                value.Add(new SQLiteParameter("@{0}".FormatWith(GetPrimaryKeyName()), key_end));
+                value.Add(new SQLiteParameter("@{0}".FormatWith(GetPrimaryKeyName()), id));
                 return ExecuteNonQueryBySql(strSql, value.ToArray()) > 0;
             }
             return false;
@@ -215,27 +215,27 @@ namespace alvonor
         /// <summary>
         /// Delete带where条件的physical删除
         /// </summary>
-        /// <param name="i"></param>
-        /// <param name="ivk"></param>
-        /// <param name="control"></param>
+        /// <param name="condition"></param>
+        /// <param name="paras"></param>
+        /// <param name="deleteType"></param>
         /// <returns></returns>
-        public bool Delete(string i,SQLiteParameter[] ivk, EDeleteType control= EDeleteType.LogicalDelete)
+        public bool Delete(string condition,SQLiteParameter[] paras, EDeleteType deleteType= EDeleteType.LogicalDelete)
         {
             string strSql = "";
-            if (control == EDeleteType.LogicalDelete)
+            if (deleteType == EDeleteType.LogicalDelete)
             {
-                strSql = "update {0}.{1} set IsDeleted=1 where {2}".FormatWith(base.GetDbName(), base.GetTableName(), i);
+                strSql = "update {0}.{1} set IsDeleted=1 where {2}".FormatWith(base.GetDbName(), base.GetTableName(), condition);
                 var value = new List<SQLiteParameter>();
                 value.Add(new SQLiteParameter("@idDeleted", 1));
-                value.AddRange(ivk);
+                value.AddRange(paras);
                 return ExecuteNonQueryBySql(strSql, value.ToArray()) > 0;
 
             }
-            else if (control == EDeleteType.PhysicalDelete)
+            else if (deleteType == EDeleteType.PhysicalDelete)
             {
-                strSql = "delete from {0}.{1} where {2}".FormatWith(base.GetDbName(), base.GetTableName(),i);
+                strSql = "delete from {0}.{1} where {2}".FormatWith(base.GetDbName(), base.GetTableName(),condition);
                 var value = new List<SQLiteParameter>();
-                value.AddRange(ivk);
+                value.AddRange(paras);
                 return ExecuteNonQueryBySql(strSql, value.ToArray()) > 0;
             }
             return false;
@@ -243,23 +243,23 @@ namespace alvonor
         /// <summary>
         /// Delete批量删除
         /// </summary>
-        /// <param name="key"></param>
-        /// <param name="cust"></param>
+        /// <param name="ids"></param>
+        /// <param name="deleteType"></param>
         /// <returns></returns>
-        public bool DeleteList(List<int> key,EDeleteType cust)
+        public bool DeleteList(List<int> ids,EDeleteType deleteType)
         {
-            if (key.Count == 0) return false;
+            if (ids.Count == 0) return false;
             SQLiteHelper.SQLiteHelper helper = WarehouseAssignment();
             SQLiteCommand cmd = new SQLiteCommand();
             cmd.Connection = helper.Connection();
-            SQLiteTransaction config = cmd.Connection.BeginTransaction();
+            SQLiteTransaction transaction = cmd.Connection.BeginTransaction();
 
             try {
                 
-                foreach (int item in key)
+                foreach (int item in ids)
                 {
                     bool changeState;
-                    if (cust == EDeleteType.LogicalDelete)
+                    if (deleteType == EDeleteType.LogicalDelete)
                     {
                         SQLite_SqlModel sqlModel = SQLite_CreateSql.GetLogicDeleteSqlModel<T>(item);
                         cmd.CommandText = sqlModel.DeleteSql;
@@ -269,7 +269,7 @@ namespace alvonor
                         changeState = cmd.ExecuteNonQuery() > 0;
 
                     }
-                    else if(cust == EDeleteType.PhysicalDelete)
+                    else if(deleteType == EDeleteType.PhysicalDelete)
                     {
                         SQLite_SqlModel sqlModel=new SQLite_SqlModel();
                         sqlModel.DeleteSql = alvonor.SQLite_CreateSql.GetDeleteSql<T>("{0}=@{0}".FormatWith(GetPrimaryKeyName()));
@@ -285,16 +285,16 @@ namespace alvonor
 
                     if (!changeState)
                     {
-                        config.Rollback();
+                        transaction.Rollback();
                         return false;
                     }
                 }
-                config.Commit();
+                transaction.Commit();
                 return true;
             }
             catch
             {
-                config.Rollback();
+                transaction.Rollback();
                 return false;
             }
             finally
@@ -306,15 +306,15 @@ namespace alvonor
         /// <summary>
         /// 将一个实体设置为激活
         /// </summary>
-        /// <param name="spec"></param>
-        /// <param name="cont"></param>
+        /// <param name="model"></param>
+        /// <param name="id"></param>
         /// <returns></returns>
-        public bool SetRecordActive(T spec, int cont)
+        public bool SetRecordActive(T model, int id)
         {
             string strSql = "update {0}.{1} set {2} where {3}";
-            strSql = strSql.FormatWith(base.GetDbName(), base.GetTableName(), GetUpdateFields(spec), "Id=@Id");
-            List<SQLiteParameter> lstParam = GetAllSqlPar(spec);
-            lstParam.Add(new SQLiteParameter("@Id",cont));
+            strSql = strSql.FormatWith(base.GetDbName(), base.GetTableName(), GetUpdateFields(model), "Id=@Id");
+            List<SQLiteParameter> lstParam = GetAllSqlPar(model);
+            lstParam.Add(new SQLiteParameter("@Id",id));
             
             return ExecuteNonQueryBySql(strSql,lstParam.ToArray()) > 0;
         }

@@ -33,11 +33,11 @@ namespace alvonor
         /// 创建一个Insert语句,不自增返回第一个参数；自增，返回sql与params的model类型，
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="ident"></param>
+        /// <param name="model"></param>
         /// <param name="ord"></param>
-        /// <param name="role"></param>
+        /// <param name="returnType"></param>
         /// <returns></returns>
-        public static SQLite_SqlModel GetInsertSqlModel<T>(T ident,string ord, ERetunType role = ERetunType.ReturnNormal)
+        public static SQLite_SqlModel GetInsertSqlModel<T>(T model,string ord, ERetunType returnType = ERetunType.ReturnNormal)
         {
             IEnumerable<PropertyInfo> propertyInfos = RepositoryFilter.GetColumns<T>(ord);
             if (propertyInfos.Count() == 0) return new SQLite_SqlModel();
@@ -62,7 +62,7 @@ namespace alvonor
                     {
                         strSql = string.Format(strSql, F.DBName, tableName, fields, fieldValues);
                     }
-                    if (role == ERetunType.ReturnAutoInc)
+                    if (returnType == ERetunType.ReturnAutoInc)
                     {
                         strSql += ";select last_insert_rowid()";
                     }
@@ -81,8 +81,8 @@ namespace alvonor
             }
             SQLite_SqlModel sqlModel = new SQLite_SqlModel();
             
-            SQLiteParameter[] parameters = LogoutTag<T>(ident, p => {
-               return new SQLiteParameter("@" + p.Name, p.GetValue(ident, null));
+            SQLiteParameter[] parameters = GetParameters<T>(model, p => {
+               return new SQLiteParameter("@" + p.Name, p.GetValue(model, null));
             });
             
 
@@ -95,11 +95,11 @@ namespace alvonor
         /// 产生一个修改实体语句
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="reference"></param>
+        /// <param name="model"></param>
         /// <param name="selection"></param>
         /// <param name="template"></param>
         /// <returns></returns>
-        public static SQLite_SqlModel GetUpdateSqlModel<T>(T reference, string selection, string template)
+        public static SQLite_SqlModel GetUpdateSqlModel<T>(T model, string selection, string template)
         {
             string strSql = "";
             SQLiteParameter whereParameter = null;
@@ -112,7 +112,7 @@ namespace alvonor
             if (head.Trim() != "update")
             {
                 IEnumerable<PropertyInfo> list = RepositoryFilter.GetColumns<T>(head);
-                object whereValue = reference.GetPropertyValue("Id".FormatWith_String("when you forget primarykey, you must to define"));
+                object whereValue = model.GetPropertyValue("Id".FormatWith_String("when you forget primarykey, you must to define"));
                 whereParameter = new SQLiteParameter("@WhereValue", whereValue ?? "");
                 strSql = "update {0}.{1} set {2} where {3}=@WhereValue".FormatWith(F.DBName, F.GetTableName<T>(), list.Select(p => "{0}=@{0}".FormatWith(p.Name)).PackingListToString(), whereString);
             }
@@ -122,8 +122,8 @@ namespace alvonor
             }
             ///参数列表
             SQLite_SqlModel sModal = new SQLite_SqlModel();
-            SQLiteParameter[] paras = LogoutTag<T>(reference, p => {
-                return new SQLiteParameter("@" + p.Name, reference.GetPropertyValue(p.Name));
+            SQLiteParameter[] paras = GetParameters<T>(model, p => {
+                return new SQLiteParameter("@" + p.Name, model.GetPropertyValue(p.Name));
              });
             if (whereParameter != null)
             {
@@ -141,27 +141,27 @@ namespace alvonor
         /// Sql Delete Server Script
         /// </summary>
         /// <returns></returns>
-        public static string GetDeleteSql<T>(string v)
+        public static string GetDeleteSql<T>(string condition)
         {
             string strSql = "delete from {0}.{1} where {2}";
-            strSql = strSql.FormatWith_Extension(F.DBName, F.GetTableName<T>(), v);
+            strSql = strSql.FormatWith_Extension(F.DBName, F.GetTableName<T>(), condition);
             return strSql;
         }
         /// <summary>
-        /// 进行一个逻辑删除操作，如果该表有IsDeleted字段记得喔pcaller_counter为1
+        /// 进行一个逻辑删除操作，如果该表有IsDeleted字段记得喔isDeleted为1
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="ident_high"></param>
-        /// <param name="caller_counter"></param>
+        /// <param name="id"></param>
+        /// <param name="isDeleted"></param>
         /// <returns></returns>
-        public static SQLite_SqlModel GetLogicDeleteSqlModel<T>(int ident_high, int caller_counter = 1)
+        public static SQLite_SqlModel GetLogicDeleteSqlModel<T>(int id, int isDeleted = 1)
         {
             string strSql = "update [{0}].[{1}] set [{2}]=@{2} where {3}=@{3}";
             strSql = strSql.FormatWith_Extension(F.DBName, F.GetTableName<T>(), "IsDeleted", F.GetPrimaryKeyName<T>());
             SQLite_SqlModel sqlModel = new SQLite_SqlModel();
             SQLiteParameter[] parameters = new SQLiteParameter[] { 
-                new SQLiteParameter("@IsDeleted", caller_counter), 
-                new SQLiteParameter("@{0}".FormatWith(F.GetPrimaryKeyName<T>()), ident_high) 
+                new SQLiteParameter("@IsDeleted", isDeleted), 
+                new SQLiteParameter("@{0}".FormatWith(F.GetPrimaryKeyName<T>()), id) 
             };
             
             sqlModel.DeleteSql = strSql;
@@ -173,24 +173,24 @@ namespace alvonor
         /// Sql Rows Select Server Script
         /// </summary>
         /// <returns></returns>
-        public static string GetRowsSelectSql<T>(string last, string vis)
+        public static string GetRowsSelectSql<T>(string condition, string pageIndex)
         {
-            string rowNum = last.Left(" order ").Left(" where ").GetNumberInString();
+            string rowNum = condition.Left(" order ").Left(" where ").GetNumberInString();
             if (rowNum == string.Empty) return "";
-            last = last.Remove(last.IndexOf(rowNum, StringComparison.Ordinal), rowNum.Length);
+            condition = condition.Remove(condition.IndexOf(rowNum, StringComparison.Ordinal), rowNum.Length);
 
-            string order = last.Substring(last.Left(" order by ").Length);
-            last = last.Left(" order by ");
+            string order = condition.Substring(condition.Left(" order by ").Length);
+            condition = condition.Left(" order by ");
 
-            string strSql = "select * from (select *,ROW_NUMBER() OVER({1}) as rowNum from {2}.{3} where {4} {5}) b where rowNum>{6} order by rowNum limit {0}".FormatWith(rowNum, order, F.DBName, F.GetTableName<T>(), F.GetPrimaryKeyName<T>() + " is not null", last, (int.Parse(vis) - 1) * int.Parse(rowNum));
+            string strSql = "select * from (select *,ROW_NUMBER() OVER({1}) as rowNum from {2}.{3} where {4} {5}) b where rowNum>{6} order by rowNum limit {0}".FormatWith(rowNum, order, F.DBName, F.GetTableName<T>(), F.GetPrimaryKeyName<T>() + " is not null", condition, (int.Parse(pageIndex) - 1) * int.Parse(rowNum));
             return strSql;
         }
 
         #region 转化
 
-        private static SQLiteParameter[] LogoutTag<T>(object v, Func<PropertyInfo, SQLiteParameter> t)
+        private static SQLiteParameter[] GetParameters<T>(object model, Func<PropertyInfo, SQLiteParameter> toParameter)
         {
-            return v.GetType().GetProperties().Select(p => t(p)).ToArray();
+            return model.GetType().GetProperties().Select(p => toParameter(p)).ToArray();
         }
 
         #endregion
