@@ -34,7 +34,7 @@ namespace alvonor
         /// <summary>
         /// 取连接，并按模型建表（表已存在时不变；清空数据库后下次使用会重建）
         /// </summary>
-        public SQLiteHelper.SQLiteHelper WarehouseAssignment()
+        public SQLiteHelper.SQLiteHelper GetSQLiteHelper()
         {
             var helper = new SQLiteHelper.SQLiteHelper(HeaderCookies.ConnectStr);
             using (var cmd = new SQLiteCommand(RepositoryFilter.GetCreateTableSql<T>(), helper.Connection()))
@@ -53,21 +53,21 @@ namespace alvonor
 
         public int ExecuteNonQueryBySql(string sql, SQLiteParameter[] paras)
         {
-            var helper = WarehouseAssignment();
+            var helper = GetSQLiteHelper();
             try { return NewCommand(helper, sql, CommandType.Text, paras).ExecuteNonQuery(); }
             finally { helper.Disconnect(); }
         }
 
         public object ExecuteNonQueryScalarBySql(string sql, SQLiteParameter[] paras)
         {
-            var helper = WarehouseAssignment();
+            var helper = GetSQLiteHelper();
             try { return NewCommand(helper, sql, CommandType.Text, paras).ExecuteScalar(); }
             finally { helper.Disconnect(); }
         }
 
         public DataSet GetDataSetOrTable(string res, CommandType type, string sql, params SQLiteParameter[] paras)
         {
-            var helper = WarehouseAssignment();
+            var helper = GetSQLiteHelper();
             try
             {
                 var ds = new DataSet();

@@ -47,7 +47,7 @@ namespace alvonor
         {
             if (models.Count == 0) return false;
 
-            SQLiteHelper.SQLiteHelper helper = WarehouseAssignment();
+            SQLiteHelper.SQLiteHelper helper = GetSQLiteHelper();
             SQLiteCommand cmd = new SQLiteCommand();
             cmd.Connection = helper.Connection();
             SQLiteTransaction transaction = cmd.Connection.BeginTransaction();
@@ -155,7 +155,7 @@ namespace alvonor
         public bool UpdateList(List<T> models, string b, string template = "")
         {
             if (models.Count == 0) return false;
-            SQLiteHelper.SQLiteHelper helper = WarehouseAssignment();
+            SQLiteHelper.SQLiteHelper helper = GetSQLiteHelper();
             SQLiteCommand cmd = new SQLiteCommand();
             cmd.Connection = helper.Connection();
             SQLiteTransaction transaction = cmd.Connection.BeginTransaction();
@@ -249,7 +249,7 @@ namespace alvonor
         public bool DeleteList(List<int> ids,EDeleteType deleteType)
         {
             if (ids.Count == 0) return false;
-            SQLiteHelper.SQLiteHelper helper = WarehouseAssignment();
+            SQLiteHelper.SQLiteHelper helper = GetSQLiteHelper();
             SQLiteCommand cmd = new SQLiteCommand();
             cmd.Connection = helper.Connection();
             SQLiteTransaction transaction = cmd.Connection.BeginTransaction();
