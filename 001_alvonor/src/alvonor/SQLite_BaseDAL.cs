@@ -34,9 +34,7 @@ namespace alvonor
         public int Add<M>(M model, string pol, ERetunType returnType = ERetunType.ReturnNormal)
         {
             SQLite_SqlModel sqlModel = SQLite_CreateSql.GetInsertSqlModel<M>(model, pol, returnType);
-            int rows=returnType == ERetunType.ReturnAutoInc ? System.Convert.ToInt32(ExecuteNonQueryScalarBySql(sqlModel.InsertSql, sqlModel.Parameters)) : ExecuteNonQueryBySql(sqlModel.InsertSql, sqlModel.Parameters);
-            
-            return rows;
+            return returnType == ERetunType.ReturnAutoInc ? System.Convert.ToInt32(ExecuteNonQueryScalarBySql(sqlModel.InsertSql, sqlModel.Parameters)) : ExecuteNonQueryBySql(sqlModel.InsertSql, sqlModel.Parameters);
         }
         /// <summary>
         /// 添加类列表
@@ -101,8 +99,7 @@ namespace alvonor
         public bool Update<M>(M model, string cust)
         {
             SQLite_SqlModel sqlmodel = SQLite_CreateSql.GetUpdateSqlModel(model, cust, "");
-            int value=ExecuteNonQueryBySql(sqlmodel.InsertSql, sqlmodel.Parameters);
-            return value > 0;
+            return ExecuteNonQueryBySql(sqlmodel.InsertSql, sqlmodel.Parameters) > 0;
         }
         /// <summary>
         /// Update带where条件更新model
@@ -117,7 +114,7 @@ namespace alvonor
             string strSql = "update {0}.{1} set {2} where {3}";
             strSql = strSql.FormatWith(base.GetDbName(), base.GetTableName(), GetUpdateFields(model), condition);
             List<SQLiteParameter> lstParam = new List<SQLiteParameter>();
-            if (tableName != null && tableName.ToString() != "")
+            if (tableName != null && tableName != "")
             {
                 lstParam = GetAllSqlPar(model);
             }
@@ -139,7 +136,7 @@ namespace alvonor
             string strSql = "update {0} set {1} where {2}";
             strSql = strSql.FormatWith(tableName, GetUpdateFieldsByModel<M>(model), condition);
             List<SQLiteParameter> lstParam = new List<SQLiteParameter>();
-            if (tableName != null && tableName.ToString() != "")
+            if (tableName != null && tableName != "")
             {
                 lstParam = GetAllSqlPar(model);
             }
