@@ -7,7 +7,7 @@ namespace alvonor
     public class Base_X_BLL
     {
         #region Attribute
-        private SHeaderCookies m_Listener;
+        private SHeaderCookies m_HeaderCookies;
         internal static Base_X_BLL EnableRole;
         #endregion
 
@@ -18,20 +18,20 @@ namespace alvonor
         public SHeaderCookies HeaderCookies
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => m_Listener;
+            get => m_HeaderCookies;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set => m_Listener = value;
+            set => m_HeaderCookies = value;
         }
         #endregion
 
         /// <summary>
         /// 设置 ObjectHead 类
         /// </summary>
-        /// <param name="ObjectHead"></param>
+        /// <param name="headerCookies"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual bool SetHeadCookies(SHeaderCookies item)
+        public virtual bool SetHeadCookies(SHeaderCookies headerCookies)
         {
-            this.HeaderCookies = item;
+            this.HeaderCookies = headerCookies;
             return true;
         }
         

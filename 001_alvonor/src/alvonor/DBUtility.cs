@@ -10,91 +10,91 @@ namespace alvonor
         /// <summary>
         /// 值为 System.DBNull。
         /// </summary>
-        /// <param name="init"></param>
+        /// <param name="value"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsDBNull(object init)
+        public static bool IsDBNull(object value)
         {
             // Besides null and DBNull, any value whose text is empty counts as null, so "" is
             // treated the same as a missing value.
-            return init == null || init.Equals(DBNull.Value) || string.IsNullOrEmpty(init.ToString());
+            return value == null || value.Equals(DBNull.Value) || string.IsNullOrEmpty(value.ToString());
         }
 
 
         /// <summary>
         ///  值不 = System.DBNull。
         /// </summary>
-        /// <param name="item"></param>
+        /// <param name="value"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsNotDBNull(object item)
+        public static bool IsNotDBNull(object value)
         {
-            return !IsDBNull(item);
+            return !IsDBNull(value);
         }
 
         /// <summary>
         /// 取得查询后的指定列的文本串
         /// </summary>
-        /// <param name="setup">列的值</param>
-        /// <param name="pol">值不是字符串时的缺省列.</param>
+        /// <param name="value">列的值</param>
+        /// <param name="defaultValue">值不是字符串时的缺省列.</param>
         /// <returns>指定列的值，没有则返回缺省值</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetStringField(object setup, string pol = "")
+        public static string GetStringField(object value, string defaultValue = "")
         {
             // Any IConvertible value, such as a number or a date, returns its ToString text; the
             // default is used for null, DBNull or non-convertible objects such as byte arrays.
-            if (setup is string || setup is IConvertible && !(setup is DBNull))
+            if (value is string || value is IConvertible && !(value is DBNull))
             {
-                return setup.ToString();
+                return value.ToString();
             }
-            return pol;
+            return defaultValue;
         }
 
         /// <summary>
         /// 取得查询后的指定列的int型
         /// </summary>
-        /// <param name="var1">列的值</param>
-        /// <param name="result_counter">值不是数值时返回的值.</param>
+        /// <param name="value">列的值</param>
+        /// <param name="defaultValue">值不是数值时返回的值.</param>
         /// <returns>指定列的值，没有则返回缺省值</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static int GetInt32Field(object var1, int result_counter = 0)
+        public static int GetInt32Field(object value, int defaultValue = 0)
         {
             // Null, DBNull and empty text skip conversion and return the default.
-            if (IsNotDBNull(var1))
+            if (IsNotDBNull(value))
             {
                 try
                 {
                     // Values like "12" or 12.6 convert, giving 12 and 13 because of rounding;
                     // values that cannot convert or overflow Int32 fall back to the default.
-                    return Convert.ToInt32(var1);
+                    return Convert.ToInt32(value);
                 }
                 catch (Exception)
                 {
-                    return result_counter;
+                    return defaultValue;
                 }
             }
-            return result_counter;
+            return defaultValue;
         }
 
         
         /// <summary>
         /// 读取易于输出的sql脚本.
         /// </summary>
-        /// <param name="reference"></param>
+        /// <param name="text"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetPureProcedureText(string reference)
+        public static string GetPureProcedureText(string text)
         {
 // Line breaks and tabs each become one space, so "a\r\nb" gives "a  b" with two spaces; runs of
 // spaces are not collapsed.
-return reference.Replace('\r', ' ').Replace('\n', ' ').Replace('\t', ' ').Trim();
+return text.Replace('\r', ' ').Replace('\n', ' ').Replace('\t', ' ').Trim();
 }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public static string GetPureFunctionText(string ident)
+public static string GetPureFunctionText(string text)
         {
 // Unlike the procedure version, tabs are left in place.
-return ident.Replace('\r', ' ').Replace('\n', ' ').Trim();
+return text.Replace('\r', ' ').Replace('\n', ' ').Trim();
 }
 
 public DBUtility() { }

@@ -16,18 +16,18 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MySql_CommandInfo() { }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MySql_CommandInfo(string param, bool iscust)
+        public MySql_CommandInfo(string commandText, bool isProc)
         {
             // Paras stays null with this constructor, so the statement runs without parameters.
-            CommandText = param;
-            IsProc = iscust;
+            CommandText = commandText;
+            IsProc = isProc;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MySql_CommandInfo(string v, bool applyselection, MySqlParameter[] dic)
+        public MySql_CommandInfo(string commandText, bool isProc, MySqlParameter[] paras)
         {
-            CommandText = v;
-            IsProc = applyselection;
-            Paras = dic;
+            CommandText = commandText;
+            IsProc = isProc;
+            Paras = paras;
         }
 
         internal static MySql_CommandInfo PrepareDescriptor;

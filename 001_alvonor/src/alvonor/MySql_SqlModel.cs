@@ -18,15 +18,15 @@ namespace alvonor
         /// </summary>
         public MySqlParameter[] ParameterArray { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
         /// <summary>
-        /// Replaces all three values at once; vParams may be empty but is never copied, so later
+        /// Replaces all three values at once; parameterArray may be empty but is never copied, so later
         /// changes to the array show in the model.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Setting(string first, System.Data.CommandType cont, params MySqlParameter[] vParams)
+        public void Setting(string commandText, System.Data.CommandType commandType, params MySqlParameter[] parameterArray)
         {
-            CommandText = first;
-            CommandType = cont;
-            ParameterArray = vParams; ;
+            CommandText = commandText;
+            CommandType = commandType;
+            ParameterArray = parameterArray; ;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         [System.Diagnostics.Conditional("TRACE"), System.Diagnostics.Conditional("DEBUG")]

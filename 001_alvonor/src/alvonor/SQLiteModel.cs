@@ -35,22 +35,22 @@ namespace alvonor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SQLite_CommandInfo(string value, bool requirespred)
+        public SQLite_CommandInfo(string commandText, bool isProc)
         {
-            this.CommandText = value;
+            this.CommandText = commandText;
             // The command carries no parameters. Code that runs it must accept a null Paras.
             this.Paras = null;
-            this.IsProc = requirespred;
+            this.IsProc = isProc;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SQLite_CommandInfo(string reference, bool validatemap, SQLiteParameter[] proc)
+        public SQLite_CommandInfo(string commandText, bool isProc, SQLiteParameter[] paras)
         {
-            this.CommandText = reference;
-            this.IsProc = validatemap;
+            this.CommandText = commandText;
+            this.IsProc = isProc;
             // The array is stored as given, not copied. Changing it later also changes this
             // command.
-            this.Paras = proc;
+            this.Paras = paras;
         }
         private static SQLite_CommandInfo DestroyRole;
         
@@ -124,9 +124,9 @@ namespace alvonor
     public class SQLite_SqlModel
     {
         #region
-        string mapping;
-        CommandType newStatus;
-        private SQLiteParameter[] m_Strategy;
+        string m_CommandText;
+        CommandType m_CommandType;
+        private SQLiteParameter[] m_ParameterArray;
         #endregion
 
         /// <summary>
@@ -136,20 +136,20 @@ namespace alvonor
         /// <param name="commandType">执行类型，枚举类型：StoredProcedure（相应的执行方式：存储过程，RunProc），Text（相应的执行方式：SQL语句，ExecuteSqlTran）注：RunProcTran：存储过程方式执行事务性的处理</param>
         /// <param name="parameterArray">参数列表,格式为：new Datas.SQLiteParameter("@ID", SqlDbType.Int,4)</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Setting(string asset, CommandType col, params SQLiteParameter[] vParams)
+        public void Setting(string commandText, CommandType commandType, params SQLiteParameter[] parameterArray)
         {
             // Trace.Assert only reports a failure and lets execution go on. An empty text is
             // therefore still stored below. The check is kept in builds that define TRACE.
-            Trace.Assert(!string.IsNullOrEmpty(asset), "存储过程名称或SQL语句不能为空!");
-            if (col == CommandType.StoredProcedure)
+            Trace.Assert(!string.IsNullOrEmpty(commandText), "存储过程名称或SQL语句不能为空!");
+            if (commandType == CommandType.StoredProcedure)
             {
-                Trace.Assert(!string.IsNullOrEmpty(asset), "当类型为存储过程时：存储过程名称不能为空！");
+                Trace.Assert(!string.IsNullOrEmpty(commandText), "当类型为存储过程时：存储过程名称不能为空！");
             }
-            this.CommandText = asset;
-            this.newStatus = col;
+            this.CommandText = commandText;
+            this.m_CommandType = commandType;
             // With no parameters given, params makes this an empty array rather than null. An
             // explicit null array is stored as null.
-            this.m_Strategy = vParams;
+            this.m_ParameterArray = parameterArray;
         }
         #region
         /// <summary>
@@ -158,9 +158,9 @@ namespace alvonor
         public string CommandText
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return mapping; }
+            get { return m_CommandText; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { mapping = value; }
+            set { m_CommandText = value; }
         }
 
         /// <summary>
@@ -169,9 +169,9 @@ namespace alvonor
         public CommandType CommandType
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return newStatus; }
+            get { return m_CommandType; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { newStatus = value; }
+            set { m_CommandType = value; }
         }
 
         /// <summary>
@@ -180,9 +180,9 @@ namespace alvonor
         public SQLiteParameter[] ParameterArray
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return m_Strategy; }
+            get { return m_ParameterArray; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { m_Strategy = value; }
+            set { m_ParameterArray = value; }
         }
 
         public string InsertSql { get => CommandText; set => CommandText = value; }

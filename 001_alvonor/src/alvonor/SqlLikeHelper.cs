@@ -23,9 +23,9 @@ namespace alvonor
             value = value.Replace(" ", "");
             // The reserved keywords ALLKey, NONEKey and MISKey are turned into a single space
             // rather than being used as search text.
-            var needreplaceStatus = value == KeywordHelper.ALLKey || value == KeywordHelper.NONEKey
+            var needReplace = value == KeywordHelper.ALLKey || value == KeywordHelper.NONEKey
               || value == KeywordHelper.MISKey;
-            if (needreplaceStatus)
+            if (needReplace)
                 return " ";
             return value;
         }
