@@ -5,45 +5,45 @@ using MySql.Data.MySqlClient;
 public static class MyMySqlParameterArrayExtensions
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void PrintCallParams(this System.Collections.Generic.List<MySql.Data.MySqlClient.MySqlParameter> instance, string connection)
+    public static void PrintCallParams(this System.Collections.Generic.List<MySql.Data.MySqlClient.MySqlParameter> paras, string connection)
     {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void PrintCallParams(this MySql.Data.MySqlClient.MySqlParameter[] task, string connection)
+    public static void PrintCallParams(this MySql.Data.MySqlClient.MySqlParameter[] paras, string connection)
     {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static bool GetReturnBool(this MySql.Data.MySqlClient.MySqlParameter[] i, string map = "@nReturn")
+    public static bool GetReturnBool(this MySql.Data.MySqlClient.MySqlParameter[] paras, string paramName = "@nReturn")
     {
 return true;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static string GetErrorInfo(this MySql.Data.MySqlClient.MySqlParameter[] def, string reg = "@sError")
+    public static string GetErrorInfo(this MySql.Data.MySqlClient.MySqlParameter[] paras, string paramName = "@sError")
     {
 return null;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static int GetReturnInt(this MySql.Data.MySqlClient.MySqlParameter[] last, string map)
+    public static int GetReturnInt(this MySql.Data.MySqlClient.MySqlParameter[] paras, string paramName)
     {
         return 0;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static string GetReturnString(this MySql.Data.MySqlClient.MySqlParameter[] init, string attr)
+    public static string GetReturnString(this MySql.Data.MySqlClient.MySqlParameter[] paras, string paramName)
     {
         return null;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static string GetStringParam(this MySql.Data.MySqlClient.MySqlParameter[] ident, string selection, string util = "")
+    public static string GetStringParam(this MySql.Data.MySqlClient.MySqlParameter[] paras, string paramName, string defaultValue = "")
     {
         return null;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static int GetInt32Param(this MySql.Data.MySqlClient.MySqlParameter[] v, string vis, int proc_offset = -1)
+    public static int GetInt32Param(this MySql.Data.MySqlClient.MySqlParameter[] paras, string paramName, int defaultValue = -1)
     {
         return 0;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static object GetParam(this MySql.Data.MySqlClient.MySqlParameter[] res, string result)
+    public static object GetParam(this MySql.Data.MySqlClient.MySqlParameter[] paras, string paramName)
     {
         return null;
     }

@@ -7,38 +7,38 @@ using System.Data.SqlClient;
 public static class SqlParameterArrayExtensions
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static bool GetReturnBool(this System.Data.SqlClient.SqlParameter[] value, string visitor = "@returnValue")
+    public static bool GetReturnBool(this System.Data.SqlClient.SqlParameter[] paras, string paramName = "@returnValue")
     {
 return true;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static int GetReturnInt(this System.Data.SqlClient.SqlParameter[] key, string result = "@returnValue")
+    public static int GetReturnInt(this System.Data.SqlClient.SqlParameter[] paras, string paramName = "@returnValue")
     {
         return 0;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static string GetReturnString(this System.Data.SqlClient.SqlParameter[] last, string counter = "@returnValue")
+    public static string GetReturnString(this System.Data.SqlClient.SqlParameter[] paras, string paramName = "@returnValue")
     {
         return null;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static string GetErrorInfo(this System.Data.SqlClient.SqlParameter[] param, string ivk = "@ErrorInfo")
+    public static string GetErrorInfo(this System.Data.SqlClient.SqlParameter[] paras, string paramName = "@ErrorInfo")
     {
         return null;
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static string GetStringParam(this System.Data.SqlClient.SqlParameter[] config, string cfg, string role = "")
+    public static string GetStringParam(this System.Data.SqlClient.SqlParameter[] paras, string paramName, string defaultValue = "")
     {
         return null;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static int GetInt32Param(this System.Data.SqlClient.SqlParameter[] spec, string connection, int dir_amount = -1)
+    public static int GetInt32Param(this System.Data.SqlClient.SqlParameter[] paras, string paramName, int defaultValue = -1)
     {
         return 0;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static object GetParam(this System.Data.SqlClient.SqlParameter[] ident, string visitor)
+    public static object GetParam(this System.Data.SqlClient.SqlParameter[] paras, string paramName)
     {
         return null;
     }
