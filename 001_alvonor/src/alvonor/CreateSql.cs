@@ -29,26 +29,26 @@ namespace alvonor
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public static string GetSelectSql<T>(string init, string counter)
+public static string GetSelectSql<T>(string init, string condition)
         {
 // The caller's condition text is appended after "where" as given, so it must be a complete SQL
 // predicate; an empty condition leaves a dangling "where".
-return string.Concat("select * from ", TableAttribute.Value<T>(init), " where ", counter);
+return string.Concat("select * from ", TableAttribute.Value<T>(init), " where ", condition);
 }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public static SqlModel GetInsertSqlModel<T>(T config, string caller, ERetunType proc = ERetunType.ReturnNormal)
+public static SqlModel GetInsertSqlModel<T>(T model, string caller, ERetunType returnType = ERetunType.ReturnNormal)
         {
-// Properties come from the runtime type of config, which may be a subclass of T, while table and
+// Properties come from the runtime type of model, which may be a subclass of T, while table and
 // key names come from T.
-Type type = config.GetType();
+Type type = model.GetType();
 StringBuilder filters = new StringBuilder();
 SqlModel sqlModel = new SqlModel();
 string value = TableAttribute.Value<T>(caller);
 string priName = TableAttribute.PriName<T>(caller);
 string getter = TableAttribute.IncrementGetter<T>(caller);
 // The primary key and the increment column are left out so the database assigns them; parameters
-// built by MoveTag skip the same two names, keeping columns and parameters aligned.
+// built by GetParameters skip the same two names, keeping columns and parameters aligned.
 Func<PropertyInfo, bool> func = (PropertyInfo p) => p.Name != priName && p.Name != getter;
 Func<PropertyInfo, bool> func2 = delegate(PropertyInfo p)
 {
@@ -62,29 +62,29 @@ select p).ToArray();
 UpdateBuilder.Check(type);
 filters.Append($"insert into {value}(");
 filters.Append(string.Join(",", properties.Select(func3))).Append(")values (");
-// Each column gets a parameter named "@" plus the property name, matching the names MoveTag
+// Each column gets a parameter named "@" plus the property name, matching the names GetParameters
 // creates.
 filters.Append(string.Join(",", properties.Select((PropertyInfo p) => "@" + p.Name))).Append(")");
 // Any mode other than ReturnNormal appends a second statement so the command returns the new
 // identity value.
-if (proc != ERetunType.ReturnNormal)
+if (returnType != ERetunType.ReturnNormal)
 {
 filters.Append(";select @@IDENTITY");
 }
 sqlModel.CommandText = filters.ToString();
-sqlModel.Parameters = MoveTag(caller, config);
+sqlModel.Parameters = GetParameters(caller, model);
 return sqlModel;
         }
         
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public static SqlModel GetUpdateSqlModel<T>(T i, string second, string res)
+public static SqlModel GetUpdateSqlModel<T>(T model, string second, string condition)
         {
 // The update text is "update <table> set <assignments> where <condition>", with the condition
 // appended as given.
 return new SqlModel
 {
-CommandText = string.Concat('u', 'p', 'd', 'a', 't', 'e', ' ') + string.Concat(TableAttribute.Value<T>(second) + " set " + UpdateBuilder.Create(i, second), " where ", res)
+CommandText = string.Concat('u', 'p', 'd', 'a', 't', 'e', ' ') + string.Concat(TableAttribute.Value<T>(second) + " set " + UpdateBuilder.Create(model, second), " where ", condition)
 };
 }
 
@@ -96,10 +96,10 @@ return "delete from " + TableAttribute.Value<T>(item);
 }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public static string GetRowsSelectSql<T>(string i, string reg)
+public static string GetRowsSelectSql<T>(string i, string condition)
         {
 // Counts non-null primary key values, which equals the row count when the key is never null.
-return "Select Count(" + TableAttribute.PriName<T>(i) + ") from " + TableAttribute.Value<T>(i) + " where " + reg;
+return "Select Count(" + TableAttribute.PriName<T>(i) + ") from " + TableAttribute.Value<T>(i) + " where " + condition;
 }
 
 /// <summary>
@@ -107,10 +107,10 @@ return "Select Count(" + TableAttribute.PriName<T>(i) + ") from " + TableAttribu
         /// </summary>
         /// <typeparam name="T">自定义对象.</typeparam>
         /// <param name="key"></param>
-        /// <param name="pol"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static SqlParameter[] MoveTag<T>(object key, T pol)
+        private static SqlParameter[] GetParameters<T>(object key, T model)
         {
             ArrayList arrayList = new ArrayList();
             // key is read as a table hint string; a non-string key turns into null here.
@@ -122,10 +122,10 @@ return "Select Count(" + TableAttribute.PriName<T>(i) + ") from " + TableAttribu
                 p.Name != "CacheKey" && p.Name != "TableName" &&
                 (getter == null || p.Name != getter) && (priName == null || p.Name != priName);
             Func<PropertyInfo, bool> select = p => p.Name != "CacheKey" && p.Name != "TableName";
-            var properties = pol.GetType().GetProperties().Where(p => select(p) && validate(p));
+            var properties = model.GetType().GetProperties().Where(p => select(p) && validate(p));
             foreach (PropertyInfo pi in properties)
             {
-                object value = pi.GetValue(pol, null);
+                object value = pi.GetValue(model, null);
                 if (value is Guid)
                 {
                     Guid guidId = (Guid)value;

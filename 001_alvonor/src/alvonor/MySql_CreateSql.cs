@@ -24,8 +24,8 @@ namespace alvonor
                 string priName = TableAttrDef.Get(p);
                 // Properties flagged as no-field are skipped, so they never appear in the column
                 // list.
-                bool discriminate = TableAttrDef.GetNoField(p) != null;
-                if (discriminate == false)
+                bool noField = TableAttrDef.GetNoField(p) != null;
+                if (noField == false)
                 {
                     ret.Append($"{priName},");
                 }
@@ -44,7 +44,7 @@ namespace alvonor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static MySql_SqlModel GetInsertSqlModel<T>(T ident, string token, ERetunType consumer = ERetunType.ReturnNormal)
+        public static MySql_SqlModel GetInsertSqlModel<T>(T model, string newKey, ERetunType returnType = ERetunType.ReturnNormal)
         {
             __Custominit();
             StringBuilder head = new StringBuilder();
@@ -54,30 +54,30 @@ namespace alvonor
             // The key property is looked up by the name in Constpri; a type without that property
             // makes pri null and the GetValue call throws.
             PropertyInfo pri = ty.GetProperty(Constpri);
-            object tan = pri.GetValue(ident);
-            // A missing key is filled with token only in ReturnNormal mode; any other mode returns
+            object priValue = pri.GetValue(model);
+            // A missing key is filled with newKey only in ReturnNormal mode; any other mode returns
             // null instead of a model, so callers must check for null.
-            if (tan == null)
+            if (priValue == null)
             {
-                if (consumer != ERetunType.ReturnNormal)
+                if (returnType != ERetunType.ReturnNormal)
                     return null;
                 // The assignment happens before the loop so the key parameter carries the new
                 // value, and it stays on the entity afterwards.
-                pri.SetValue(ident, token);
+                pri.SetValue(model, newKey);
             }
             head.Append($"insert into {tableName}(");
             tail.Append(" values(");
             foreach (PropertyInfo p in ty.GetProperties())
             {
                 string priName = TableAttrDef.Get(p);
-                bool discriminate = TableAttrDef.GetNoField(p) != null;
-                if (discriminate == false)
+                bool noField = TableAttrDef.GetNoField(p) != null;
+                if (noField == false)
                 {
                     head.Append($"{priName},");
                     tail.Append($"@{priName},");
                     // Parameter names mirror column names, so two properties mapped to one column
                     // would add a duplicate parameter name.
-                    MySqlParameter para = new MySqlParameter($"@{priName}", p.GetValue(ident));
+                    MySqlParameter para = new MySqlParameter($"@{priName}", p.GetValue(model));
                     paralist.Add(para);
                 }
             }
@@ -98,7 +98,7 @@ namespace alvonor
             return model;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static MySql_SqlModel GetUpdateSqlModel<T>(T reference, string caller, string util)
+        public static MySql_SqlModel GetUpdateSqlModel<T>(T model, string caller, string keyValue)
         {
             __Custominit();
             StringBuilder sb = new StringBuilder();
@@ -114,13 +114,13 @@ namespace alvonor
             {
                 string priName = TableAttrDef.Get(p);
 
-                bool discriminate = TableAttrDef.GetNoField(p) != null;
-                if (discriminate == false)
+                bool noField = TableAttrDef.GetNoField(p) != null;
+                if (noField == false)
                 {
                     // The trailing space before each comma means trimming leaves "... =@x " with a
                     // harmless space.
                     sb.Append($"{priName}=@{priName} ,");
-                    MySqlParameter para = new MySqlParameter($"@{priName}", p.GetValue(reference));
+                    MySqlParameter para = new MySqlParameter($"@{priName}", p.GetValue(model));
                     paralist.Add(para);
                 }
             }
@@ -129,9 +129,9 @@ namespace alvonor
                 sb.Remove(sb.Length - 1, 1);
             }
             sb.AppendLine($" where {Constpri}=@where_pri ");
-            // The key value comes from util, not from the entity, so the row updated is whichever
-            // util names.
-            paralist.Add(new MySqlParameter("@where_pri", util));
+            // The key value comes from keyValue, not from the entity, so the row updated is whichever
+            // keyValue names.
+            paralist.Add(new MySqlParameter("@where_pri", keyValue));
             string commandText = sb.ToString();
             MySql_SqlModel model = new MySql_SqlModel();
             model.Setting(commandText, CommandType.Text, paralist.ToArray());
@@ -141,18 +141,18 @@ namespace alvonor
         internal static MySql_CreateSql FindDescriptor;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetDeleteSql<T>(string first)
+        public static string GetDeleteSql<T>(string keyValue)
         {
-            __Refresh(first);
+            __Refresh(keyValue);
             // The key is quoted and escaped into the text rather than bound; a null key becomes an
             // empty string and matches only rows whose key is empty.
             StringBuilder sb = new StringBuilder("delete from " + tableName + " " +
-                " where " + Constpri + "='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(first ?? "") + "' ");
+                " where " + Constpri + "='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(keyValue ?? "") + "' ");
             return sb.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static MySql_SqlModel GetLogicDeleteSqlModel<T>(int firstlength, int resultcounter = 1)
+        public static MySql_SqlModel GetLogicDeleteSqlModel<T>(int count, int firstIndex = 1)
         {
             __Custominit();
             StringBuilder sb = new StringBuilder();
@@ -160,12 +160,12 @@ namespace alvonor
 
             sb.Append($"update {tableName} set ");
             string param = "";
-            // Parameter names start at resultcounter, so several models in one batch can use
-            // distinct names; with firstlength of 2 and resultcounter 1 the names are @zt1 and
+            // Parameter names start at firstIndex, so several models in one batch can use
+            // distinct names; with count of 2 and firstIndex 1 the names are @zt1 and
             // @zt2.
-            for (int i = 0; i < firstlength; i++)
+            for (int i = 0; i < count; i++)
             {
-                param = $"@zt{resultcounter + i}";
+                param = $"@zt{firstIndex + i}";
                 // Assignments after the first are set off by a comma.
                 sb.Append((i == 0 ? "" : ",") + "dbc_iszhx=" + param);
                 MySqlParameter para = new MySqlParameter(param, 1);
@@ -190,8 +190,8 @@ namespace alvonor
             foreach (var p in tn.GetProperties())
             {
                 string priName = TableAttrDef.Get(p);
-                bool discriminate = TableAttrDef.GetNoField(p) != null;
-                if (discriminate == false)
+                bool noField = TableAttrDef.GetNoField(p) != null;
+                if (noField == false)
                 {
                     ret.Append($"{priName},");
                 }
@@ -204,7 +204,7 @@ namespace alvonor
             return ret.ToString();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static MySqlParameter[] PushTag<T>(object instance, T selection)
+        private static MySqlParameter[] GetPrimaryKeyParameter<T>(object instance, T selection)
         {
             MySqlParameter ret = new MySqlParameter();
             PropertyInfo pri = typeof(T).GetProperty(Constpri);
@@ -212,10 +212,10 @@ namespace alvonor
             // name for the parameter.
             string priName = TableAttrDef.GetNotNull(pri);
             string paraname = "@" + priName;
-            object vt = pri.GetValue(instance);
+            object value = pri.GetValue(instance);
 
             ret.ParameterName = paraname;
-            ret.Value = vt;
+            ret.Value = value;
 
             return new MySqlParameter[] { ret };
         }
