@@ -12,59 +12,59 @@ namespace alvonor
         /// <summary>
         /// Starts as null; nothing shown here assigns it.
         /// </summary>
-        private BaseDAL<T> _Tag = null;
+        private BaseDAL<T> _Dal = null;
 
         
         internal static object ForgotInfo;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Add(T config, string reg)
+        public bool Add(T model, string reg)
         {
      return true;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int Add<M>(M i, string connection, ERetunType template = ERetunType.ReturnNormal)
+        public int Add<M>(M model, string connection, ERetunType returnType = ERetunType.ReturnNormal)
         {
                   return 0;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int AddReturnId(T last, string token)
+        public int AddReturnId(T model, string token)
         {
                   return 0;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool AddList(List<T> list, string cfg)
+        public bool AddList(List<T> models, string cfg)
         {
                 return true;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Update(T instance, string caller)
+        public bool Update(T model, string caller)
         {
                   return true;
         }
        [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Update<M>(M last, string cfg)
+        public bool Update<M>(M model, string cfg)
         {
             return true;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Update(T info, string second, string control, params SqlParameter[] paras)
+        public bool Update(T model, string second, string condition, params SqlParameter[] paras)
         {
      return true;
         }
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Update<M>(M v, string second, string dic, params SqlParameter[] paras)
+        public bool Update<M>(M model, string second, string condition, params SqlParameter[] paras)
         {
 
             return true;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool UpdateList(List<T> task, string selection)
+        public bool UpdateList(List<T> models, string selection)
         {
                 return true;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Delete(int task)
+        public bool Delete(int id)
         {
                return true;
         }

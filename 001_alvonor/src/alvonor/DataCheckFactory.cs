@@ -26,18 +26,18 @@ namespace alvonor
         /// <param name="dt"></param>
         /// <param name="fieldName"></param>
         [MethodImpl(MethodImplOptions.NoInlining)] [Conditional("DEBUG")] [Conditional("TRACE")]
-        public static void DoIdFieldReceved(DataTable init, List<string> vis)
+        public static void DoIdFieldReceved(DataTable dt, List<string> fieldName)
         {
             // The check looks at the supplied name list, not at the table, and is case-sensitive.
             // If the table already has an "id" column that the list omits, Columns.Add throws
             // DuplicateNameException. A null list or table throws as well.
-            if (!vis.Contains("id"))
+            if (!fieldName.Contains("id"))
             {
                 var col = new DataColumn("id", typeof(string));
                 // The "isPrivate" = "1" mark tells later code that this id column was added here
                 // and did not come from the source data.
                 col.ExtendedProperties.Add("isPrivate", "1");
-                init.Columns.Add(col);
+                dt.Columns.Add(col);
             }
         }
 
@@ -65,10 +65,10 @@ namespace alvonor
         /// "Id". A table with no columns tags nothing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)] [Conditional("TRACE")] [Conditional("DEBUG")]
-        public static void DoDartyCheck(DataTable asset)
+        public static void DoDartyCheck(DataTable dt)
         {
             var commands = new[] { "id"}; 
-            foreach (DataColumn col in asset.Columns)
+            foreach (DataColumn col in dt.Columns)
             {
                 var filed = col.ColumnName;
                 if (!commands.Contains(filed))

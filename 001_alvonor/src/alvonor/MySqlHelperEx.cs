@@ -78,15 +78,15 @@ namespace alvonor
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool ExecuteTransSimple(Action<IDbCommand, MySql_SqlModel> m_Visitor, string state = "")
+        public static bool ExecuteTransSimple(Action<IDbCommand, MySql_SqlModel> action, string state = "")
         {
             return ExecuteTrans(cmd =>
             {
                 try
                 {
-                    // The visitor always receives a null model, and its exceptions give false and a
+                    // The action always receives a null model, and its exceptions give false and a
                     // rollback like those of the list overloads.
-                    m_Visitor(cmd, null);
+                    action(cmd, null);
                     return true;
                 }
                 catch (Exception ex)
@@ -116,11 +116,11 @@ namespace alvonor
             return MySqlHelper.TryConnect(spec, ref visitor);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int ExecuteNonQuery(string res, CommandType cont, params MySqlParameter[] vparams)
+        public static int ExecuteNonQuery(string commandText, CommandType commandType, params MySqlParameter[] vparams)
         {
             // The instance, connection and extra arguments are ignored; only command type and
             // parameters are applied.
-            MySqlCommand cmd = SortTag(null, null, cont, null, vparams);
+            MySqlCommand cmd = CreateCommand(null, null, commandType, null, vparams);
             int val = 0;
             try
             {
@@ -128,7 +128,7 @@ namespace alvonor
                 // is attached there.
                 cmd.Cmdname();
                 cmd.Cmdconnect();
-                cmd.CommandText = res;
+                cmd.CommandText = commandText;
                 val = cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -146,14 +146,14 @@ namespace alvonor
             return val;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static object ExecuteScalar(string instance, CommandType reg, params MySqlParameter[] vparams)
+        public static object ExecuteScalar(string commandText, CommandType commandType, params MySqlParameter[] vparams)
         {
-            MySqlCommand cmd = SortTag(null, null, reg, null, vparams);
+            MySqlCommand cmd = CreateCommand(null, null, commandType, null, vparams);
             try
             {
                 cmd.Cmdname();
                 cmd.Cmdconnect();
-                cmd.CommandText = instance;
+                cmd.CommandText = commandText;
                 object ret = cmd.ExecuteScalar();
                 return ret;
             }
@@ -167,14 +167,14 @@ namespace alvonor
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static MySqlDataReader ExecuteReader(string v, CommandType pol, params MySqlParameter[] vparams)
+        public static MySqlDataReader ExecuteReader(string commandText, CommandType commandType, params MySqlParameter[] vparams)
         {
-            MySqlCommand cmd = SortTag(v, MySqlHelper.ConnectionString, pol, null, vparams);
+            MySqlCommand cmd = CreateCommand(commandText, MySqlHelper.ConnectionString, commandType, null, vparams);
             try
             {
                 cmd.Cmdname();
                 cmd.Cmdconnect();
-                cmd.CommandText = v;
+                cmd.CommandText = commandText;
                 // With CloseConnection the connection closes when the caller disposes the reader;
                 // there is no Bye on success, so the caller owns the reader and must close it.
                 return cmd.ExecuteReader(CommandBehavior.CloseConnection);
@@ -186,14 +186,14 @@ namespace alvonor
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static DataTable GetDataTable(string setup, CommandType b, params MySqlParameter[] vparams)
+        public static DataTable GetDataTable(string commandText, CommandType commandType, params MySqlParameter[] vparams)
         {
-            MySqlCommand cmd = SortTag(setup, MySqlHelper.ConnectionString, b, null, vparams);
+            MySqlCommand cmd = CreateCommand(commandText, MySqlHelper.ConnectionString, commandType, null, vparams);
             try
             {
                 cmd.Cmdname();
                 cmd.Cmdconnect();
-                cmd.CommandText = setup;
+                cmd.CommandText = commandText;
                 using (MySqlDataAdapter Mysda = new MySqlDataAdapter(cmd))
                 {
                     DataSet ds = new DataSet();
@@ -221,14 +221,14 @@ namespace alvonor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static DataSet GetDataSet(string last, CommandType cfg, params MySqlParameter[] vParams)
+        public static DataSet GetDataSet(string commandText, CommandType commandType, params MySqlParameter[] vParams)
         {
-            MySqlCommand cmd = SortTag(last, MySqlHelper.ConnectionString, cfg, null, vParams);
+            MySqlCommand cmd = CreateCommand(commandText, MySqlHelper.ConnectionString, commandType, null, vParams);
             try
             {
                 cmd.Cmdname();
                 cmd.Cmdconnect();
-                cmd.CommandText = last;
+                cmd.CommandText = commandText;
                 using (MySqlDataAdapter da = new MySqlDataAdapter(cmd))
                 {
                     DataSet ds = new DataSet();
@@ -255,16 +255,16 @@ namespace alvonor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static MySqlCommand SortTag(
+        private static MySqlCommand CreateCommand(
             object instance,
-            object pol,
-            CommandType res,
+            object connection,
+            CommandType commandType,
             object t2,
             params MySqlParameter[] vParams)
         {
             MySqlCommand mycmd = new MySqlCommand();
 
-            mycmd.CommandType = res;
+            mycmd.CommandType = commandType;
             if (vParams != null)
             {
                 foreach (MySqlParameter item in vParams)

@@ -20,10 +20,10 @@ namespace alvonor
         /// <summary>
         /// Only objects of xtype 'FN' are listed; other function xtypes are not included.
         /// </summary>
-        public static List<string> GetFuncList(string asset)
+        public static List<string> GetFuncList(string connectionString)
         {
             string sql = @"SELECT name FROM sysobjects WHERE xtype='FN'";
-            using (SqlConnection connection = new SqlConnection(asset))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand(sql, connection);
@@ -33,8 +33,8 @@ namespace alvonor
                 // The adapter still uses the same command object after Dispose, and the query runs
                 // on the open connection.
                 command.Dispose();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 foreach (DataRow row in rows.Rows)
                 {
                     list.Add((row["name"]).ToString());
@@ -43,30 +43,30 @@ namespace alvonor
             }
         }
 
-        public static bool ExistFuncName(string init, string result)
+        public static bool ExistFuncName(string connectionString, string name)
         {
             // The match is exact and case-sensitive, and every call queries the whole list again.
-            return GetFuncList(init).Any(p => p == result);
+            return GetFuncList(connectionString).Any(p => p == name);
         }
 
-        public static List<string> GetFuncParams(string spec, string connection)
+        public static List<string> GetFuncParams(string name, string connectionString)
         {
             string sql = @"select B.name from sys.all_sql_modules as A 
                            inner join
                            sys.all_parameters as B on(A.object_id = B.object_id)
                            where A.object_id = OBJECT_ID(@name)";
-            using (SqlConnection connection_1 = new SqlConnection(connection))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
-                connection_1.Open();
-                SqlCommand command = new SqlCommand(sql, connection_1);
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
                 command.CommandType = CommandType.Text;
                 // A null name is sent as an empty string, since AddWithValue with null would leave
                 // the parameter without a value.
-                command.Parameters.AddWithValue("@name", spec ?? string.Empty);
+                command.Parameters.AddWithValue("@name", name ?? string.Empty);
                 List<string> list = new List<string>();
                 DataTable rows = new DataTable();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 foreach (DataRow row in rows.Rows)
                 {
                     list.Add((row["name"]).ToString());
@@ -75,7 +75,7 @@ namespace alvonor
             }
         }
 
-        public static string GetFuncDefineText(string def, string pol)
+        public static string GetFuncDefineText(string name, string connectionString)
         {
             string sql = @"select C.text from sys.all_sql_modules as A 
                             inner join 
@@ -83,17 +83,17 @@ namespace alvonor
                             inner join 
                             sys.syscomments as C on(B.object_id = C.id)
                             where A.object_id = OBJECT_ID(@name)";
-            using (SqlConnection connection = new SqlConnection(pol))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand(sql, connection);
                 command.CommandType = CommandType.Text;
-                command.Parameters.AddWithValue("@name", def ?? string.Empty);
+                command.Parameters.AddWithValue("@name", name ?? string.Empty);
                 StringBuilder builder = new StringBuilder();
                 //用DataTable的原因是，视图返回的行可以有多行(换行)
                 DataTable rows = new DataTable();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 foreach (DataRow row in rows.Rows)
                 {
                     builder.AppendLine((row["text"]).ToString());
@@ -102,7 +102,7 @@ namespace alvonor
             }
         }
 
-        public static string GetFuncTextMd5Id(string res, string caller)
+        public static string GetFuncTextMd5Id(string name, string connectionString)
         {
             string sql = @"select C.text from sys.all_sql_modules as A 
                             inner join 
@@ -110,17 +110,17 @@ namespace alvonor
                             inner join 
                             sys.syscomments as C on(B.object_id = C.id)
                             where A.object_id = OBJECT_ID(@name)";
-            using (SqlConnection connection = new SqlConnection(caller))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand(sql, connection);
                 command.CommandType = CommandType.Text;
-                command.Parameters.AddWithValue("@name", res ?? string.Empty);
+                command.Parameters.AddWithValue("@name", name ?? string.Empty);
                 StringBuilder builder = new StringBuilder();
                 //用DataTable的原因是，视图返回的行可以有多行(换行)
                 DataTable rows = new DataTable();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 foreach (DataRow row in rows.Rows)
                 {
                     builder.AppendLine((row["text"]).ToString());
@@ -135,10 +135,10 @@ namespace alvonor
 
         #region 存储过程
 
-        public static List<string> GetProcedureList(string first)
+        public static List<string> GetProcedureList(string connectionString)
         {
             string sql = @"SELECT name FROM sysobjects WHERE xtype='P'";
-            using (SqlConnection connection = new SqlConnection(first))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand(sql, connection);
@@ -146,8 +146,8 @@ namespace alvonor
                 List<string> list = new List<string>();
                 DataTable rows = new DataTable();
                 command.Dispose();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 foreach (DataRow row in rows.Rows)
                 {
                     list.Add((row["name"]).ToString());
@@ -156,28 +156,28 @@ namespace alvonor
             }
         }
 
-        public static bool ExistProcedureName(string info, string counter)
+        public static bool ExistProcedureName(string connectionString, string name)
         {
             // The match is exact and case-sensitive, and every call queries the whole list again.
-            return GetProcedureList(info).Any(p => p == counter);
+            return GetProcedureList(connectionString).Any(p => p == name);
         }
 
-        public static List<string> GetProcedureParams(string info, string cust)
+        public static List<string> GetProcedureParams(string name, string connectionString)
         {
             string sql = @"select B.name from sys.all_sql_modules as A 
                            inner join
                            sys.all_parameters as B on(A.object_id = B.object_id)
                            where A.object_id = OBJECT_ID(@name)";
-            using (SqlConnection connection_1 = new SqlConnection(cust))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
-                connection_1.Open();
-                SqlCommand command = new SqlCommand(sql, connection_1);
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
                 command.CommandType = CommandType.Text;
-                command.Parameters.AddWithValue("@name", info ?? string.Empty);
+                command.Parameters.AddWithValue("@name", name ?? string.Empty);
                 List<string> list = new List<string>();
                 DataTable rows = new DataTable();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 foreach (DataRow row in rows.Rows)
                 {
                     list.Add((row["name"]).ToString());
@@ -186,7 +186,7 @@ namespace alvonor
             }
         }
 
-        public static string GetProcedureDefineText(string asset, string ord)
+        public static string GetProcedureDefineText(string name, string connectionString)
         {
             string sql = @"select C.text from sys.all_sql_modules as A 
                             inner join 
@@ -194,17 +194,17 @@ namespace alvonor
                             inner join 
                             sys.syscomments as C on(B.object_id = C.id)
                             where A.object_id = OBJECT_ID(@name)";
-            using (SqlConnection connection = new SqlConnection(ord))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand(sql, connection);
                 command.CommandType = CommandType.Text;
-                command.Parameters.AddWithValue("@name", asset ?? string.Empty);
+                command.Parameters.AddWithValue("@name", name ?? string.Empty);
                 StringBuilder builder = new StringBuilder();
                 //用DataTable的原因是，视图返回的行可以有多行(换行)
                 DataTable rows = new DataTable();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 foreach (DataRow row in rows.Rows)
                 {
                     builder.AppendLine((row["text"]).ToString());
@@ -213,7 +213,7 @@ namespace alvonor
             }
         }
 
-        public static string GetProcedureTextMd5Id(string task, string cfg)
+        public static string GetProcedureTextMd5Id(string name, string connectionString)
         {
             string sql = @"select C.text from sys.all_sql_modules as A 
                             inner join 
@@ -221,17 +221,17 @@ namespace alvonor
                             inner join 
                             sys.syscomments as C on(B.object_id = C.id)
                             where A.object_id = OBJECT_ID(@name)";
-            using (SqlConnection connection = new SqlConnection(cfg))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand(sql, connection);
                 command.CommandType = CommandType.Text;
-                command.Parameters.AddWithValue("@name", task ?? string.Empty);
+                command.Parameters.AddWithValue("@name", name ?? string.Empty);
                 StringBuilder builder = new StringBuilder();
                 //用DataTable的原因是，视图返回的行可以有多行(换行)
                 DataTable rows = new DataTable();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 foreach (DataRow row in rows.Rows)
                 {
                     builder.AppendLine((row["text"]).ToString());
@@ -246,11 +246,11 @@ namespace alvonor
 
         #region 表结构
 
-        public static List<string> GetTableList(string res)
+        public static List<string> GetTableList(string connectionString)
         {
             // Only user tables of type 'U' are listed; just the name column is read.
             string sql = @"SELECT * FROM sys.objects WHERE type='U'";
-            using (SqlConnection connection = new SqlConnection(res))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand(sql, connection);
@@ -258,8 +258,8 @@ namespace alvonor
                 List<string> list = new List<string>();
                 DataTable rows = new DataTable();
                 command.Dispose();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 foreach (DataRow row in rows.Rows)
                 {
                     list.Add((row["name"]).ToString());
@@ -269,13 +269,13 @@ namespace alvonor
         }
 
 
-        public static bool ExistTableName(string i, string attr)
+        public static bool ExistTableName(string connectionString, string name)
         {
             // The match is exact and case-sensitive, and every call queries the whole list again.
-            return GetTableList(i).Any(p => p == attr);
+            return GetTableList(connectionString).Any(p => p == name);
         }
 
-        public static JObject GetTableRemarkDct(string i)
+        public static JObject GetTableRemarkDct(string connectionString)
         {
             string sql = @"SELECT A.name AS table_name,
                               B.name AS column_name,
@@ -285,15 +285,15 @@ namespace alvonor
                               ON B.object_id = A.object_id 
                               LEFT JOIN sys.extended_properties C 
                               ON C.major_id = B.object_id AND C.minor_id = B.column_id";
-            using (SqlConnection connection = new SqlConnection(i))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand(sql, connection);
                 command.CommandType = CommandType.Text;
                 //用DataTable的原因是，视图返回的行可以有多行(换行)
                 DataTable rows = new DataTable();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 JObject dict_1 = new JObject();
                 foreach (DataRow row in rows.Rows)
                 {
@@ -315,17 +315,17 @@ namespace alvonor
         /// <summary>
         /// 获取表的备注
         /// </summary>
-        /// <param name="i">连接字符串</param>
-        /// <param name="b">表名_字段名</param>
+        /// <param name="connectionString">连接字符串</param>
+        /// <param name="key">表名_字段名</param>
         /// <returns>备注</returns>
-        public static string GetTableRemark(string i, string b)
+        public static string GetTableRemark(string connectionString, string key)
         {
             // The remark dictionary is rebuilt from the database on every call, so calling this
             // for many columns costs one full query each time.
-            JObject dict = GetTableRemarkDct(i);
-            if (dict.ContainsKeyNoCase(b) == true)
+            JObject dict = GetTableRemarkDct(connectionString);
+            if (dict.ContainsKeyNoCase(key) == true)
             {
-                return dict.NewtonGetFromNoKeyCase(b)["column_description"].ToString();
+                return dict.NewtonGetFromNoKeyCase(key)["column_description"].ToString();
             }
             else
             {
@@ -337,10 +337,10 @@ namespace alvonor
         /// <summary>
         /// 获取表字段结构
         /// </summary>
-        /// <param name="reference">表名</param>
-        /// <param name="result">连接字符串</param>
+        /// <param name="tableName">表名</param>
+        /// <param name="connectionString">连接字符串</param>
         /// <returns></returns>
-        public static List<FieldMetaModel> GetTableFieldMetaList(string reference, string result)
+        public static List<FieldMetaModel> GetTableFieldMetaList(string tableName, string connectionString)
         {
             List<FieldMetaModel> list = new List<FieldMetaModel>();
             // isRemark is 1 when the column name matches a primary-key column, 2 when it matches
@@ -365,16 +365,16 @@ namespace alvonor
                          left join
                          sys.all_parameters as E on(E.object_id = D.object_id and E.parameter_id = C.column_id)
                          where D.object_id = OBJECT_ID(@name) and E.parameter_id is Null";
-            using (SqlConnection connection = new SqlConnection(result))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand(sql, connection);
                 command.CommandType = CommandType.Text;
-                command.Parameters.AddWithValue("@name", reference ?? string.Empty);
+                command.Parameters.AddWithValue("@name", tableName ?? string.Empty);
                 //用DataTable的原因是，视图返回的行可以有多行(换行)
                 DataTable rows = new DataTable();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 foreach (DataRow row in rows.Rows)
                 {
                     FieldMetaModel fieldModel = new FieldMetaModel()
@@ -397,11 +397,11 @@ namespace alvonor
 
         #region 视图
 
-        public static List<string> GetViewList(string instance)
+        public static List<string> GetViewList(string connectionString)
         {
             string sql = @"SELECT name FROM sysobjects WHERE xtype='V'";
 
-            using (SqlConnection connection = new SqlConnection(instance))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand(sql, connection);
@@ -409,8 +409,8 @@ namespace alvonor
                 List<string> list = new List<string>();
                 DataTable rows = new DataTable();
                 command.Dispose();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 foreach (DataRow row in rows.Rows)
                 {
                     list.Add((row["name"]).ToString());
@@ -423,14 +423,14 @@ namespace alvonor
         /// Progress is reported through the callback: a blue start message, then a green message
         /// per source row and per column; the index in those messages counts source rows from 1.
         /// </summary>
-        public static List<FieldMetaModel> GetViewFieldMetaModelList(string setup, string attr, Action<String, Color> filter)
+        public static List<FieldMetaModel> GetViewFieldMetaModelList(string connectionString, string viewName, Action<String, Color> progress)
         {
             Int32 index = 1;
-            filter.NewtonInvoke("开始[" + attr + "]视图分析,属性,筛选,导出", Color.Blue);
+            progress.NewtonInvoke("开始[" + viewName + "]视图分析,属性,筛选,导出", Color.Blue);
 
             String SqlViewInfo = "select * from syscomments where id = OBJECT_ID(@view)";
-            SqlDataAdapter adapterViewInfo = new SqlDataAdapter(SqlViewInfo, setup);
-            adapterViewInfo.SelectCommand.Parameters.AddWithValue("@view", attr ?? string.Empty);
+            SqlDataAdapter adapterViewInfo = new SqlDataAdapter(SqlViewInfo, connectionString);
+            adapterViewInfo.SelectCommand.Parameters.AddWithValue("@view", viewName ?? string.Empty);
             DataTable realViewInfo = new DataTable();
             // Each of the three queries here gets a one-hour command timeout, while the other
             // methods keep the default.
@@ -454,8 +454,8 @@ namespace alvonor
                            left join
                            sys.columns as D on(A.object_id = D.object_id and C.name = D.name)
                            where A.object_id = OBJECT_ID(@view)  and D.column_id is not Null";
-            SqlDataAdapter adapter = new SqlDataAdapter(Sql, setup);
-            adapter.SelectCommand.Parameters.AddWithValue("@view", attr ?? string.Empty);
+            SqlDataAdapter adapter = new SqlDataAdapter(Sql, connectionString);
+            adapter.SelectCommand.Parameters.AddWithValue("@view", viewName ?? string.Empty);
             DataTable realSqlTableInfo = new DataTable();
             adapter.SelectCommand.CommandTimeout = 3600;
             adapter.Fill(realSqlTableInfo);
@@ -463,21 +463,21 @@ namespace alvonor
             //3 获取字段
             foreach (DataRow dataRow in realSqlTableInfo.Rows)
             {
-                filter.NewtonInvoke("开始检索视图[" + attr + "]的字段属性[" + FormatInfo(index, dataRow["viewname"].ToString()) + "]", Color.Green);
+                progress.NewtonInvoke("开始检索视图[" + viewName + "]的字段属性[" + FormatInfo(index, dataRow["viewname"].ToString()) + "]", Color.Green);
 
                 String SqlViewFieldPropertyInfo = "SELECT *,TYPE_NAME(user_type_id) AS type_name FROM sys.all_columns WHERE object_id = OBJECT_ID(@view)";
                 // The "tablename" of the row above is a column name of the view, so @table picks
                 // that column.
                 String sql = SqlViewFieldPropertyInfo + " and name = @table";
-                SqlDataAdapter SqlDataAdapterViewFieldPropertyInfo = new SqlDataAdapter(sql, setup);
-                SqlDataAdapterViewFieldPropertyInfo.SelectCommand.Parameters.AddWithValue("@view", attr ?? string.Empty);
+                SqlDataAdapter SqlDataAdapterViewFieldPropertyInfo = new SqlDataAdapter(sql, connectionString);
+                SqlDataAdapterViewFieldPropertyInfo.SelectCommand.Parameters.AddWithValue("@view", viewName ?? string.Empty);
                 SqlDataAdapterViewFieldPropertyInfo.SelectCommand.Parameters.AddWithValue("@table", dataRow["tablename"].ToString());
                 DataTable realViewFieldProperty = new DataTable();
                 SqlDataAdapterViewFieldPropertyInfo.SelectCommand.CommandTimeout = 3600;
                 SqlDataAdapterViewFieldPropertyInfo.Fill(realViewFieldProperty);
                 foreach (DataRow row in realViewFieldProperty.Rows)
                 {
-                    filter.NewtonInvoke("检索视图[" + attr + "]的字段属性[" + FormatInfo(index, dataRow["viewname"].ToString()) + "],字段[" + GetDataRowName(row) + "]", Color.Green);
+                    progress.NewtonInvoke("检索视图[" + viewName + "]的字段属性[" + FormatInfo(index, dataRow["viewname"].ToString()) + "],字段[" + GetDataRowName(row) + "]", Color.Green);
 
                     // Columns with a null type, length, nullability or name are skipped instead of
                     // failing in Convert; IsKey is always false and IsIdentity is never set for
@@ -501,11 +501,11 @@ namespace alvonor
             return columnList;
         }
 
-        public static JObject GetViewDefineDct(string def)
+        public static JObject GetViewDefineDct(string viewName)
         {
             // The name is embedded as a quoted literal rather than a parameter, so single quotes
             // are doubled; for example O'Neil becomes 'O''Neil'.
-            String strWhere = "'" + (def ?? string.Empty).Replace("'", "''") + "'";
+            String strWhere = "'" + (viewName ?? string.Empty).Replace("'", "''") + "'";
             JObject dict = new JObject();
             String sqlText = @"select B.name,A.text from syscomments as A 
                                left join  
@@ -513,7 +513,7 @@ namespace alvonor
                                where id=OBJECT_ID(" + strWhere + " ) order by A.colid";
             // The same string is passed both as the name inside the SQL and as the first argument
             // of _SelectDataSet.
-            DataTable tableInfo = _SelectDataSet(def, sqlText).Tables[0];
+            DataTable tableInfo = _SelectDataSet(viewName, sqlText).Tables[0];
             foreach (DataRow row in tableInfo.Rows)
             {
                 JObject sub = dict[row["name"].ToString()] as JObject ?? JObjectExtension.CreateFix();
@@ -533,20 +533,20 @@ namespace alvonor
 
         #region 数据库
 
-        public static List<string> GetDataBaseList(string i)
+        public static List<string> GetDataBaseList(string connectionString)
         {
             List<string> list = new List<string>();
             // Every database on the server is listed in name order, whatever database the
             // connection string points at.
             string sql = "select name from master.dbo.sysdatabases order by name";
-            using (SqlConnection connection = new SqlConnection(i))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand(sql, connection);
                 command.CommandType = CommandType.Text;
                 DataTable rows = new DataTable();
-                SqlDataAdapter definition = new SqlDataAdapter(command);
-                definition.Fill(rows);
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(rows);
                 foreach (DataRow row in rows.Rows)
                 {
                     list.Add((row["name"]).ToString());
