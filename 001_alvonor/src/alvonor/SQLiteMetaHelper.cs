@@ -27,7 +27,7 @@ namespace alvonor
         /// <param name="tableName">表名</param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<FieldMetaModel> GetTableFieldMetaList(string init)
+        public static List<FieldMetaModel> GetTableFieldMetaList(string tableName)
         {
             //数据结果集   
             List<FieldMetaModel> fieldMetaList = new List<FieldMetaModel>();

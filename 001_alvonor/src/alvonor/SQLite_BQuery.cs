@@ -19,14 +19,14 @@ namespace alvonor
         /// <summary>
         /// 进行实体操作时的缓冲列表，只有设置启用缓冲该列表才起作用
         /// </summary>
-        private SHeaderCookies m_List;
+        private SHeaderCookies m_HeaderCookies;
         /// <summary>
         /// 进行实体操作时的缓冲列表，只有设置启用缓冲该列表才起作用
         /// </summary>
         public SHeaderCookies HeaderCookies 
         {
-            get { return m_List ?? (m_List = new SHeaderCookies()); }
-            set { m_List = value; }
+            get { return m_HeaderCookies ?? (m_HeaderCookies = new SHeaderCookies()); }
+            set { m_HeaderCookies = value; }
 
         }
         /// <summary>
@@ -37,7 +37,7 @@ namespace alvonor
         public virtual bool SetHeadCookies(SHeaderCookies headerCookies) {
             if (headerCookies == null) return false;
 
-            this.m_List = headerCookies;
+            this.m_HeaderCookies = headerCookies;
             return true;
         }
         /// <summary>
