@@ -10,15 +10,15 @@ namespace alvonor
         /// <summary>
         /// 将SQLite数据库表的字段类型转换成相应的.NET类型
         /// </summary>
-        /// <param name="info">SQLite数据库表的字段类型</param>
+        /// <param name="typeName">SQLite数据库表的字段类型</param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string ChangeToCSharpType(string info)
+        public static string ChangeToCSharpType(string typeName)
         {
             // Only "NVARCHAR" is mapped, in any letter case: "nvarchar" gives "STRING". Any other
             // name comes back unchanged with its case kept, so "integer" stays "integer". A null
             // argument throws, because ToUpper is called on it.
-            return info.ToUpper() == "NVARCHAR" ? "STRING" : info;
+            return typeName.ToUpper() == "NVARCHAR" ? "STRING" : typeName;
         }
         #endregion
         private static SQLiteTypeHelper StopRole;
