@@ -31,17 +31,17 @@ namespace app
 		/// <summary>
 		/// 采集
 		/// </summary>
-		/// <param name="value"></param>
+		/// <param name="goodsLines"></param>
 		/// <returns></returns>
-		public async Task DoCollectAsync(List<string> value)
+		public async Task DoCollectAsync(List<string> goodsLines)
 		{
 			_reset();
-			for (var i = 0; i < value.Count; i++)
+			for (var i = 0; i < goodsLines.Count; i++)
 			{
 				if (_hasStop) break;
 				try
 				{
-					await this._DoCollectOneProduct(value[i], i + 1);
+					await this._DoCollectOneProduct(goodsLines[i], i + 1);
 				}
 				catch (Exception e)
 				{
@@ -56,25 +56,25 @@ namespace app
 		/// Collects one product, retrying up to three times; a retry asks again for the page that
 		/// failed (the cursor is kept), and each failure calls NeedLogin before trying again.
 		/// </summary>
-		public async Task _DoCollectOneProduct(string init, int flagstoken)
+		public async Task _DoCollectOneProduct(string goodsLine, int index)
 		{
-			this._current = flagstoken;
+			this._current = index;
 			this._action = "goods_id";
 			// Only the first non-empty piece of the input line, split on ALLOT_PATTERN, is used as
 			// the goods id.
-			string value = init.Split(ALLOT_PATTERN, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault();
+			string goodsId = goodsLine.Split(ALLOT_PATTERN, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault();
 
 			int maxtry = 3;
 			this._countnum = 0;
 			PddCommentParam param = new PddCommentParam();
-			param.goods_id = value;
+			param.goods_id = goodsId;
 
 			while (maxtry-- > 0)
 			{
 				try
 				{
-					var getsrt = SetupJson(param);
-					var content = await HttpUtils.HttpPostJson(JSON_URL, getsrt);
+					var requestJson = SetupJson(param);
+					var content = await HttpUtils.HttpPostJson(JSON_URL, requestJson);
 
 					var lres = JObject.Parse(content);
 					var lblock = lres["goodsEvaList"] as JArray;
@@ -82,7 +82,7 @@ namespace app
 					{
 						throw new Exception("评论块未找到" + nameof(lres) + content);
 					}
-					await this.AwakeAnnotation(lblock, value);
+					await this.SaveComments(lblock, goodsId);
 
 					// Follows the cursor from each response until hasNext is not "True" or ten
 					// comments have been counted for this product.
@@ -105,12 +105,12 @@ namespace app
 						// The next page is requested by sending back the cursor from the previous
 						// response with the same goods id.
 						param.cursor = lres["cursor"].ToString();
-						getsrt = SetupJson(param);
-						content = await HttpUtils.HttpPostJson(JSON_URL, getsrt);
+						requestJson = SetupJson(param);
+						content = await HttpUtils.HttpPostJson(JSON_URL, requestJson);
 
 						lres = JObject.Parse(content ?? throw new ArgumentNullException(nameof(content)));
 						lblock = lres["goodsEvaList"] as JArray;
-						await this.AwakeAnnotation(lblock, value);
+						await this.SaveComments(lblock, goodsId);
 
 					}
 					break;
@@ -134,10 +134,10 @@ namespace app
 		/// Maps each review into a comment entity and inserts it. A failure on one review only
 		/// raises the error count, so the rest of the page is still processed.
 		/// </summary>
-		private async Task AwakeAnnotation(JArray last, string pol)
+		private async Task SaveComments(JArray comments, string goodsId)
 		{
-			List<ImageDownParam> blots = new List<ImageDownParam>();
-			foreach (var p in last)
+			List<ImageDownParam> imageTasks = new List<ImageDownParam>();
+			foreach (var p in comments)
 			{
 				try
 				{
@@ -150,7 +150,7 @@ namespace app
 					entity.sComment = p["content"].ToString();
 					entity.sUserNick = p["identityInfo"]?["humansName"].ToString();
 					entity.batchno = this._batch;
-					entity.sProductId = pol;
+					entity.sProductId = goodsId;
 					entity.glod_score = p["scoresInfo"]?["goalScore"].Value<int?>();
 					entity.quality_score = p["scoresInfo"]?["qualityScore"].Value<int?>();
 					entity.service_score = p["scoresInfo"]?["serviceScore"].Value<int?>();
@@ -167,10 +167,10 @@ namespace app
 						entity.sImageList = p["picURLlist"].Select(x => AdClearUrl(x.ToString())).ToArray().StringJoin(",");
 					}
 
-					string mount = p["timeStr"].Value<string>();
-					entity.sCommentTime = StandardDateSolve(mount);
+					string timeStr = p["timeStr"].Value<string>();
+					entity.sCommentTime = StandardDateSolve(timeStr);
 
-					await InstantiateAnnotation(entity, null, pol);
+					await QueryCommentDetail(entity, null, goodsId);
 
 					// With _rollback set, a review already stored for this source counts toward
 					// the ten-comment limit and is skipped before its pictures are queued.
@@ -190,7 +190,7 @@ namespace app
 					if (!entity.sImageList.IsNullOrEmpty())
 					{
 						//存储头像图片
-						blots.Add(new ImageDownParam
+						imageTasks.Add(new ImageDownParam
 						{
 							imgs = entity.sImageList,
 							key = DataConvert.ToMd5(entity.sImageList),
@@ -224,7 +224,7 @@ namespace app
 			// stay stored.
 			try
 			{
-				await this.EnableAnnotation(blots);
+				await this.SendImageTasks(imageTasks);
 			}
 			catch (Exception)
 			{
@@ -232,32 +232,32 @@ namespace app
 			}
 		}
 
-		private async Task InstantiateAnnotation(PddCommentModel param, List<string> cfg, string field)
+		private async Task QueryCommentDetail(PddCommentModel entity, List<string> cfg, string goodsId)
 		{
-			await commentService.QueryDetail(param.sComment, param.sCommentId, param.sProductId, param.cfg_source);
+			await commentService.QueryDetail(entity.sComment, entity.sCommentId, entity.sProductId, entity.cfg_source);
 		}
 
-		private void SetAnnotation(string reference, string counter, string util)
+		private void CompleteUrl(string url, string host, string path)
 		{
-			var link = reference;
+			var link = url;
 			if (link.Contains("http"))
 			{
 				return;
 			}
-			reference = $"http://{counter}{util}";
+			url = $"http://{host}{path}";
 		}
 
-		public string _GetReviewUrl(string i)
+		public string _GetReviewUrl(string goodsId)
 		{
-			return $"{Conf.apiUrl}/review-list.html?id={i}&flagsToken={this._current}&_pdd_fs=1&refer_page_el_sn=99893";
+			return $"{Conf.apiUrl}/review-list.html?id={goodsId}&flagsToken={this._current}&_pdd_fs=1&refer_page_el_sn=99893";
 		}
 
-		private string SetupAnnotation()
+		private string GetPageSource()
 		{
 			return this._driver.PageSource;
 		}
 
-		private async Task NewAnnotation(string res)
+		private async Task CollectEvaluationPages(string res)
 		{
 			var lres = JObject.Parse(res);
 			var lblock = lres["evaluationList"] as JArray;
@@ -269,7 +269,7 @@ namespace app
 				return;
 			}
 
-			await this.AwakeAnnotation(lblock, null);
+			await this.SaveComments(lblock, null);
 
 			//分页	
 			int totals = sblock["total"].Value<int>();
@@ -305,7 +305,7 @@ namespace app
 						logger.WriterLog("请求太频繁");
 						break;
 					}
-					await this.AwakeAnnotation(b, null);
+					await this.SaveComments(b, null);
 					NormalLogger("第" + page + "采集成功");
 				}
 				catch (Exception e)
@@ -320,9 +320,9 @@ namespace app
 			}
 		}
 
-		private async Task EnableAnnotation(List<ImageDownParam> v)
+		private async Task SendImageTasks(List<ImageDownParam> imageTasks)
 		{
-			var json = JsonConvert.SerializeObject(v);
+			var json = JsonConvert.SerializeObject(imageTasks);
 			await imgDownService.SendTask(json);
 		}
 		#endregion
