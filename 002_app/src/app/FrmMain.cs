@@ -311,7 +311,7 @@ namespace app {
 			}
 		}
 
-		public void SetLoginedStatus(bool excludesetup) {
+		public void SetLoginedStatus(bool keepUserCaption) {
 			string username = Resources.MyStyle.GetInstance().GetUserName();
 			// When no display name is stored, the account name stands in so the captions are never
 			// left without a name.
@@ -330,8 +330,8 @@ namespace app {
 				return;
 			}
 			btnUser.Visibility = BarItemVisibility.Always;
-			// When excludesetup is true, the user button keeps its current caption.
-			if (!excludesetup) {
+			// When keepUserCaption is true, the user button keeps its current caption.
+			if (!keepUserCaption) {
 				btnUser.Caption = username + "(" + StaticData.ACCOUNT + ")";
 			}
 			if (StaticData.VIPEXPIRE) {
@@ -370,8 +370,8 @@ namespace app {
 		/// <summary>
 		/// 拦截窗口变化的消息
 		/// </summary>
-		/// <param name="last"></param>
-		protected override void WndProc(ref System.Windows.Forms.Message last) {
+		/// <param name="m"></param>
+		protected override void WndProc(ref System.Windows.Forms.Message m) {
 			// Message 0x0112 is WM_SYSCOMMAND; its WParam carries the command. Rewriting the
 			// command before base.WndProc runs is what blocks the change, since Windows then acts
 			// on the substituted command instead.
@@ -379,49 +379,49 @@ namespace app {
 			const int MY_MAXIMIZE = 0xF030; // 窗口最大化的消息值
 			const int MY_MINIMIZE = 0xF020; // 窗口最小化的消息值
 
-			if (last.Msg == MY_SYSCOMMAND) {
+			if (m.Msg == MY_SYSCOMMAND) {
 				// 判断是否可以最大化
-				if (last.WParam.ToInt32() == MY_MAXIMIZE) {
+				if (m.WParam.ToInt32() == MY_MAXIMIZE) {
 					// 0xF120 is SC_RESTORE, so a maximise request becomes a restore and the window
 					// keeps its normal size. Only the maximise and minimise commands are replaced;
 					// every other system command passes through unchanged.
-					last.WParam = (IntPtr)0xF120; // 把最大化的消息值换成正常窗口的消息值
+					m.WParam = (IntPtr)0xF120; // 把最大化的消息值换成正常窗口的消息值
 				}
 				// 判断是否可以最小化
-				else if (last.WParam.ToInt32() == MY_MINIMIZE) {
-					last.WParam = (IntPtr)0xF120; // 把最小化的消息值换成正常窗口的消息值
+				else if (m.WParam.ToInt32() == MY_MINIMIZE) {
+					m.WParam = (IntPtr)0xF120; // 把最小化的消息值换成正常窗口的消息值
 				}
 			}
 
 			// Always forward to the base handler, including rewritten messages; returning early
 			// here would swallow every other window message.
-			base.WndProc(ref last);
+			base.WndProc(ref m);
 		}
 
 
 		/// <summary>
 		/// 本地方法， 不需要给C#组件嗲用
 		/// </summary>
-		public void AddStatusLog(string ident, string connection = "BLACK") {
+		public void AddStatusLog(string msg, string color = "BLACK") {
 			// The colour name argument is not used; this overload always logs in black.
-			AddStatusLog(ident, System.Drawing.Color.Black);
+			AddStatusLog(msg, System.Drawing.Color.Black);
 		}
 
 		/// <summary>
 		/// 外部C#组件调用方法
 		/// </summary>
-		/// <param name="param"></param>
-		/// <param name="cust"></param>
+		/// <param name="msg"></param>
+		/// <param name="color"></param>
 		/// <param name="isdir"></param>
-		public void AddStatusLog(string param, System.Drawing.Color cust, bool isdir = true) {
+		public void AddStatusLog(string msg, System.Drawing.Color color, bool isdir = true) {
 			//  外部组件数据隔离,在此效验字符串
-			if (param == null) {
+			if (msg == null) {
 				return;
 			}
 
 			// Log calls made before _InitPage has run are ignored.
 			if (m_RunLogForm != null) {
-				m_RunLogForm._SPED_ADDLOG(param, cust, IniSingleton.GetInstance().GetIni<int>("Consts", "LOGMAXQUENCE"), isdir);
+				m_RunLogForm._SPED_ADDLOG(msg, color, IniSingleton.GetInstance().GetIni<int>("Consts", "LOGMAXQUENCE"), isdir);
 			}
 		}
 
