@@ -19,25 +19,25 @@ namespace app
         {
         }
         #region singleton
-        private static A1688Link_Default_GridConf policyFacade;
-        private static Object valFacade = new Object();
+        private static A1688Link_Default_GridConf m_Instance;
+        private static Object m_Lock = new Object();
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static A1688Link_Default_GridConf GetRef(Type info)
         {
             // This is double-checked locking. The outer test skips the lock once the instance
             // exists, and the inner test stops two threads that both passed the outer test from
             // each creating one. The Type argument is not used.
-            if (policyFacade == null)
+            if (m_Instance == null)
             {
-                lock (valFacade)
+                lock (m_Lock)
                 {
-                    if (policyFacade == null)
+                    if (m_Instance == null)
                     {
-                        policyFacade = new A1688Link_Default_GridConf();
+                        m_Instance = new A1688Link_Default_GridConf();
                     }
                 }
             }
-            return policyFacade;
+            return m_Instance;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static A1688Link_Default_GridConf GetNewInstance(Type instance, string second)
@@ -55,20 +55,20 @@ namespace app
             set { _PageId = value; }
         }
 
-        private JArray m_RegFacade = null;
+        private JArray m_GridConf = null;
         private JArray _ProxyFacade = null;
         private JArray prototypeFacade = null;
         public JArray JArrGridConf
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return m_RegFacade; }
+            get { return m_GridConf; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { m_RegFacade = value; }
+            set { m_GridConf = value; }
         }
         JArray _ProcessFacade = new JArray();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string CustomizeComposer()
+        private string GetConfName()
         {
             return "A1688Link_Default_GridConf";
         }
@@ -80,9 +80,9 @@ namespace app
             JArray arr2 = null;
             // Once the file has been read, the cached array is returned and the file is not read
             // again. Callers that change the returned array change the shared copy.
-            if (this.m_RegFacade != null)
+            if (this.m_GridConf != null)
             {
-                arr2 = this.m_RegFacade;
+                arr2 = this.m_GridConf;
             }
             else
             {
@@ -102,7 +102,7 @@ namespace app
                     // The file must hold a JSON array at top level. An object or invalid JSON
                     // throws and is logged in the catch below.
                     arr2 = JsonConvert.DeserializeObject<JArray>(strPreConfPath);
-                    this.m_RegFacade = arr2;
+                    this.m_GridConf = arr2;
                 }
                 catch (Exception ex)
                 {
@@ -113,36 +113,36 @@ namespace app
             return arr2;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private JArray CalculateComposer(JArray item)
+        private JArray FilterShownColumns(JArray columns)
         {
             // A column counts as shown when it has no flag or its flag is true. A flag that cannot
             // be cast to bool makes the cast throw.
-            Func<JObject, bool> m_ConsumerAuthentication = (JObject o) => o["flag"] == null || (bool)o["flag"] == true ? true : false;
-            return new JArray(item.Cast<JObject>().Where(m_ConsumerAuthentication));
+            Func<JObject, bool> isShown = (JObject o) => o["flag"] == null || (bool)o["flag"] == true ? true : false;
+            return new JArray(columns.Cast<JObject>().Where(isShown));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public async void LoadCustomConf()
         {
-            bool situation = false;
+            bool inShownList = false;
             JArray userColumns = (JArray)this.ResumeConf()?.DeepClone();
             if (userColumns == null)
             {
                 return;
             }
-            JArray final_user_columns = this.CalculateComposer(userColumns);
+            JArray final_user_columns = this.FilterShownColumns(userColumns);
             try
             {
-                IEnumerator<JToken> _1688AdapterConf = final_user_columns.GetEnumerator();
-                List<string>TAG_userFieldList = new List<string>();
+                IEnumerator<JToken> userEnumerator = final_user_columns.GetEnumerator();
+                List<string>userFieldList = new List<string>();
 
-                while (_1688AdapterConf.MoveNext())
+                while (userEnumerator.MoveNext())
                 {
-                    TAG_userFieldList.Add(_1688AdapterConf.Current.ToString());
+                    userFieldList.Add(userEnumerator.Current.ToString());
                 }
-                // situation is false, so this picks every entry of the full list whose text is not
+                // inShownList is false, so this picks every entry of the full list whose text is not
                 // among the shown entries, i.e. the columns with flag false. Entries are matched
                 // by their whole JSON text, not by name.
-                var col = userColumns.Where(_ItemAuthentication => TAG_userFieldList.Contains(_ItemAuthentication.ToString()) == situation).ToList();
+                var col = userColumns.Where(entry => userFieldList.Contains(entry.ToString()) == inShownList).ToList();
                 // Removal happens in a second pass because a JArray cannot be changed while it is
                 // being enumerated. userColumns is a copy of the cached array from ResumeConf, so
                 // JArrGridConf and any later save keep the hidden columns.
@@ -169,10 +169,10 @@ namespace app
         [MethodImpl(MethodImplOptions.NoInlining)]
         public async Task<bool> SaveCustomConfAsync()
         {
-            return await this.PrintComposer();
+            return await this.SaveConfFileAsync();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool UpdateColumnWidthByUser(string task, int version_connection)
+        public bool UpdateColumnWidthByUser(string column, int width)
         {
             return true;
         }
@@ -190,18 +190,18 @@ namespace app
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<string> GetShownFieldList()
         {
-            var TAG_filterList = new List<string>();
-            Func<JObject, bool> m_WrapperAuthentication = (JObject o) => o["flag"] == null || (bool)o["flag"] == true ? true : false;
+            var filterList = new List<string>();
+            Func<JObject, bool> isShown = (JObject o) => o["flag"] == null || (bool)o["flag"] == true ? true : false;
 
-            var enumerator = this.JArrGridConf.Cast<JObject>().Where(m_WrapperAuthentication);
+            var enumerator = this.JArrGridConf.Cast<JObject>().Where(isShown);
             foreach (JToken val in enumerator)
             {
                 // Names are returned as stored, unlike GetAllFieldList, which lower-cases them. A
                 // column without a name throws here.
-                TAG_filterList.Add(val["name"].ToString());
+                filterList.Add(val["name"].ToString());
             }
 
-            return TAG_filterList;
+            return filterList;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -215,16 +215,16 @@ namespace app
             JObject res = new JObject();
             foreach (JObject item in this.JArrGridConf.Cast<JObject>())
             {
-                string val_of_item = item["name"].ToString();
+                string fieldName = item["name"].ToString();
                 // Entries are keyed by name, so if two columns share a name the later one replaces
                 // the earlier.
-                res[val_of_item] = item;
+                res[fieldName] = item;
             }
 
             return res;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private Type DestroyComposer()
+        private Type GetConfType()
         {
             return typeof(A1688Link_Default_GridConf);
         }
@@ -235,7 +235,7 @@ namespace app
         [MethodImpl(MethodImplOptions.NoInlining)]
         public async Task<bool> CheckConfValid()
         {
-            bool filterAuthentication = false;
+            bool valid = false;
             // The file read runs on a pool thread so the caller is not held up by disk access.
             await Task.Run(() =>
             {
@@ -247,12 +247,12 @@ namespace app
                 List<string> fieldList = conf.Where(x => x["name"] != null).Select(x => x["name"].ToString()).ToList();
                 // The configuration is valid only when it has at least one entry and every entry
                 // has a name. For example, 5 entries with 4 names gives false.
-                filterAuthentication = fieldList.Count > 0 && fieldList.Count == conf.Count;
+                valid = fieldList.Count > 0 && fieldList.Count == conf.Count;
             });
-            return filterAuthentication;
+            return valid;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private async Task<bool> PrintComposer()
+        private async Task<bool> SaveConfFileAsync()
         {
             JArray conf = this.ResumeConf();
             if (conf == null)
@@ -296,7 +296,7 @@ namespace app
             if (0 == info_low)
             {
                 {
-                    return A1688Link_Default_GridConf.valFacade;
+                    return A1688Link_Default_GridConf.m_Lock;
                 }
             }
 
