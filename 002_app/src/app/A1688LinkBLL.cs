@@ -60,14 +60,14 @@ namespace app
             return 0;
         }
 
-        public System.Data.DataTable GetRecordDataTable(String setup, Int32 nPageIndex, Int32 nPageSize)
+        public System.Data.DataTable GetRecordDataTable(String proc, Int32 nPageIndex, Int32 nPageSize)
         {
             var parameter = new System.Data.SQLite.SQLiteParameter[]
             {
                 new System.Data.SQLite.SQLiteParameter("@value_length", nPageSize),
             };
 
-            return DoGetDTResult(setup, nPageIndex, parameter);
+            return DoGetDTResult(proc, nPageIndex, parameter);
         }
     }
 }

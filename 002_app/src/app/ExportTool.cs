@@ -28,7 +28,7 @@ namespace app
         public SCrossPageData CrossPageData { get; set; }
         private A1688LinkBLL m_CollectionBLL = new A1688LinkBLL();
 
-        public async Task ExportSaveAsync(string value, string pol = ".xlsx")
+        public async Task ExportSaveAsync(string task, string strExtName = ".xlsx")
         {
             ILog log = LogManager.GetLogger(typeof(ExportTool));
             // Expects jsnCaptions to contain body.fields as a string array, which sets the column
@@ -38,7 +38,7 @@ namespace app
             string strTypeName = "";
             // Only the handle task adds a type label to the log messages; any other task leaves it
             // empty.
-            switch (value)
+            switch (task)
             {
                 case "ExportTool.1688.Handle":
                     strTypeName = "Master ";
@@ -46,22 +46,20 @@ namespace app
             }
             // The name has second precision, so two exports in the same second with the same
             // extension use the same path.
-            string strFileName = DateTime.Now.ToString("yyyy_MM_dd_HHmmss") + pol;
+            string strFileName = DateTime.Now.ToString("yyyy_MM_dd_HHmmss") + strExtName;
             string strSaveFile = Utils.GetDesktopPath() + "\\" + strFileName;
             //获取表头格式
             string strShowFieldList = string.Join("|", ShowFieldList);
-            string strExtName = pol;
 
-            string task = value;
             // Index 0 is logged before saving starts and index 1 once the file is written.
-            string[] strMessages = { "exporting " + pol + " " + strTypeName + "file ...", "exported " + pol + " " + strTypeName + "file (" + strSaveFile + ")." };
+            string[] strMessages = { "exporting " + strExtName + " " + strTypeName + "file ...", "exported " + strExtName + " " + strTypeName + "file (" + strSaveFile + ")." };
             this.CrossPageData.actLog(strMessages[0], Color.Black);
             await SaveDataAsync(task, ShowFieldList, jsnCaptionConf, strSaveFile);
 
             if (strExtName == ".csv")
             {
                 string content = "OK|" + strShowFieldList + "\r\n";
-                SQLiteDataReader reader = DBInterface.GetDataReaderFromDB(value, null);
+                SQLiteDataReader reader = DBInterface.GetDataReaderFromDB(task, null);
                 // Buffered text is flushed to the file once adding the next line would push it
                 // past this many characters.
                 int capacity = 2048;
