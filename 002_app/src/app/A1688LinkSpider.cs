@@ -33,7 +33,7 @@ namespace app
         /// directly throws NullReferenceException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Task DoCollectByKeywordAsync(List<string> init, string vis)
+        public Task DoCollectByKeywordAsync(List<string> keywords, string vis)
         {
             return null;
         }
@@ -43,7 +43,7 @@ namespace app
         /// awaiting it throws.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Task DoCollectByPageDirectAsync(string def)
+        public Task DoCollectByPageDirectAsync(string page)
         {
             return null;
         }

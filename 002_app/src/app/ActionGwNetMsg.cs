@@ -113,13 +113,11 @@ namespace app
         }
 
         /// <summary>
-        /// Only reports connection results and moves the progress bar from 70% to 80%; config is
+        /// Only reports connection results and moves the progress bar from 70% to 80%; msgResult is
         /// returned as the same object.
         /// </summary>
-        public async static Task<BigParam> ConsumeReq(BigParam config)
+        public async static Task<BigParam> ConsumeReq(BigParam msgResult)
         {
-            BigParam msgResult = config;
-
             try //try catch 成对
             {
                 await CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_LOAD_FINISHED, (Int32)0, $"PROCESS_BAR:70%", (BigParam)null);
@@ -150,7 +148,7 @@ namespace app
         /// Returns the gateway's JObject, or null when there are no headers, the status is not 1,
         /// or anything throws.
         /// </summary>
-        public async static Task<JObject> GwReqV2(String info, JObject caller)
+        public async static Task<JObject> GwReqV2(String strMethodName, JObject jsnInput)
         {
             try //try catch 成对
             {
@@ -178,9 +176,9 @@ namespace app
 
                 String strHostAttr = strAttr.ToString();
 
-                BigParam bigReqParam = new BigParam { { bstwcf.WCFMethodName.Method_GatewayReq, JsonConvert.SerializeObject(caller) }, { "HostAttr", strHostAttr }, };
+                BigParam bigReqParam = new BigParam { { bstwcf.WCFMethodName.Method_GatewayReq, JsonConvert.SerializeObject(jsnInput) }, { "HostAttr", strHostAttr }, };
 
-                BigParam bigResult = await ixnotia.Util.CSCommonFunc.GetWCFOperationResultV2(info, bigReqParam);
+                BigParam bigResult = await ixnotia.Util.CSCommonFunc.GetWCFOperationResultV2(strMethodName, bigReqParam);
 
                 // Both a STATUS of 1 and a non-null ResultJObject are needed; the STATUS cast
                 // throws if the key is missing, which lands in the catch.

@@ -12,7 +12,7 @@ namespace app
 
         private static Assembly m_ResourceAssembly;
 
-        public static Image GetImage(string instance)
+        public static Image GetImage(string name)
         {
 
             return null;

@@ -38,7 +38,7 @@ namespace app
 
         private string m_ComparatorFacade;
 
-        private IContainer m_ExceptionFacade;
+        private IContainer components;
         private DevExpress.XtraLayout.LayoutControl m_PredicateFacade;
         private DevExpress.XtraLayout.LayoutControlGroup eventFacade;
         private CheckEdit valueFacade;
@@ -150,7 +150,7 @@ namespace app
         {
         }
 
-        private void StartComposer(object info, EventArgs ivk)
+        private void StartComposer(object sender, EventArgs e)
         {
         }
 
@@ -187,16 +187,16 @@ namespace app
         /// Static, so a URL can be built from a keyword string and a configuration object without
         /// an open form. As shown, it always returns null.
         /// </summary>
-        public static string GetTargetUrl(string init, JObject second)
+        public static string GetTargetUrl(string keyword, JObject conf)
         {
             return null;
         }
 
-        private void SearchComposer(object asset, EventArgs reg)
+        private void SearchComposer(object sender, EventArgs e)
         {
         }
 
-        private void ListComposer(object reference, EventArgs result)
+        private void ListComposer(object sender, EventArgs e)
         {
         }
 
@@ -204,13 +204,13 @@ namespace app
         /// Overrides the form's disposal: releases the components container, then the base
         /// Dispose releases the controls and the window handle.
         /// </summary>
-        protected override void Dispose(bool isconfig)
+        protected override void Dispose(bool disposing)
         {
-            if (isconfig && m_ExceptionFacade != null)
+            if (disposing && components != null)
             {
-                m_ExceptionFacade.Dispose();
+                components.Dispose();
             }
-            base.Dispose(isconfig);
+            base.Dispose(disposing);
         }
 
         private void ReflectComposer()

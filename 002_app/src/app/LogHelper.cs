@@ -10,24 +10,24 @@ namespace app
         /// <summary>
         /// The colour is passed as a name; BLACK is used when none is given.
         /// </summary>
-        public static void AddLog(String spec, String pred="BLACK")     // 不传 pred 时用 黑色
+        public static void AddLog(String text, String color="BLACK")     // 不传 color 时用 黑色
         {
-            ixnotia.Util.CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_LOG, spec, pred);
+            ixnotia.Util.CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_LOG, text, color);
         }
 
         /// <summary>
         /// Converts a Color into the colour form the log message expects.
         /// </summary>
-        public static void AddLog(String def, System.Drawing.Color caller)
+        public static void AddLog(String text, System.Drawing.Color color)
         {
-            var spec = ixnotia.Util.CustomMsgDefine.FromColor(caller);
-            ixnotia.Util.CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_LOG, def, spec);
+            var colorName = ixnotia.Util.CustomMsgDefine.FromColor(color);
+            ixnotia.Util.CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_LOG, text, colorName);
         }
 
-        public static void AddRedLog(String spec)
+        public static void AddRedLog(String text)
         {
-            var pred = ixnotia.Util.CustomMsgDefine.FromColor(System.Drawing.Color.Red);
-            ixnotia.Util.CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_LOG, spec, pred);
+            var colorName = ixnotia.Util.CustomMsgDefine.FromColor(System.Drawing.Color.Red);
+            ixnotia.Util.CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_LOG, text, colorName);
         }
     }
 }

@@ -31,11 +31,11 @@ namespace app
       }
     }
 
-    public static void PushData(A1688LinkModel last)
+    public static void PushData(A1688LinkModel data)
     {
     }
 
-    public static void PushDataList(List<A1688LinkModel> spec)
+    public static void PushDataList(List<A1688LinkModel> dataList)
     {
     }
 

@@ -17,9 +17,9 @@ namespace app
         /// <summary>
         /// The default Color value is passed through as is when no colour is given.
         /// </summary>
-        public static void SendWelcomeMsg(String spec, System.Drawing.Color vis = default(System.Drawing.Color))
+        public static void SendWelcomeMsg(String msg, System.Drawing.Color color = default(System.Drawing.Color))
         {
-            ixnotia.Util.CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_WELCOME_MSG, spec, vis);
+            ixnotia.Util.CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_WELCOME_MSG, msg, color);
         }
 
         public static void SendVersionMsg()
