@@ -22,7 +22,7 @@ namespace app
         private SCrossPageData m_CrossPageData;
 
         /// <summary>
-        /// As shown, the getter always returns null and the setter discards the value, so the
+        /// The getter always returns null and the setter discards the value, so the
         /// backing field m_CrossPageData is never read or written through this property.
         /// </summary>
         public SCrossPageData CrossPageData
@@ -103,7 +103,7 @@ namespace app
             private static SCrossPageData QueryRef;
 
             /// <summary>
-            /// As shown, this property always returns null and ignores assignment. Callers must not
+            /// This property always returns null and ignores assignment. Callers must not
             /// rely on a callback they assigned being kept.
             /// </summary>
             public Action<JObject, string> actParamJsn
@@ -159,7 +159,7 @@ namespace app
         }
 
         /// <summary>
-        /// As shown, this always returns null, so callers must handle a null configuration.
+        /// This always returns null, so callers must handle a null configuration.
         /// </summary>
         public JObject GetConf()
         {
@@ -167,7 +167,7 @@ namespace app
         }
 
         /// <summary>
-        /// As shown, this always reports success, so a true result says nothing about whether
+        /// This always reports success, so a true result says nothing about whether
         /// values were loaded.
         /// </summary>
         public bool LoadConf()
@@ -176,7 +176,7 @@ namespace app
         }
 
         /// <summary>
-        /// As shown, this always reports success without writing anything.
+        /// This always reports success without writing anything.
         /// </summary>
         public bool SaveConf()
         {
@@ -185,7 +185,7 @@ namespace app
 
         /// <summary>
         /// Static, so a URL can be built from a keyword string and a configuration object without
-        /// an open form. As shown, it always returns null.
+        /// an open form. It always returns null.
         /// </summary>
         public static string GetTargetUrl(string keyword, JObject conf)
         {

@@ -69,7 +69,7 @@ namespace app
         public class SCrossPageData
         {
             /// <summary>
-            /// Never assigned in the code shown, so it stays null.
+            /// Never assigned, so it stays null.
             /// </summary>
             private static SCrossPageData StartSingleton;
 

@@ -42,7 +42,7 @@ namespace app
         }
 
         /// <summary>
-        /// As shown, this always returns true for any input, including null.
+        /// This always returns true for any input, including null.
         /// </summary>
         public bool ExistRecord_链接(A1688LinkModel param)
         {

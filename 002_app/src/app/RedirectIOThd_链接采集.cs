@@ -21,7 +21,7 @@ namespace app
 
     public static Boolean IsRunning
     {
-      // As shown, IsRunning always reads true and ignores assignment.
+      // IsRunning always reads true and ignores assignment.
       get
       {
         return true;

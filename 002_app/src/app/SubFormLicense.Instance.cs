@@ -11,7 +11,7 @@ namespace app
     public partial class SubFormLicense : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Never assigned in the code shown, so it stays null.
+        /// Never assigned, so it stays null.
         /// </summary>
         internal static SubFormLicense StartStatus;
     }

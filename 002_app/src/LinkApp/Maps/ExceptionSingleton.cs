@@ -10,7 +10,7 @@ namespace LinkApp.Maps
 
         public static ExceptionSingleton GetInstance() { return m_Instance; }
 
-        // Obfuscation hooks called from static constructors.
+        // Hooks called from static constructors; they do nothing.
         public static void RemoveAuthentication() { }
         public static void FillAuthentication() { }
         public static void ComputeAuthentication() { }

@@ -1,7 +1,7 @@
 namespace LinkApp.Templates
 {
     /// <summary>
-    /// Obfuscation hooks called from static constructors; the hidden-string lookup returns null.
+    /// Hooks called from static constructors; the hidden-string lookup returns null.
     /// </summary>
     public class PredicateMapperTemplate
     {
