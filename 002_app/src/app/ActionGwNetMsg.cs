@@ -120,16 +120,16 @@ namespace app
         {
             try //try catch 成对
             {
-                await CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_LOAD_FINISHED, (Int32)0, $"PROCESS_BAR:70%", (BigParam)null);
+                await CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_LOAD_FINISHED, 0, $"PROCESS_BAR:70%", (BigParam)null);
 
                 await CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_LOG, $"业务数据连接成功");
                 // A missing key concatenates as an empty string, so these lines still send a
                 // message with an empty value.
-                await CustomMsgDefine.SendMessage(ixnotia.Util.CustomMsgDefine.WM_PROGRESS_BAR, (Int32)0, "有效连接ID: " + (String)msgResult["ValidConnectID"], (BigParam)null);
-                await CustomMsgDefine.SendMessage(ixnotia.Util.CustomMsgDefine.WM_PROGRESS_BAR, (Int32)0, "警告信息: " + (String)msgResult[CustomMsgDefine.Messages], (BigParam)null);
-                await CustomMsgDefine.SendMessage(ixnotia.Util.CustomMsgDefine.WM_PROGRESS_BAR, (Int32)0, "错误信息: " + (String)msgResult[CustomMsgDefine.ErrMessages], (BigParam)null);
+                await CustomMsgDefine.SendMessage(ixnotia.Util.CustomMsgDefine.WM_PROGRESS_BAR, 0, "有效连接ID: " + (String)msgResult["ValidConnectID"], (BigParam)null);
+                await CustomMsgDefine.SendMessage(ixnotia.Util.CustomMsgDefine.WM_PROGRESS_BAR, 0, "警告信息: " + (String)msgResult[CustomMsgDefine.Messages], (BigParam)null);
+                await CustomMsgDefine.SendMessage(ixnotia.Util.CustomMsgDefine.WM_PROGRESS_BAR, 0, "错误信息: " + (String)msgResult[CustomMsgDefine.ErrMessages], (BigParam)null);
 
-                await CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_LOAD_FINISHED, (Int32)0, $"PROCESS_BAR:80%", (BigParam)null);
+                await CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_LOAD_FINISHED, 0, $"PROCESS_BAR:80%", (BigParam)null);
 
                 return msgResult;
             }
@@ -188,7 +188,7 @@ namespace app
                     var strResult = (String)jsnOutput[GwNameSpace.Name_body_left];
 
                     // Every successful reply also pushes its body_left to the welcome page.
-                    await CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_WELCOME_MSG, (Int32)0, strResult, (JObject)jsnOutput);
+                    await CustomMsgDefine.SendMessage(CustomMsgDefineEx.WM_WELCOME_MSG, 0, strResult, jsnOutput);
 
                     return jsnOutput;
                 }
