@@ -44,7 +44,7 @@ namespace app
         /// <summary>
         /// This always returns true for any input, including null.
         /// </summary>
-        public bool ExistRecord_链接(A1688LinkModel param)
+        public bool ExistRecord_链接(A1688LinkModel record)
         {
             return true;
         }

@@ -72,7 +72,7 @@ namespace app.Pages
         /// Returning null tells the runtime this handler has no assembly for the request.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        static System.Reflection.Assembly FillStrategy(object spec, object attr) { return null; }
+        static System.Reflection.Assembly FillStrategy(object sender, object args) { return null; }
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
