@@ -11,11 +11,3 @@ namespace LinkApp.Templates
         public static string PushVisitor(int id) { return null; }
     }
 }
-
-namespace LinkApp.Lists
-{
-    public class BroadcasterConnection
-    {
-        public static void InvokeListener() { }
-    }
-}

@@ -1,0 +1,7 @@
+namespace LinkApp.Lists
+{
+    public class BroadcasterConnection
+    {
+        public static void InvokeListener() { }
+    }
+}
