@@ -1,7 +1,7 @@
 namespace LinkApp.Templates
 {
     /// <summary>
-    /// Obfuscation hooks called from static constructors; the hidden-string lookup returns null.
+    /// Hooks called from static constructors; the hidden-string lookup returns null.
     /// </summary>
     public class PredicateMapperTemplate
     {
@@ -9,13 +9,5 @@ namespace LinkApp.Templates
         public static void ResolveVisitor() { }
         public static void CalcVisitor() { }
         public static string PushVisitor(int id) { return null; }
-    }
-}
-
-namespace LinkApp.Lists
-{
-    public class BroadcasterConnection
-    {
-        public static void InvokeListener() { }
     }
 }
