@@ -14,13 +14,13 @@ namespace ixnotia.Util
         LogLevel _level;
         string _path;
         StreamWriter _writer;
-        public Logger(string info)
+        public Logger(string path)
         {
             _level = LogLevel.DEBUG;
-            _path = info;
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(info)));
+            _path = path;
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
             // The file stays open until Destroy is called.
-            _writer = File.AppendText(info);
+            _writer = File.AppendText(path);
         }
 
         public void Destroy()
@@ -29,13 +29,13 @@ namespace ixnotia.Util
             _writer.Dispose();
         }
 
-        public static Logger get_logger(string spec)
+        public static Logger get_logger(string path)
         {
-            return new Logger(spec);
+            return new Logger(path);
         }
-        public static Logger get_smart_logger(string res)
+        public static Logger get_smart_logger(string fileName)
         {
-            return new Logger(BaseConstructer.GetFilePath(res));
+            return new Logger(BaseConstructer.GetFilePath(fileName));
         }
 
         public static Logger get_sys_logger()
@@ -43,9 +43,9 @@ namespace ixnotia.Util
             return new Logger(@"log/file/fcsmp.log");
         }
 
-        public void SetLevel(LogLevel param)
+        public void SetLevel(LogLevel level)
         {
-            _level = param;
+            _level = level;
             return;
         }
 
@@ -53,28 +53,28 @@ namespace ixnotia.Util
         /// Defaults to WARNING; lines below the set level are neither written nor echoed to the
         /// console.
         /// </summary>
-        public void Log(string key, LogLevel reg = LogLevel.WARNING)
+        public void Log(string message, LogLevel level = LogLevel.WARNING)
         {
-            string ignore_key = WriteRecord(reg, key);
-            if (!string.IsNullOrEmpty(ignore_key))
+            string line = WriteRecord(level, message);
+            if (!string.IsNullOrEmpty(line))
             {
-                Console.WriteLine(ignore_key);
+                Console.WriteLine(line);
             }
         }
-        public void Debug(string config) { Log(config, LogLevel.DEBUG); }
-        public void Info(string first) { Log(first, LogLevel.INFO); }
-        public void Warning(string ident) { Log(ident, LogLevel.WARNING); }
-        public void Error(string reference) { Log(reference, LogLevel.ERROR); }
-        public void Critical(string v) { Log(v, LogLevel.CRITICAL); }
-        private string WriteRecord(LogLevel last, string message)
+        public void Debug(string message) { Log(message, LogLevel.DEBUG); }
+        public void Info(string message) { Log(message, LogLevel.INFO); }
+        public void Warning(string message) { Log(message, LogLevel.WARNING); }
+        public void Error(string message) { Log(message, LogLevel.ERROR); }
+        public void Critical(string message) { Log(message, LogLevel.CRITICAL); }
+        private string WriteRecord(LogLevel level, string message)
         {
             // Levels compare by their numbers, so DEBUG (1) passes everything and CRITICAL passes
             // only CRITICAL.
-            if (last < _level) return null;
+            if (level < _level) return null;
             // Line prefix reads like "[2024-01-31 13:05:09:7:ERROR] "; the middle number is the
             // managed thread id.
             string dtsec = "[" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + ":" +
-                            Thread.CurrentThread.ManagedThreadId.ToString() + ":" + last + "] ";
+                            Thread.CurrentThread.ManagedThreadId.ToString() + ":" + level + "] ";
             string ret = dtsec + message;
             _writer.WriteLine(ret);
             _writer.Flush();
