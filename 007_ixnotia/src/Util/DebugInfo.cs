@@ -38,7 +38,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG")]
         [Conditional("TRACE")]
-        public static void PrintType(object ident)
+        public static void PrintType(object obj)
         {
         }
 
@@ -126,7 +126,7 @@ namespace ixnotia.Util
         /// Has no Conditional attribute; calls remain in all builds and do nothing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void TracePrint(Exception v)
+        public static void TracePrint(Exception ex)
         {
         }
 
@@ -136,7 +136,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE")]
         [Conditional("DEBUG")]
-        public static void WriteDebugFile(string ident, string token)
+        public static void WriteDebugFile(string name, string text)
         {
         }
 
@@ -202,62 +202,62 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE")]
         [Conditional("DEBUG")]
-        public static void PrintWaring(string last)
+        public static void PrintWaring(string text)
         {
         }
 
         /// <summary>
-        /// ord names a colour as a string; it is not used.
+        /// color names a colour as a string; it is not used.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE")]
         [Conditional("DEBUG")]
-        public static void Write(int next_asset, string ord = "white")
+        public static void Write(int value, string color = "white")
         {
         }
 
         /// <summary>
-        /// pred defaults to ConsoleColor.White; no console output is produced.
+        /// color defaults to ConsoleColor.White; no console output is produced.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG")]
         [Conditional("TRACE")]
-        public static void WriteWithColor(object res, ConsoleColor pred = ConsoleColor.White)
+        public static void WriteWithColor(object value, ConsoleColor color = ConsoleColor.White)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE")]
         [Conditional("DEBUG")]
-        public static void Write(uint def, string map = "white")
+        public static void Write(uint value, string color = "white")
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE")]
         [Conditional("DEBUG")]
-        public static void Write(string ident, string map = "white")
+        public static void Write(string text, string color = "white")
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG")]
         [Conditional("TRACE")]
-        public static void Write(string first, ConsoleColor caller)
+        public static void Write(string text, ConsoleColor color)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG")]
         [Conditional("TRACE")]
-        public static void WriteEx(string last, params object[] args)
+        public static void WriteEx(string text, params object[] args)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE")]
         [Conditional("DEBUG")]
-        public static void WriteGreen(string first)
+        public static void WriteGreen(string text)
         {
         }
 
@@ -271,14 +271,14 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG")]
         [Conditional("TRACE")]
-        public static void WriteYellow(string first)
+        public static void WriteYellow(string text)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG")]
         [Conditional("TRACE")]
-        public static void WriteBrown(string config)
+        public static void WriteBrown(string text)
         {
         }
 
@@ -286,42 +286,42 @@ namespace ixnotia.Util
         /// Unlike WriteRedEx, this has no Conditional attribute, so calls are kept in every build.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteRed(string first)
+        public static void WriteRed(string text)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG")]
         [Conditional("TRACE")]
-        public static void WriteRedEx(string value, params object[] args)
+        public static void WriteRedEx(string text, params object[] args)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG")]
         [Conditional("TRACE")]
-        public static void WriteWithTid(string text, ConsoleColor reg = ConsoleColor.White)
+        public static void WriteWithTid(string text, ConsoleColor color = ConsoleColor.White)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG")]
         [Conditional("TRACE")]
-        public static void WriteWithRedTid(string item)
+        public static void WriteWithRedTid(string text)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG")]
         [Conditional("TRACE")]
-        public static void WriteWithYellowTid(string init)
+        public static void WriteWithYellowTid(string text)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE")]
         [Conditional("DEBUG")]
-        public static void WriteWithGreenTid(string asset)
+        public static void WriteWithGreenTid(string text)
         {
         }
 
@@ -350,15 +350,15 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE")]
         [Conditional("DEBUG")]
-        public static void WriteColor(string last, string second = "---+", string pool = ColorEx.BlueStr, string col2 = ColorEx.GreenStr, string cfg3 = ColorEx.YellowStr)
+        public static void WriteColor(string item, string col = "---+", string col1 = ColorEx.BlueStr, string col2 = ColorEx.GreenStr, string col3 = ColorEx.YellowStr)
         {
         }
 
         /// <summary>
-        /// Always returns default(ConsoleColor), which is Black, for every spec, including null.
+        /// Always returns default(ConsoleColor), which is Black, for every name, including null.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected static ConsoleColor GetColor(string spec)
+        protected static ConsoleColor GetColor(string name)
         {
             return default;
         }
