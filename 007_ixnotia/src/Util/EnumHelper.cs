@@ -12,15 +12,15 @@ namespace ixnotia.Util
         /// <summary>
         /// 获取一个Enum类型的名称列表
         /// </summary>
-        /// <param name="spec"></param>
+        /// <param name="enumType"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static List<string> @GetNameList(Type @spec)
+        public static List<string> @GetNameList(Type @enumType)
         {
             List<string> @names = new List<string>();
 
             //获取成员
-            MemberInfo[] @members = @spec.GetFields(BindingFlags.Public | BindingFlags.Static);
+            MemberInfo[] @members = @enumType.GetFields(BindingFlags.Public | BindingFlags.Static);
 
             //枚举每一个成员
             foreach (MemberInfo @member in @members)
@@ -35,22 +35,22 @@ namespace ixnotia.Util
         /// <summary>
         /// 获取一个Enum类型的值列表
         /// </summary>
-        /// <param name="res"></param>
+        /// <param name="enumType"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static List<int> @GetValueList(Type @res)
+        public static List<int> @GetValueList(Type @enumType)
         {
             List<int> @values = new List<int>();
 
             //获取成员
-            MemberInfo[] @members = @res.GetFields(BindingFlags.Public | BindingFlags.Static);
+            MemberInfo[] @members = @enumType.GetFields(BindingFlags.Public | BindingFlags.Static);
 
             //枚举每一个成员
             foreach (MemberInfo @member in @members)
             {
                 // Unboxing to int works only when the enum's underlying type is int; byte or long
                 // enums throw InvalidCastException. Aliased names give repeated values.
-                int value = (int)Enum.Parse(@res, @member.Name);
+                int value = (int)Enum.Parse(@enumType, @member.Name);
                 @values.Add(value);
             }
 
@@ -61,21 +61,21 @@ namespace ixnotia.Util
         /// <summary>
         /// 判断是否存在
         /// </summary>
-        /// <param name="spec"></param>
-        /// <param name="second"></param>
+        /// <param name="enumType"></param>
+        /// <param name="name"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool @ExistQueryType(Type @spec, string @second)
+        public static bool @ExistQueryType(Type @enumType, string @name)
         {
             //获取成员
-            MemberInfo[] @members = @spec.GetFields(BindingFlags.Public | BindingFlags.Static);
+            MemberInfo[] @members = @enumType.GetFields(BindingFlags.Public | BindingFlags.Static);
 
             //枚举每一个成员
             foreach (MemberInfo @member in @members)
             {
                 // The match ignores case, but GetEnumValue parses case-sensitively, so a name
                 // accepted here can still throw there.
-                if (@member.Name.Equals(@second, StringComparison.OrdinalIgnoreCase))
+                if (@member.Name.Equals(@name, StringComparison.OrdinalIgnoreCase))
                 {
                     return true;
                 }
@@ -87,15 +87,15 @@ namespace ixnotia.Util
         /// <summary>
         /// 获得枚举值
         /// </summary>
-        /// <param name="value"></param>
-        /// <param name="col"></param>
+        /// <param name="enumType"></param>
+        /// <param name="name"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static int @GetEnumValue(Type @value, string @col)
+        public static int @GetEnumValue(Type @enumType, string @name)
         {
             // Unknown names throw ArgumentException and null throws ArgumentNullException.
             // Enum.Parse also accepts numeric strings and comma-joined names.
-            return (int)Enum.Parse(@value, @col);
+            return (int)Enum.Parse(@enumType, @name);
         }
     }
 }

@@ -15,46 +15,46 @@ namespace ixnotia.Util
         /// 是否为JObject类型
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsJObjectType(object var1)
+        public static bool IsJObjectType(object obj)
         {
             // Each Is*Type check is an exact runtime type test. Null always gives false. A JValue
             // wrapping a number or string is a JToken, so it matches none of the value-type or
             // string checks.
-            return var1 is JObject;
+            return obj is JObject;
         }
 
         /// <summary>
         /// 是否为Array类型
         /// </summary>
-        /// <param name="key"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsJArrayType(object key)
+        public static bool IsJArrayType(object obj)
         {
-            return key is JArray;
+            return obj is JArray;
         }
 
 
         /// <summary>
         /// 是否为Bool类型
         /// </summary>
-        /// <param name="ident"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsBoolType(object ident)
+        public static bool IsBoolType(object obj)
         {
-            return ident is bool;
+            return obj is bool;
         }
 
         /// <summary>
         /// 是否为Byte类型
         /// </summary>
-        /// <param name="task"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsByteType(object task)
+        public static bool IsByteType(object obj)
         {
-            return task is byte;
+            return obj is byte;
         }
 
 
@@ -62,12 +62,12 @@ namespace ixnotia.Util
         /// <summary>
         /// 是否为Char类型
         /// </summary>
-        /// <param name="key"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsCharType(object key)
+        public static bool IsCharType(object obj)
         {
-            return key is char;
+            return obj is char;
         }
 
 
@@ -75,12 +75,12 @@ namespace ixnotia.Util
         /// <summary>
         /// 是否为Decimal类型
         /// </summary>
-        /// <param name="last"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsDecimalType(object last)
+        public static bool IsDecimalType(object obj)
         {
-            return last is decimal;
+            return obj is decimal;
         }
 
 
@@ -88,12 +88,12 @@ namespace ixnotia.Util
         /// <summary>
         /// 是否为Double类型
         /// </summary>
-        /// <param name="key"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsDoubleType(object key)
+        public static bool IsDoubleType(object obj)
         {
-            return key is double;
+            return obj is double;
         }
 
 
@@ -101,12 +101,12 @@ namespace ixnotia.Util
         /// <summary>
         /// 是否为Single类型
         /// </summary>
-        /// <param name="def"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsSingleType(object def)
+        public static bool IsSingleType(object obj)
         {
-            return def is float;
+            return obj is float;
         }
 
 
@@ -114,14 +114,14 @@ namespace ixnotia.Util
         /// <summary>
         /// 是否为Int类型
         /// </summary>
-        /// <param name="setup"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsInt32Type(object setup)
+        public static bool IsInt32Type(object obj)
         {
             // A boxed value matches only its exact type, with no widening. A boxed short or long
             // gives false here, even when it fits in an int.
-            return setup is int;
+            return obj is int;
         }
 
 
@@ -129,23 +129,23 @@ namespace ixnotia.Util
         /// <summary>
         /// 是否为UInt类型
         /// </summary>
-        /// <param name="init"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsUInt32Type(object init)
+        public static bool IsUInt32Type(object obj)
         {
-            return init is uint;
+            return obj is uint;
         }
 
         /// <summary>
         /// 是否为Int64类型
         /// </summary>
-        /// <param name="init"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsInt64Type(object init)
+        public static bool IsInt64Type(object obj)
         {
-            return init is long;
+            return obj is long;
         }
 
 
@@ -153,12 +153,12 @@ namespace ixnotia.Util
         /// <summary>
         /// 是否为UInt64类型
         /// </summary>
-        /// <param name="key"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsUInt64Type(object key)
+        public static bool IsUInt64Type(object obj)
         {
-            return key is ulong;
+            return obj is ulong;
         }
 
 
@@ -166,14 +166,14 @@ namespace ixnotia.Util
         /// <summary>
         /// 是否为Object类型
         /// </summary>
-        /// <param name="config"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsObjectType(object config)
+        public static bool IsObjectType(object obj)
         {
             // True for every non-null argument, since all values derive from object. Null is the
             // only input that gives false.
-            return config is object;
+            return obj is object;
         }
 
 
@@ -181,12 +181,12 @@ namespace ixnotia.Util
         /// <summary>
         /// 是否为Short类型
         /// </summary>
-        /// <param name="i"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsInt16Type(object i)
+        public static bool IsInt16Type(object obj)
         {
-            return i is short;
+            return obj is short;
         }
 
 
@@ -194,23 +194,23 @@ namespace ixnotia.Util
         /// <summary>
         /// 是否为UShort类型
         /// </summary>
-        /// <param name="var1"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsUInt16Type(object var1)
+        public static bool IsUInt16Type(object obj)
         {
-            return var1 is ushort;
+            return obj is ushort;
         }
 
         /// <summary>
         /// 是否为String类型
         /// </summary>
-        /// <param name="instance"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsStringType(object instance)
+        public static bool IsStringType(object obj)
         {
-            return instance is string;
+            return obj is string;
         }
 
         /// <summary>
@@ -218,9 +218,9 @@ namespace ixnotia.Util
         /// so "system.int32" or "Int32" do not match.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Type GetTypeByString(string init)
+        public static Type GetTypeByString(string typeName)
         {
-            switch (init)
+            switch (typeName)
             {
                 case "System.Boolean":
                     return typeof(bool);

@@ -11,14 +11,14 @@ namespace ixnotia.Util
         /// <summary>
         /// 获取数据类型
         /// </summary>
-        /// <param name="config"></param>
+        /// <param name="typeMark"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Type GetDataType(string config)
+        public static Type GetDataType(string typeMark)
         {
             // Labels are matched exactly and case-sensitively against the TypeMark constants. Null
             // or any other label yields typeof(object).
-            switch (config)
+            switch (typeMark)
             {
                 case TypeMark.TypeInt32:
                     return typeof(int);
