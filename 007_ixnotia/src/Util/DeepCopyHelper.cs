@@ -17,32 +17,32 @@ namespace ixnotia.Util
         /// 通过Json序列化深度拷贝
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="init"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static T @DeepCopyByReflect<T>(T @init)
+        public static T @DeepCopyByReflect<T>(T @obj)
         {
             // Only members Json.NET serializes survive. Deserializing as T drops a runtime
             // subtype. Shared references become separate copies.
-            return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(@init));
+            return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(@obj));
         }
 
         /// <summary>
         /// xml序列化深拷贝
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="res"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static T @DeepCopyByXml<T> (T @res)
+        public static T @DeepCopyByXml<T> (T @obj)
         {
             Object @result = null;
             using (MemoryStream @stream = new MemoryStream())
             {
                 // The runtime type is used, so subtypes round-trip. The type needs a public
                 // parameterless constructor. A null argument throws here.
-                XmlSerializer @serializer = new XmlSerializer(@res.GetType());
-                @serializer.Serialize(@stream, @res);
+                XmlSerializer @serializer = new XmlSerializer(@obj.GetType());
+                @serializer.Serialize(@stream, @obj);
                 // The stream is rewound so deserialization reads from the start.
                 @stream.Position = 0;
                 @result = @serializer.Deserialize(@stream);
@@ -54,15 +54,15 @@ namespace ixnotia.Util
         /// 序列化深拷贝
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="v"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static T @DeepCopyByBin<T>(T @v)
+        public static T @DeepCopyByBin<T>(T @obj)
         {
             // Unlike the XML version, null is returned unchanged.
-            if (@v == null)
+            if (@obj == null)
             {
-                return @v;
+                return @obj;
             }
             Object @result = null;
             //采用using方式会更加安全,自动释放资源,不必强制调用Stream的Close方法
@@ -70,8 +70,8 @@ namespace ixnotia.Util
             {
                 // PreserveObjectReferences keeps shared references and cycles shared in the copy.
                 // Nested subtypes not known to the contract fail to serialize.
-                DataContractSerializer @serializer = new DataContractSerializer(@v.GetType(), new DataContractSerializerSettings { PreserveObjectReferences = true });
-                @serializer.WriteObject(@stream, @v);
+                DataContractSerializer @serializer = new DataContractSerializer(@obj.GetType(), new DataContractSerializerSettings { PreserveObjectReferences = true });
+                @serializer.WriteObject(@stream, @obj);
                 @stream.Position = 0;
 
                 @result = @serializer.ReadObject(@stream);

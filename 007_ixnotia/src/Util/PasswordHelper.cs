@@ -10,10 +10,10 @@ namespace ixnotia.Util
         /// <summary>
         /// 判断是否含有中文
         /// </summary>
-        /// <param name="first"></param>
+        /// <param name="text"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool @IsHasChineseChars(string @first)
+        public static bool @IsHasChineseChars(string @text)
         {
             // Only the range U+4E00 to U+9FA5 counts; CJK characters outside it, and full-width
             // punctuation, are not detected.
@@ -21,72 +21,72 @@ namespace ixnotia.Util
             Regex @regex = new Regex(@pattern);
             // A null argument throws ArgumentNullException from IsMatch rather than returning
             // false.
-            return @regex.IsMatch(@first);
+            return @regex.IsMatch(@text);
         }
         /// <summary>
         /// 判断是否有大写字母
         /// </summary>
-        /// <param name="def"></param>
+        /// <param name="text"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool @IsHasCapChasrs(string @def)
+        public static bool @IsHasCapChasrs(string @text)
         {
             // Only ASCII A-Z counts; accented or full-width capitals do not.
             string @pattern = @"[A-Z]+";
             Regex @regex = new Regex(@pattern);
-            return @regex.IsMatch(@def);
+            return @regex.IsMatch(@text);
         }
         /// <summary>
         /// 判断是否有小写字母
         /// </summary>
-        /// <param name="def"></param>
+        /// <param name="text"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool @IsHasLowChars(string @def)
+        public static bool @IsHasLowChars(string @text)
         {
             // Only ASCII a-z counts, as with the capitals.
             string @pattern = @"[a-z]+";
             Regex @regex = new Regex(@pattern);
-            return @regex.IsMatch(@def);
+            return @regex.IsMatch(@text);
         }
         /// <summary>
         /// 判断是否有数字字符
         /// </summary>
-        /// <param name="last"></param>
+        /// <param name="text"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool @IsHasNumChasrs(string @last)
+        public static bool @IsHasNumChasrs(string @text)
         {
             // Only ASCII 0-9 counts; full-width digits do not.
             string @pattern = @"[0-9]+";
             Regex @regex = new Regex(@pattern);
-            return @regex.IsMatch(@last);
+            return @regex.IsMatch(@text);
         }
 
         /// <summary>
         /// 是否是标准密码:
         /// 密码验证规则为大于等于8个字符，必须包含大小写和数字
         /// </summary>
-        /// <param name="reference"></param>
+        /// <param name="password"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool @IsStdPassword(string @reference)
+        public static bool @IsStdPassword(string @password)
         {
             //添加验证密码是否是大小写和数字组成的
-            if (@reference.Length < 8)
+            if (@password.Length < 8)
             {
                 // Length counts UTF-16 units. A null password throws here. "Abc123" passes
                 // IsTrustPassword's six-character floor but fails this eight-character one.
                 return false;
             }
             //含有中文
-            bool @hasChinese = PasswordHelper.IsHasChineseChars(@reference);
+            bool @hasChinese = PasswordHelper.IsHasChineseChars(@password);
             //含有数字
-            bool @hasNum = PasswordHelper.IsHasNumChasrs(@reference);
+            bool @hasNum = PasswordHelper.IsHasNumChasrs(@password);
             //包含大写字母
-            bool @hasCap = PasswordHelper.IsHasCapChasrs(@reference);
+            bool @hasCap = PasswordHelper.IsHasCapChasrs(@password);
             //包含小写字母
-            bool @hasLow = PasswordHelper.IsHasLowChars(@reference);
+            bool @hasLow = PasswordHelper.IsHasLowChars(@password);
             //且大于等于8个字符
             return !@hasChinese && @hasNum && @hasCap && @hasLow;
         }
@@ -94,16 +94,16 @@ namespace ixnotia.Util
         /// <summary>
         /// 密码信任验证
         /// </summary>
-        /// <param name="i"></param>
+        /// <param name="password"></param>
         /// <param name="result">错误</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool @IsTrustPassword(string @i, ref string @result)
+        public static bool @IsTrustPassword(string @password, ref string @result)
         {
             //最短长度
             int @minLength = 6;
             //添加验证密码是否是大小写和数字组成的
-            if (@i.Length < @minLength)
+            if (@password.Length < @minLength)
             {
                 // result is written only on failure; on success it keeps whatever the caller
                 // passed in.
@@ -111,14 +111,14 @@ namespace ixnotia.Util
                 return false;
             }
             //含有中文
-            bool @hasChinese = PasswordHelper.IsHasChineseChars(@i);
+            bool @hasChinese = PasswordHelper.IsHasChineseChars(@password);
             if (@hasChinese)
             {
                 @result = @"密码包含中文字符，请重新输入！";
                 return false;
             }
             //含有数字
-            bool @hasNum = PasswordHelper.IsHasNumChasrs(@i);
+            bool @hasNum = PasswordHelper.IsHasNumChasrs(@password);
             if (!@hasNum)
             {
                 // Missing digits, capitals and lowercase letters share one message, so the caller
@@ -127,9 +127,9 @@ namespace ixnotia.Util
                 return false;
             }
             //包含大写字母
-            bool @hasCap = PasswordHelper.IsHasCapChasrs(@i);
+            bool @hasCap = PasswordHelper.IsHasCapChasrs(@password);
             //且包含小写字母
-            if (!@hasCap || !PasswordHelper.IsHasLowChars(@i))
+            if (!@hasCap || !PasswordHelper.IsHasLowChars(@password))
             {
                 @result = @"密码必须包含数字和大小字母，请重新输入！";
                 return false;
