@@ -128,16 +128,16 @@ namespace ixnotia.Util
         /// <summary>
         /// 仅取基础名
         /// </summary>
-        /// <param name="dst"></param>
+        /// <param name="fullFileName"></param>
         /// <returns></returns>
-        public static string GetOnlyBase(string dst)
+        public static string GetOnlyBase(string fullFileName)
         {
-            var positionSep = dst.LastIndexOf("\\");
-            var positionDot = dst.LastIndexOf(".");
+            var positionSep = fullFileName.LastIndexOf("\\");
+            var positionDot = fullFileName.LastIndexOf(".");
             // With no backslash, positionSep is -1 and the base starts at index 0; with no dot,
             // the length is negative and Substring throws. Example: "C:\a\b.txt" gives sep 4, dot
             // 6, so Substring(5, 1) returns "b".
-            return dst.Substring(positionSep + 1, positionDot - positionSep - 1);
+            return fullFileName.Substring(positionSep + 1, positionDot - positionSep - 1);
         }
 
         /// <summary>
@@ -329,16 +329,16 @@ namespace ixnotia.Util
         /// 按指定排序方法完成文件列表获取
         /// </summary>
         /// <param name="path">文件目录</param>
-        /// <param name="filter">目录文件列表按照指定方式排序</param>
+        /// <param name="sortBy">目录文件列表按照指定方式排序</param>
         /// <returns></returns>
-        public static List<string> GetFileList(string path, string pattern, FileSortBy filter = FileSortBy.SortByName)
+        public static List<string> GetFileList(string path, string pattern, FileSortBy sortBy = FileSortBy.SortByName)
         {
             // Any failure, such as a missing directory or an invalid pattern, is swallowed and
             // reported as null rather than an empty list.
             try
             {
                 var di = new DirectoryInfo(path);
-                if (FileSortBy.SortByName == filter)
+                if (FileSortBy.SortByName == sortBy)
                 {
                     // Names are sorted descending, so with zero-padded numbered names the newest
                     // number comes first.
@@ -348,7 +348,7 @@ namespace ixnotia.Util
                                    select o.Name;
                     return fileList.ToList();
                 }
-                else if(FileSortBy.SortByCreated == filter)
+                else if(FileSortBy.SortByCreated == sortBy)
                 {
                     var files = di.GetFiles(pattern, SearchOption.TopDirectoryOnly);//加载
                     var fileList = from o in files

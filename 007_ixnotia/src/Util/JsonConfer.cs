@@ -8,11 +8,11 @@ namespace ixnotia.Util
         /// <summary>
         /// Only a JSON object counts as valid; an array or plain value returns false.
         /// </summary>
-        public static bool TryParseJson(string i)
+        public static bool TryParseJson(string json)
         {
             try
             {
-                Newtonsoft.Json.Linq.JToken tk = Newtonsoft.Json.Linq.JObject.Parse(i.Trim());
+                Newtonsoft.Json.Linq.JToken tk = Newtonsoft.Json.Linq.JObject.Parse(json.Trim());
                 return true;
             }
             catch (Exception)
@@ -23,13 +23,13 @@ namespace ixnotia.Util
         /// <summary>
         /// Returns null when the file is missing or unreadable; malformed JSON throws from ReadStr.
         /// </summary>
-        public static Newtonsoft.Json.Linq.JToken ReadConf(string last)
+        public static Newtonsoft.Json.Linq.JToken ReadConf(string path)
         {
-            if (!File.Exists(last))
+            if (!File.Exists(path))
             {
                 return null;
             }
-            string s = FileSystemEx.ReadFile(last);
+            string s = FileSystemEx.ReadFile(path);
             if (s == null)
             {
                 return null;
@@ -40,14 +40,14 @@ namespace ixnotia.Util
         /// <summary>
         /// Unlike TryParseJson, accepts any JSON token and throws on invalid text.
         /// </summary>
-        public static Newtonsoft.Json.Linq.JToken ReadStr(string param)
+        public static Newtonsoft.Json.Linq.JToken ReadStr(string json)
         {
-            return Newtonsoft.Json.Linq.JToken.Parse(param);
+            return Newtonsoft.Json.Linq.JToken.Parse(json);
         }
 
-        public static bool WriteStr(string path, string pred)
+        public static bool WriteStr(string path, string content)
         {
-            FileSystemEx.WriteFile(path, pred);
+            FileSystemEx.WriteFile(path, content);
             return true;
         }
 
@@ -55,13 +55,13 @@ namespace ixnotia.Util
         /// Writes the indented text of the token; nothing is written and false is returned for a
         /// null token.
         /// </summary>
-        public static bool WriteConf(string spec, Newtonsoft.Json.Linq.JToken attr)
+        public static bool WriteConf(string path, Newtonsoft.Json.Linq.JToken token)
         {
-            if (attr == null)
+            if (token == null)
             {
                 return false;
             }
-            return WriteStr(spec, attr.ToString());
+            return WriteStr(path, token.ToString());
         }
     }
 }

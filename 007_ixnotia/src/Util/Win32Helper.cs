@@ -12,20 +12,20 @@ namespace ixnotia.Util
         /// 打开数据目录
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void OpenDataDir(string first)
+        public static void OpenDataDir(string dir)
         {
-            OpenFile(first);
+            OpenFile(dir);
         }
         /// <summary>
         /// 打开文件
         /// </summary>
-        /// <param name="info"></param>
+        /// <param name="path"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void OpenFile(string info)
+        public static void OpenFile(string path)
         {
             // On .NET Framework, Process.Start with a path goes through the shell, so the default
             // handler opens it. Failures propagate to the caller.
-            Process.Start(info);
+            Process.Start(path);
         }
     }
 }
