@@ -18,25 +18,25 @@ namespace ixnotia
         }
 
         /// <summary>
-        /// 图片文件名: 名称b(为空时取URL中的文件名) + 扩展名third(为空时取URL中的扩展名)
+        /// 图片文件名: 名称name(为空时取URL中的文件名) + 扩展名ext(为空时取URL中的扩展名)
         /// </summary>
-        public static string BuildImageName(string i, string b, string third = "")
+        public static string BuildImageName(string url, string name, string ext = "")
         {
-            string urlFile = System.IO.Path.GetFileName(new System.Uri(i).AbsolutePath);
-            return (string.IsNullOrEmpty(b) ? System.IO.Path.GetFileNameWithoutExtension(urlFile) : b)
-                + (string.IsNullOrEmpty(third) ? System.IO.Path.GetExtension(urlFile) : third);
+            string urlFile = System.IO.Path.GetFileName(new System.Uri(url).AbsolutePath);
+            return (string.IsNullOrEmpty(name) ? System.IO.Path.GetFileNameWithoutExtension(urlFile) : name)
+                + (string.IsNullOrEmpty(ext) ? System.IO.Path.GetExtension(urlFile) : ext);
 		}
 
         /// <summary>
         /// 同StartDown, 但先建保存目录, 任何异常都返回false
         /// </summary>
-        public bool StartDownSafe(string asset, string vis, string helper, string token2, out string reg3)
+        public bool StartDownSafe(string url, string name, string ext, string referer, out string savedPath)
         {
-            reg3 = null;
+            savedPath = null;
             try
             {
                 System.IO.Directory.CreateDirectory(CrossPageData.sSavePath);
-                return StartDown(asset, vis, helper, token2, out reg3);
+                return StartDown(url, name, ext, referer, out savedPath);
             }
             catch (System.Exception)
             {
@@ -44,23 +44,23 @@ namespace ixnotia
             }
         }
         /// <summary>
-        /// 下载图片value(URL)到sSavePath目录, 文件名见BuildImageName(value, visitor, serv), attr2为Referer(可空);
-        /// 最多尝试nMaxRetry次(至少1次), 成功返回true并由instance3给出保存路径
+        /// 下载图片url到sSavePath目录, 文件名见BuildImageName(url, name, ext), referer为Referer(可空);
+        /// 最多尝试nMaxRetry次(至少1次), 成功返回true并由savedPath给出保存路径
         /// </summary>
-        public bool StartDown(string value, string visitor,string serv, string attr2,out string instance3 )
+        public bool StartDown(string url, string name,string ext, string referer,out string savedPath )
         {
-            instance3 = null;
-            string path = System.IO.Path.Combine(CrossPageData.sSavePath, BuildImageName(value, visitor, serv));
+            savedPath = null;
+            string path = System.IO.Path.Combine(CrossPageData.sSavePath, BuildImageName(url, name, ext));
             for (int n = 0; n < System.Math.Max(1, CrossPageData.nMaxRetry); n++)
             {
                 try
                 {
                     using (var client = new System.Net.WebClient())
                     {
-                        if (!string.IsNullOrEmpty(attr2)) client.Headers[System.Net.HttpRequestHeader.Referer] = attr2;
-                        client.DownloadFile(value, path);
+                        if (!string.IsNullOrEmpty(referer)) client.Headers[System.Net.HttpRequestHeader.Referer] = referer;
+                        client.DownloadFile(url, path);
                     }
-                    instance3 = path;
+                    savedPath = path;
                     return true;
                 }
                 catch (System.Net.WebException)

@@ -11,13 +11,13 @@ namespace ixnotia.Net
         /// <summary>
         /// 获取域名指向的IP地址
         /// </summary>
-        /// <param name="item"></param>
+        /// <param name="domain"></param>
         /// <returns></returns>
-        public static string GetDomainIp(string item)
+        public static string GetDomainIp(string domain)
         {
             try
             {
-                IPAddress[] remoteServerIPArray = Dns.GetHostAddresses(item);
+                IPAddress[] remoteServerIPArray = Dns.GetHostAddresses(domain);
                 // The first address may be IPv4 or IPv6, depending on how the resolver orders
                 // them.
                 return remoteServerIPArray[0].ToString();

@@ -8,11 +8,11 @@ namespace ixnotia.Util
 {
     public class PlaySoundEx
     {
-        public static void Play(string init)
+        public static void Play(string soundLocation)
         {
-            // init is a sound file path or URL. Play loads and plays it on another thread, so this
-            // call returns at once.
-            SoundPlayer sp = new SoundPlayer(init);
+            // soundLocation is a sound file path or URL. Play loads and plays it on another thread,
+            // so this call returns at once.
+            SoundPlayer sp = new SoundPlayer(soundLocation);
             sp.Play(); //异步播放
         }
     }
