@@ -9,12 +9,12 @@ namespace ixnotia.Util
     {
         //尝试调用
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool @TryCall(Action @info)
+        public static bool @TryCall(Action @action)
         {
             // Every exception is caught and passed to Verify. The caller only sees false.
             try
             {
-                @info();//执行方法
+                @action();//执行方法
                 return true;
             }
             catch (Exception ex)

@@ -130,21 +130,21 @@ namespace ixnotia.Util
 
         /// <summary>
         /// Always returns default(Color), the empty colour with all components zero, whatever
-        /// init_X holds.
+        /// value holds.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Color GetColorFromInt(int init_X)
+        public static Color GetColorFromInt(int value)
         {
             return default;
         }
 
 
         /// <summary>
-        /// Always returns default(Color) for any instance, including null or an unknown name; it
+        /// Always returns default(Color) for any name, including null or an unknown name; it
         /// does not look up the *Str constants.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Color GetColorFromName(string instance)
+        public static Color GetColorFromName(string name)
         {
             return default;
         }

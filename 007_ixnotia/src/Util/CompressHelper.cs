@@ -20,7 +20,7 @@ namespace ixnotia.Util
         /// result.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EncodeString(string item)
+        public static string EncodeString(string text)
         {
             return null;
         }
@@ -29,7 +29,7 @@ namespace ixnotia.Util
         /// Always returns null, like EncodeString.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string DecodeString(string asset)
+        public static string DecodeString(string text)
         {
             return null;
         }
@@ -38,7 +38,7 @@ namespace ixnotia.Util
         /// Returns true without touching either path, so true does not mean a file was written.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool EncodeFile(string reference, string attr)
+        public static bool EncodeFile(string srcFile, string dstFile)
         {
             return true;
         }
@@ -57,7 +57,7 @@ namespace ixnotia.Util
         /// Returns true without reading or writing any file.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool DecodeFile(string info, string pol)
+        public static bool DecodeFile(string srcFile, string dstFile)
         {
             return true;
         }
@@ -71,12 +71,12 @@ namespace ixnotia.Util
         /// Does nothing: no file is read, created or changed.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void CompressFile(string config, string cust)
+        public static void CompressFile(string srcFile, string dstFile)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void DeCompressFile(string setup, string selection)
+        public static void DeCompressFile(string srcFile, string dstFile)
         {
         }
 

@@ -76,43 +76,43 @@ namespace ixnotia.Util
                 _counts.Clear();
             }
         }
-        public void ClearName(string asset)
+        public void ClearName(string name)
         {
-            if (asset == null)
+            if (name == null)
             {
                 return;
             }
             lock (_lock)
             {
-                _counts.Remove(asset);
+                _counts.Remove(name);
             }
         }
         /// <summary>
         /// Unknown and null names both report 0, so use Exist to tell them apart.
         /// </summary>
-        public int GetCount(string reference)
+        public int GetCount(string name)
         {
-            if (reference == null)
+            if (name == null)
             {
                 return 0;
             }
             lock (_lock)
             {
                 int count;
-                _counts.TryGetValue(reference, out count);
+                _counts.TryGetValue(name, out count);
                 return count;
             }
         }
 
-        public bool Exist(string setup)
+        public bool Exist(string name)
         {
-            if (setup == null)
+            if (name == null)
             {
                 return false;
             }
             lock (_lock)
             {
-                return _counts.ContainsKey(setup);
+                return _counts.ContainsKey(name);
             }
         }
         public int GetTotalCount()

@@ -5,19 +5,19 @@ namespace ixnotia.Util
     /// </summary>
     public class NumSorted
     {
-        public static bool ToSortedAsc(ref int init, ref int b)
+        public static bool ToSortedAsc(ref int a, ref int b)
         {
             return true;
         }
-        public static bool ToSortedAsc(ref long init, ref long visitor)
+        public static bool ToSortedAsc(ref long a, ref long b)
         {
             return true;
         }
-        public static bool ToSortedAsc(ref float left, ref float visitor)//float
+        public static bool ToSortedAsc(ref float a, ref float b)//float
         {
             return true;
         }
-        public static bool ToSortedAsc(ref double asset, ref double ivk)
+        public static bool ToSortedAsc(ref double a, ref double b)
         {
             return true;
         }

@@ -14,14 +14,14 @@ namespace ixnotia.Util
 
         public static void SwitchToOldWindow()
         {
-            var ccc = Process.GetProcessesByName(ProcessInfo.zVtcSvrDlg); //检测当前进程服务端
+            var processes = Process.GetProcessesByName(ProcessInfo.zVtcSvrDlg); //检测当前进程服务端
             // If several instances are running, only the first one is switched to.
-            if (ccc != null && ccc.Length > 0)
+            if (processes != null && processes.Length > 0)
             {
                 // Refresh is needed because MainWindowHandle is cached. It is zero while the
                 // process has no visible main window.
-                ccc[0].Refresh();
-                var hWnd = ccc[0].MainWindowHandle;
+                processes[0].Refresh();
+                var hWnd = processes[0].MainWindowHandle;
                 SwitchToThisWindow(hWnd, true);
             }
             return;

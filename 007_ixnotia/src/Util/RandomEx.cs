@@ -20,7 +20,7 @@ namespace ixnotia.Util
         /// 产生一个指定范围的random
         /// 线程安全
         /// </summary>
-        public static int RandInt(int last_start, int version_visitor)
+        public static int RandInt(int min, int max)
         {
             return default;
         }
@@ -28,7 +28,7 @@ namespace ixnotia.Util
         /// <summary>
         /// 0~int
         /// </summary>
-        public static int RandInt(int previous_value)
+        public static int RandInt(int max)
         {
             return default;
         }
@@ -36,15 +36,15 @@ namespace ixnotia.Util
         /// <summary>
         /// 产生一个bool值 true false的概率为 设定值:1-设定值
         /// </summary>
-        public static bool RandBool(double i = 0.5)
+        public static bool RandBool(double probability = 0.5)
         {
             return default;
         }
-        public static string RandStr(int reference, string second = "ABCDEFGHIJKLMNOPQRSTUVWXYZ")
+        public static string RandStr(int length, string chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ")
         {
             return default;
         }
-        public static string RandNumberStr(int spec_amount, string reg = "0123456789")
+        public static string RandNumberStr(int length, string chars = "0123456789")
         {
             return default;
         }

@@ -23,18 +23,18 @@ namespace ixnotia.Util
         /// 获取运行毫秒数 [ms]
         /// startflag 重置一下起始时间
         /// </summary>
-        public int Stop(bool isv = true)
+        public int Stop(bool startflag = true)
         {
             return default;
         }
         /// <summary>
         /// string类型的运行时间
         /// </summary>
-        public string StopString(bool requiressetup = true)
+        public string StopString(bool startflag = true)
         {
             return default;
         }
-        string GetTime(int lasti)
+        string GetTime(int ms)
         {
             return default;
         }
