@@ -15,7 +15,7 @@ namespace ixnotia.Util {
 		/// Backing field for ComeField. The constructor and setter shown never write it, so it
 		/// stays null.
 		/// </summary>
-		private string mapping;
+		private string comeField;
 		internal static ComeFieldAttribute RevertMethod;
 		
 		/// <summary>
@@ -33,7 +33,7 @@ namespace ixnotia.Util {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ComeFieldAttribute(string info) {
+		public ComeFieldAttribute(string comeField) {
 		}
 		/// <summary>
 		/// Runs once: DisableDic, CollectFacade, SetFacade, then ResolveDatabase (state 1, which
@@ -100,7 +100,7 @@ namespace ixnotia.Util {
 		/// <summary>
 		/// Backing field for Remark. Nothing shown assigns it.
 		/// </summary>
-		private string helper;
+		private string remark;
 		private static RemarkAttribute PublishFacade;
 		
 		/// <summary>
@@ -117,7 +117,7 @@ namespace ixnotia.Util {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public RemarkAttribute(string info) {
+		public RemarkAttribute(string remark) {
 		}
 		/// <summary>
 		/// Runs once: DisableDic, MapMethod, OrderMethod, then ResolveDatabase via the unlisted

@@ -14,7 +14,7 @@ namespace ixnotia.Util {
 		/// <summary>
 		/// Backing field for HasNewName. Nothing shown assigns it, so it stays false.
 		/// </summary>
-		private bool facade;
+		private bool hasNewName;
 		internal static HasNewNameAttribute FlushFacade;
 		
 		/// <summary>
@@ -32,7 +32,7 @@ namespace ixnotia.Util {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public HasNewNameAttribute(bool requiresv) {
+		public HasNewNameAttribute(bool hasNewName) {
 		}
 		/// <summary>
 		/// Runs once: DisableDic, then CountMethod (state 3 has no case), InsertMethod and
