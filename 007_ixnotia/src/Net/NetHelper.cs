@@ -7,7 +7,7 @@ namespace ixnotia.Net
     public class NetHelper
     {
         [DllImport("winInet.dll")]
-        private static extern bool InternetGetConnectedState(ref int key, int ord_Low);
+        private static extern bool InternetGetConnectedState(ref int flags, int reserved);
 
         /// <summary>
         /// 检查网络是否可用

@@ -22,12 +22,12 @@ namespace ixnotia.Util
         /// WParam must point to memory laid out as BigParam, and it must stay valid until the copy
         /// below is done.
         /// </summary>
-        public static BigParam GetBigMsg(System.Windows.Forms.Message spec)
+        public static BigParam GetBigMsg(System.Windows.Forms.Message msg)
         {
-            if (spec != null)
+            if (msg != null)
             {
                 BigParam param = null;
-                var paramPtr = spec.WParam;
+                var paramPtr = msg.WParam;
                 // PtrToStructure copies the unmanaged data into a new managed object. After that,
                 // the result no longer depends on the sender's memory.
                 param = (BigParam)System.Runtime.InteropServices.Marshal.PtrToStructure(paramPtr, typeof(BigParam));

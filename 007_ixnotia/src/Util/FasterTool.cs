@@ -11,9 +11,9 @@ namespace ixnotia.Util
         static RunTimer _subTimer = null;
         static List<int> _clockMarks = null;
         static List<string> _clockNames = null;
-        public static void StartTask(string first)
+        public static void StartTask(string name)
         {
-            _mainTimer = new RunTimer("[start]" + first);
+            _mainTimer = new RunTimer("[start]" + name);
         }
         public static void EndTask()
         {
@@ -23,7 +23,7 @@ namespace ixnotia.Util
         /// Pushes a named clock; an empty name becomes "done", and the main timer is created only
         /// if none is running.
         /// </summary>
-        public static void BeginClock(string reference = "")
+        public static void BeginClock(string name = "")
         {
             if (_clockMarks == null)
             {
@@ -34,11 +34,11 @@ namespace ixnotia.Util
             {
                 _clockNames = new List<string>();
             }
-            if (string.IsNullOrEmpty(reference))
+            if (string.IsNullOrEmpty(name))
             {
-                reference = "done";
+                name = "done";
             }
-            _clockNames.Add(reference);
+            _clockNames.Add(name);
             if (_mainTimer == null)
             {
                 _mainTimer = new RunTimer("job");

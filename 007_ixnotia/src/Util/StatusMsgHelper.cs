@@ -32,7 +32,7 @@ namespace ixnotia.Util
         }
 
 
-        public static StatusMsg GetLogMsg(System.Windows.Forms.Message info)
+        public static StatusMsg GetLogMsg(System.Windows.Forms.Message msg)
         {
             return null;
         }
