@@ -27,14 +27,14 @@ namespace ixnotia.Util
         public void Add(string name, string value)
         {
             // 如果对象有key，换值
-            var key = this.Lst.Find(o => o.Init.Contains(name));
-            if (key == null)
+            var item = this.Lst.Find(o => o.Name.Contains(name));
+            if (item == null)
             {
                 this.Lst.Add(new NameValue(name, value));
             }
             else
             {
-                key.Setup = value;
+                item.Value = value;
             }
         }
         public string this[string name]
@@ -46,38 +46,38 @@ namespace ixnotia.Util
             set
             {
                 // 如果对象有key，换值
-                var key = this.Lst.Find(o => o.Init.Contains(name));
-                if (key == null)
+                var item = this.Lst.Find(o => o.Name.Contains(name));
+                if (item == null)
                 {
                     this.Lst.Add(new NameValue(name, value));
                 }
                 else
                 {
-                    key.Setup = value;
+                    item.Value = value;
                 }
             }
         }
         public bool Exist(string name)
         {
-            var key = this.Lst.Find(o => o.Init.Contains(name));
-            return key != null;
+            var item = this.Lst.Find(o => o.Name.Contains(name));
+            return item != null;
         }
         public string GetValue(string name, string defaultValue = "")
         {
-            var ret = this.Lst.Find(o => o.Init.Contains(name));
+            var ret = this.Lst.Find(o => o.Name.Contains(name));
             if (ret == null)
             {
                 return defaultValue;
             }
             else
             {
-                return ret.Setup;
+                return ret.Value;
             }
         }
         public bool Remove(string name)
         {
-            var key = this.Lst.Find(o => o.Init.Contains(name));
-            return this.Lst.Remove(key);
+            var item = this.Lst.Find(o => o.Name.Contains(name));
+            return this.Lst.Remove(item);
         }
         public void Clear()
         {
