@@ -17,8 +17,7 @@ namespace ixnotia.Net
             int rtState = 0;
             // This only reports that Windows sees a configured connection; the flags written to
             // rtState are not read.
-            bool rtValue = InternetGetConnectedState(ref rtState, 0);
-            return rtValue;
+            return InternetGetConnectedState(ref rtState, 0);
         }
 
         /// <summary>

@@ -41,19 +41,17 @@ namespace ixnotia.Util
             CryptoStream crypStream = new CryptoStream(memStream, rijndaelCipher.CreateDecryptor(),
             CryptoStreamMode.Read);
 
-            string plaintext = new StreamReader(crypStream, Encoding.UTF8).ReadToEnd().TrimEnd('\0');
-
-            return plaintext;
+            return new StreamReader(crypStream, Encoding.UTF8).ReadToEnd().TrimEnd('\0');
         }
 
-        private static byte[] FromBase64(object config)
+        private static byte[] FromBase64(string text)
         {
-            return Convert.FromBase64String(config as string);
+            return Convert.FromBase64String(text);
         }
 
-        private static string ToBase64(object instance)
+        private static string ToBase64(byte[] bytes)
         {
-            return Convert.ToBase64String(instance as byte[]);
+            return Convert.ToBase64String(bytes);
         }
     }
 }

@@ -178,9 +178,8 @@ namespace ixnotia.Util
             var list = new List<int>();
             foreach (var jo in jarr)
             {
-                // Value<int> already performs the conversion and throws on non-numeric tokens or
-                // JSON null; Convert.ToInt32 then changes nothing.
-                list.Add(Convert.ToInt32(jo.Value<int>()));
+                // Value<int> performs the conversion and throws on non-numeric tokens or JSON null.
+                list.Add(jo.Value<int>());
             }
             return list;
         }
