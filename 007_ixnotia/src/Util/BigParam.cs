@@ -10,7 +10,7 @@ namespace ixnotia.Util
 	public class BigParam
 	{
 		/// <summary>
-		/// Starts null. The parameterless constructor shown does not assign it, so members reading
+		/// Starts null. The parameterless constructor does not assign it, so members reading
 		/// it must allow for null.
 		/// </summary>
 		JObject m_json = null;

@@ -12,15 +12,14 @@ namespace ixnotia.Util {
 	public class ComeFieldAttribute : System.Attribute
 	{
 		/// <summary>
-		/// Backing field for ComeField. The constructor and setter shown never write it, so it
+		/// Backing field for ComeField. The constructor and setter never write it, so it
 		/// stays null.
 		/// </summary>
 		private string comeField;
 		internal static ComeFieldAttribute RevertMethod;
 		
 		/// <summary>
-		/// Names the source field a tagged property is filled from. The getter returns null as
-		/// written.
+		/// Names the source field a tagged property is filled from. The getter returns null.
 		/// </summary>
 		public string ComeField {
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -98,13 +97,13 @@ namespace ixnotia.Util {
 	public class RemarkAttribute : System.Attribute
 	{
 		/// <summary>
-		/// Backing field for Remark. Nothing shown assigns it.
+		/// Backing field for Remark. Nothing assigns it.
 		/// </summary>
 		private string remark;
 		private static RemarkAttribute PublishFacade;
 		
 		/// <summary>
-		/// Free-text note for a tagged property. The getter returns null as written.
+		/// Free-text note for a tagged property. The getter returns null.
 		/// </summary>
 		public string Remark {
 			[MethodImpl(MethodImplOptions.NoInlining)]

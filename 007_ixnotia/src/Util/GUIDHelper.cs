@@ -10,7 +10,7 @@ namespace ixnotia.Util {
 	public class GUIDHelper
 	{
 		/// <summary>
-		/// Static slot of this class's own type. No code shown here assigns it.
+		/// Static slot of this class's own type. No code here assigns it.
 		/// </summary>
 		private static GUIDHelper CheckMethod;
 		

@@ -12,7 +12,7 @@ namespace ixnotia.Util {
 	public class HasNewNameAttribute : System.Attribute
 	{
 		/// <summary>
-		/// Backing field for HasNewName. Nothing shown assigns it, so it stays false.
+		/// Backing field for HasNewName. Nothing assigns it, so it stays false.
 		/// </summary>
 		private bool hasNewName;
 		internal static HasNewNameAttribute FlushFacade;

@@ -11,7 +11,7 @@ namespace ixnotia.Util {
 	public class KeywordInputHelper
 	{
 		/// <summary>
-		/// Static slot of this class's own type. No code shown here assigns it.
+		/// Static slot of this class's own type. No code here assigns it.
 		/// </summary>
 		internal static KeywordInputHelper ListMethod;
 
