@@ -22,9 +22,9 @@ namespace ixnotia.Util
         /// <summary>
         /// 開始按鍵執行
         /// </summary>
-        /// <param name="v"></param>
+        /// <param name="callback"></param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void @DoKeyCapture(Func<ConsoleKeyInfo, bool> @v)
+        public static void @DoKeyCapture(Func<ConsoleKeyInfo, bool> @callback)
         {
             // Once capture has started, later calls are ignored, including their new callback.
             if (KeyCaptureScript.start)
@@ -43,7 +43,7 @@ namespace ixnotia.Util
                 KeyCaptureScript.start = true;
             };
             //獲取回傳值的設置
-            KeyCaptureScript.backCallFun = @v;
+            KeyCaptureScript.backCallFun = @callback;
             // Set before the task starts, so the loop sees true on its first check.
             KeyCaptureScript.start = true;
             //使用線程，避免卡死主窗口

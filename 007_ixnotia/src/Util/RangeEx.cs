@@ -8,11 +8,11 @@ namespace ixnotia.Util
         {
             return default;
         }
-        public static int[] Range(int asset, int attrmin)
+        public static int[] Range(int start, int end)
         {//int[)
             return default;
         }
-        public static int[] Range(int next_info)
+        public static int[] Range(int end)
         {
             return default;
         }
