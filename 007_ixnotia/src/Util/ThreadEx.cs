@@ -24,19 +24,19 @@ namespace ixnotia.Util
             Thread.Sleep(1000 * s);
         }
 
-        public static void SleepLoop(int loopTime, int loopTimeping = 1)
+        public static void SleepLoop(int loopTime, int sleepMs = 1)
         {
             for (var i = 0; i < loopTime; i++)
             {
-                ThreadEx.SleepMs(loopTimeping);
+                ThreadEx.SleepMs(sleepMs);
             }
         }
 
-        public static void SleepLoop(int loopTime, int loopTimeping, Action act)
+        public static void SleepLoop(int loopTime, int sleepMs, Action act)
         {
             for (var i = 0; i < loopTime; i++)
             {
-                ThreadEx.SleepMs(loopTimeping);
+                ThreadEx.SleepMs(sleepMs);
                 act();
             }
         }
