@@ -7,7 +7,7 @@ namespace ixnotia.Net
     public class NetHelper
     {
         [DllImport("winInet.dll")]
-        private static extern bool InternetGetConnectedState(ref int key, int ord_Low);
+        private static extern bool InternetGetConnectedState(ref int flags, int reserved);
 
         /// <summary>
         /// 检查网络是否可用
@@ -17,8 +17,7 @@ namespace ixnotia.Net
             int rtState = 0;
             // This only reports that Windows sees a configured connection; the flags written to
             // rtState are not read.
-            bool rtValue = InternetGetConnectedState(ref rtState, 0);
-            return rtValue;
+            return InternetGetConnectedState(ref rtState, 0);
         }
 
         /// <summary>
