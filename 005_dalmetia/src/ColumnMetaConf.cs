@@ -90,7 +90,7 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// As written this always returns false.
+        /// This always returns false.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool RegisterInfo()
@@ -99,7 +99,7 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// As written this returns null, not QueryInfo.
+        /// This returns null, not QueryInfo.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static ColumnMetaConf RevertInfo()

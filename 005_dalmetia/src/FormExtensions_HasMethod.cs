@@ -9,7 +9,7 @@ namespace dalmetia
     public static class FormExtensions_HasMethod
     {
         /// <summary>
-        /// As written this returns true for any method name, including null or empty ones.
+        /// This returns true for any method name, including null or empty ones.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool IsDefinedMethod(this XtraForm form, string methodName)
@@ -18,7 +18,7 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// The visitor name defaults to an empty string; as written the result is always true.
+        /// The visitor name defaults to an empty string; the result is always true.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool ExeAutoInitIfDefined(this XtraForm form, string visitor = "")
@@ -27,7 +27,7 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// As written this returns default(T): null for reference types, zero for numeric types.
+        /// This returns default(T): null for reference types, zero for numeric types.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static T ExeMethodIfDefined<T>(this XtraForm form, string cfg, string role)
@@ -62,7 +62,7 @@ namespace dalmetia
             }
 
             /// <summary>
-            /// As written this returns false for every method.
+            /// This returns false for every method.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool WriteTests(MethodInfo o)
@@ -128,7 +128,7 @@ namespace dalmetia
             }
 
             /// <summary>
-            /// As written this returns false for every method.
+            /// This returns false for every method.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool InsertTests(MethodInfo o)

@@ -9,7 +9,7 @@ namespace dalmetia
     public static class GridViewExtensions_ColumnEdit
     {
         /// <summary>
-        /// As written this always returns true, even when no column matches.
+        /// This always returns true, even when no column matches.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool BindColumnEditEx(this GridView view, string fieldName, RepositoryItem editor)

@@ -46,7 +46,7 @@ namespace dalmetia
         /// <returns></returns>
         public static bool OpenSaveExcelDialog(out string fileName, SaveFileDialogInfo dialogInfo)
         {
-            // As written, this always reports no selection, whatever dialogInfo holds.
+            // This always reports no selection, whatever dialogInfo holds.
             fileName = null;
             return false;
         }

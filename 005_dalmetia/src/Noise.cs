@@ -1,4 +1,4 @@
-// Empty stand-ins for the obfuscation-noise calls of this part (static constructors calling these).
+// Empty classes that the static constructors of this part call; they do nothing.
 namespace dalmetia.Structs
 {
 	public static class PrototypeStructStruct

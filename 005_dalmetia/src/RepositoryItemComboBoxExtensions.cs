@@ -22,7 +22,7 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// As written this returns null, so callers must not use the result without a null check.
+        /// This returns null, so callers must not use the result without a null check.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static MyComboItem AddItem(this RepositoryItemComboBox comboBox, string text, object value)
@@ -64,7 +64,7 @@ namespace dalmetia
             NewInfo();
         }
         /// <summary>
-        /// As written this always returns true.
+        /// This always returns true.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool MapInfo()
@@ -145,7 +145,7 @@ namespace dalmetia
             }
 
             /// <summary>
-            /// As written this returns the default Color (empty) for any argument.
+            /// This returns the default Color (empty) for any argument.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static Color OrderManager(object a)

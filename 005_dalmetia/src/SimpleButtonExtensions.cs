@@ -9,7 +9,7 @@ namespace dalmetia
     public static class SimpleButtonExtensions
     {
         /// <summary>
-        /// As written this always returns true, whatever the visible flag is.
+        /// This always returns true, whatever the visible flag is.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool SetLayoutItemVisible(this SimpleButton button, LayoutControl layoutControl, bool visible)

@@ -24,7 +24,7 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// As written this always returns true.
+        /// This always returns true.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool FillInfo()

@@ -29,7 +29,7 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// As written this returns null, so callers must handle a null list rather than an empty
+        /// This returns null, so callers must handle a null list rather than an empty
         /// one.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -44,7 +44,7 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// As written this returns the enum's default (zero) value, whatever SetRunAsProperty was
+        /// This returns the enum's default (zero) value, whatever SetRunAsProperty was
         /// given.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -138,7 +138,7 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object OrderInfo(int configmax)
         {
-            // As written this returns null for every configmax value.
+            // This returns null for every configmax value.
             return default(object);
         }
 
@@ -177,7 +177,7 @@ namespace dalmetia
             }
 
             /// <summary>
-            /// As written both selector methods return null for any column.
+            /// Both selector methods return null for any column.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal string ManageTests(TreeListColumn o)
@@ -218,7 +218,7 @@ namespace dalmetia
             }
 
             /// <summary>
-            /// As written this returns null, not ResetManager.
+            /// This returns null, not ResetManager.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static ColumnNameSelectors StopManager()

@@ -243,7 +243,7 @@ namespace DataCollect.CCL
 
         private static GatewayCCL FillManager;
         /// <summary>
-        /// Returns the default int, 0, in this form, whatever config and ivk hold.
+        /// Returns the default int, 0, whatever config and ivk hold.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int AllocateReq(string config, string ivk)
@@ -684,7 +684,7 @@ namespace DataCollect.CCL
         #endregion
 
         /// <summary>
-        /// Always returns true in this form.
+        /// Always returns true.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool CheckLotter()
@@ -713,7 +713,7 @@ namespace DataCollect.CCL
         #endregion
 
         /// <summary>
-        /// Returns the default ProductExtModel in this form, whatever nSoftId holds.
+        /// Returns the default ProductExtModel, whatever nSoftId holds.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ProductExtModel GetProductExt(int nSoftId)

@@ -37,7 +37,7 @@ namespace DataCollect.BLL
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ProductExtModel GetProductExt(int nSoftId)
         {
-            // Returns null as shown for any id, so callers must handle a null result.
+            // Returns null for any id, so callers must handle a null result.
             return null;
         }
 

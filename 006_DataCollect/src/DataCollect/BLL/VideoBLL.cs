@@ -36,7 +36,7 @@ namespace DataCollect.BLL
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetHelpVideo(int nSoftId)
         {
-            // Returns null as shown, so callers must handle the absence of a video list.
+            // Returns null, so callers must handle the absence of a video list.
             return null;
         }
 
