@@ -33,14 +33,14 @@ namespace alvonor
         /// 继承实现添加的增，只返回bool类型.添加类型
         /// </summary>
         /// <param name="model"></param>
-        /// <param name="connection"></param>
+        /// <param name="hint"></param>
         /// <returns></returns>
-        public bool Add(T model, string connection)
+        public bool Add(T model, string hint)
         {
             try
             {
                 Dal = Dal ?? new SQLite_BaseDAL<T>();
-                return Dal.Add(model, connection) > 0;
+                return Dal.Add(model, hint) > 0;
             }
             catch
             {
@@ -52,15 +52,15 @@ namespace alvonor
         /// 继承实现添加的增，返回影响行数
         /// </summary>
         /// <param name="model"></param>
-        /// <param name="attr"></param>
+        /// <param name="hint"></param>
         /// <param name="returnType"></param>
         /// <returns></returns>
-        public int Add<M>(M model, string attr, ERetunType returnType = ERetunType.ReturnNormal)
+        public int Add<M>(M model, string hint, ERetunType returnType = ERetunType.ReturnNormal)
         {
             try
             {
                 Dal = Dal ?? new SQLite_BaseDAL<T>();
-                return Dal.Add(model, attr, returnType);
+                return Dal.Add(model, hint, returnType);
             }
             catch
             {
@@ -72,25 +72,25 @@ namespace alvonor
         /// 继承实现添加的增，返回自增ID
         /// </summary>
         /// <param name="model"></param>
-        /// <param name="pol"></param>
+        /// <param name="hint"></param>
         /// <returns></returns>
-        public int AddReturnId(T model, string pol)
+        public int AddReturnId(T model, string hint)
         {
-            return Add(model, pol, ERetunType.ReturnAutoInc);
+            return Add(model, hint, ERetunType.ReturnAutoInc);
         }
 
         /// <summary>
         ///  继承实现批量添加的方法
         /// </summary>
         /// <param name="models"></param>
-        /// <param name="selection"></param>
+        /// <param name="hint"></param>
         /// <returns></returns>
-        public bool AddList(List<T> models, string selection)
+        public bool AddList(List<T> models, string hint)
         {
             try
             {
                 Dal = Dal ?? new SQLite_BaseDAL<T>();
-                return Dal.AddList(models, selection);
+                return Dal.AddList(models, hint);
             }
             catch
             {

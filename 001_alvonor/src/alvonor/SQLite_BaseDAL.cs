@@ -18,30 +18,30 @@ namespace alvonor
         /// Add添加model
         /// </summary>
         /// <param name="model"></param>
-        /// <param name="ord"></param>
+        /// <param name="hint"></param>
         /// <returns></returns>
-        public int Add(T model, string ord, ERetunType returnType = ERetunType.ReturnNormal)
+        public int Add(T model, string hint, ERetunType returnType = ERetunType.ReturnNormal)
         {
-            return Add<T>(model, ord, returnType);
+            return Add<T>(model, hint, returnType);
         }
         /// <summary>
         /// Add对象添加model，返回影响行或自增ID
         /// </summary>
         /// <param name="model"></param>
-        /// <param name="pol"></param>
+        /// <param name="hint"></param>
         /// <param name="returnType"></param>
         /// <returns></returns>
-        public int Add<M>(M model, string pol, ERetunType returnType = ERetunType.ReturnNormal)
+        public int Add<M>(M model, string hint, ERetunType returnType = ERetunType.ReturnNormal)
         {
-            SQLite_SqlModel sqlModel = SQLite_CreateSql.GetInsertSqlModel<M>(model, pol, returnType);
+            SQLite_SqlModel sqlModel = SQLite_CreateSql.GetInsertSqlModel<M>(model, hint, returnType);
             return returnType == ERetunType.ReturnAutoInc ? System.Convert.ToInt32(ExecuteNonQueryScalarBySql(sqlModel.InsertSql, sqlModel.Parameters)) : ExecuteNonQueryBySql(sqlModel.InsertSql, sqlModel.Parameters);
         }
         /// <summary>
         /// 添加类列表
         /// </summary>
         /// <param name="models"></param>
-        /// <param name="b"></param>
-        public bool AddList(List<T> models, string b)
+        /// <param name="hint"></param>
+        public bool AddList(List<T> models, string hint)
         {
             if (models.Count == 0) return false;
 
@@ -54,7 +54,7 @@ namespace alvonor
             {
                 foreach (var item in models)
                 {
-                    SQLite_SqlModel model = SQLite_CreateSql.GetInsertSqlModel(item, b);
+                    SQLite_SqlModel model = SQLite_CreateSql.GetInsertSqlModel(item, hint);
                     cmd.CommandText = model.InsertSql;
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddRange(model.Parameters);

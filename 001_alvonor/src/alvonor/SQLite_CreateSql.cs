@@ -34,12 +34,12 @@ namespace alvonor
         /// </summary>
         /// <typeparam name="T"></typeparam>
         /// <param name="model"></param>
-        /// <param name="ord"></param>
+        /// <param name="hint"></param>
         /// <param name="returnType"></param>
         /// <returns></returns>
-        public static SQLite_SqlModel GetInsertSqlModel<T>(T model,string ord, ERetunType returnType = ERetunType.ReturnNormal)
+        public static SQLite_SqlModel GetInsertSqlModel<T>(T model,string hint, ERetunType returnType = ERetunType.ReturnNormal)
         {
-            IEnumerable<PropertyInfo> propertyInfos = RepositoryFilter.GetColumns<T>(ord);
+            IEnumerable<PropertyInfo> propertyInfos = RepositoryFilter.GetColumns<T>(hint);
             if (propertyInfos.Count() == 0) return new SQLite_SqlModel();
 
             string strSql = "insert into {0}.{1}({2}) values({3})";
