@@ -133,8 +133,8 @@ namespace tests
         [Fact]
         public void SqlLikeHelper_ReplacesReservedKeywords()
         {
-            Assert.Equal(" ", SqlLikeHelper.GetSafedKeywrod(KeywordHelper.ALLKey));
-            Assert.Equal("ab", SqlLikeHelper.GetSafedKeywrod(" a b "));
+            Assert.Equal(" ", SqlLikeHelper.GetSafedKeyword(KeywordHelper.ALLKey));
+            Assert.Equal("ab", SqlLikeHelper.GetSafedKeyword(" a b "));
         }
 
         [Fact]

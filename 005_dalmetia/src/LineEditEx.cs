@@ -204,7 +204,7 @@ namespace dalmetia
         {
         }
 
-        public void SetIdeaHeight()
+        public void SetIdealHeight()
         {
         }
 

@@ -26,7 +26,7 @@ namespace dalmetia
             _PaintLineColor = _LineColor;
             // The editor sits at y = 1 and is 20 high, so the height becomes 21, leaving exactly
             // one row above it for the line.
-            SetIdeaHeight();
+            SetIdealHeight();
         }
 
         Color _LineColor = ColorSchema.GetBWMColor(BWMColorStyle.WhitePanelControl.LineColor);
@@ -190,10 +190,10 @@ namespace dalmetia
         {
             // Any resize snaps the height back to the editor's bottom edge, so only the width can
             // really be changed.
-            SetIdeaHeight();
+            SetIdealHeight();
         }
 
-        public void SetIdeaHeight()
+        public void SetIdealHeight()
         {
             Height = spinEditControl.Top + spinEditControl.Height;
         }

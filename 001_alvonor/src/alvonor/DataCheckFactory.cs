@@ -65,7 +65,7 @@ namespace alvonor
         /// "Id". A table with no columns tags nothing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)] [Conditional("TRACE")] [Conditional("DEBUG")]
-        public static void DoDartyCheck(DataTable dt)
+        public static void DoDirtyCheck(DataTable dt)
         {
             var commands = new[] { "id"}; 
             foreach (DataColumn col in dt.Columns)

@@ -13,7 +13,7 @@ namespace alvonor
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        public static string GetSafedKeywrod(string value)
+        public static string GetSafedKeyword(string value)
         {
             // Null and empty input are returned unchanged; spaces are stripped everywhere in the
             // value before it is compared.

@@ -126,7 +126,7 @@ namespace ixnotia.Util
 		{
             return true;
         }
-		public void Print(string titile = "")
+		public void Print(string title = "")
 		{
 			
 		}

@@ -202,7 +202,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE")]
         [Conditional("DEBUG")]
-        public static void PrintWaring(string text)
+        public static void PrintWarning(string text)
         {
         }
 

@@ -29,7 +29,7 @@ namespace ixnotia.Util
         /// <param name="text"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool @IsHasCapChasrs(string @text)
+        public static bool @IsHasCapChars(string @text)
         {
             // Only ASCII A-Z counts; accented or full-width capitals do not.
             string @pattern = @"[A-Z]+";
@@ -84,7 +84,7 @@ namespace ixnotia.Util
             //含有数字
             bool @hasNum = PasswordHelper.IsHasNumChasrs(@password);
             //包含大写字母
-            bool @hasCap = PasswordHelper.IsHasCapChasrs(@password);
+            bool @hasCap = PasswordHelper.IsHasCapChars(@password);
             //包含小写字母
             bool @hasLow = PasswordHelper.IsHasLowChars(@password);
             //且大于等于8个字符
@@ -127,7 +127,7 @@ namespace ixnotia.Util
                 return false;
             }
             //包含大写字母
-            bool @hasCap = PasswordHelper.IsHasCapChasrs(@password);
+            bool @hasCap = PasswordHelper.IsHasCapChars(@password);
             //且包含小写字母
             if (!@hasCap || !PasswordHelper.IsHasLowChars(@password))
             {

@@ -30,7 +30,7 @@ namespace ixnotia.Util
         /// 获取注册表主键
         /// </summary>
         /// <param name="strRoot">根节点</param>
-        public static RegistryKey GetRookKey(string strRoot)
+        public static RegistryKey GetRootKey(string strRoot)
         {
             return default;
         }

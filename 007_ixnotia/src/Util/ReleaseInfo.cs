@@ -122,7 +122,7 @@ namespace ixnotia.Util
         /// <summary>
         /// 打印警告
         /// </summary>
-        public static void PrintWaring(string text)
+        public static void PrintWarning(string text)
         {
 
         }

@@ -15,7 +15,7 @@ namespace ixnotia.Util
         /// 取得屏幕对角线尺寸（英寸）的字符串
         /// </summary>
         /// <returns>尺寸字符串，无法取得时为null</returns>
-        public static string GetSxreenSizeStr()
+        public static string GetScreenSizeStr()
         {
             var helper = new ScreenHelper();
             foreach (var monitorKey in helper.GetMonitorKeys())

@@ -1,7 +1,7 @@
 namespace alvonor.Definitions
 {
     /// <summary>
-    /// 保留关键词（SqlLikeHelper.GetSafedKeywrod 把它们换成空格）
+    /// 保留关键词（SqlLikeHelper.GetSafedKeyword 把它们换成空格）
     /// </summary>
     public class KeywordHelper
     {
