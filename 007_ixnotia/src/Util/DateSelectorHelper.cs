@@ -31,11 +31,11 @@ namespace ixnotia.Util
         /// <param name="start"></param>
         /// <param name="end"></param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void @GetDateSegment(EDateSelector @selector, out DateTime start, out DateTime end)
+        public static void GetDateSegment(EDateSelector selector, out DateTime start, out DateTime end)
         {
             // Date drops the time of day, so every preset boundary falls at local midnight.
-            DateTime @today = DateTime.Now.Date;
-            if (@selector == EDateSelector.查看当前时间偏后3个月)
+            DateTime today = DateTime.Now.Date;
+            if (selector == EDateSelector.查看当前时间偏后3个月)
             {
                 // This preset and the three-year one end tomorrow and count back from tomorrow. If
                 // today is the 10th, the range runs from the 11th three months earlier to the 11th
@@ -43,26 +43,26 @@ namespace ixnotia.Util
                 start = today.AddDays(1).AddMonths(-3);
                 end = today.AddDays(1);
             }
-            else if (@selector == EDateSelector.查看当前时间偏前3个月)
+            else if (selector == EDateSelector.查看当前时间偏前3个月)
             {
                 // The looking-back presets move the end back three days first, then subtract the
                 // period from that shifted day.
                 start = today.AddDays(-3).AddMonths(-3);
                 end = today.AddDays(-3);
             }
-            else if (@selector == EDateSelector.查看当前时间偏前6个月)
+            else if (selector == EDateSelector.查看当前时间偏前6个月)
             {
                 // AddMonths clamps to the month's last day, so an end on the 31st can start on the
                 // 28th, 29th or 30th.
                 start = today.AddDays(-3).AddMonths(-6);
                 end = today.AddDays(-3);
             }
-            else if (@selector == EDateSelector.查看当前时间偏前1年)
+            else if (selector == EDateSelector.查看当前时间偏前1年)
             {
                 start = today.AddDays(-3).AddYears(-1);
                 end = today.AddDays(-3);
             }
-            else if (@selector == EDateSelector.查看当前时间偏后3年)
+            else if (selector == EDateSelector.查看当前时间偏后3年)
             {
                 start = today.AddDays(1).AddYears(-3);
                 end = today.AddDays(1);

@@ -15,21 +15,21 @@ namespace ixnotia.Util
         /// <param name="enumType"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static List<string> @GetNameList(Type @enumType)
+        public static List<string> GetNameList(Type enumType)
         {
-            List<string> @names = new List<string>();
+            List<string> names = new List<string>();
 
             //获取成员
-            MemberInfo[] @members = @enumType.GetFields(BindingFlags.Public | BindingFlags.Static);
+            MemberInfo[] members = enumType.GetFields(BindingFlags.Public | BindingFlags.Static);
 
             //枚举每一个成员
-            foreach (MemberInfo @member in @members)
+            foreach (MemberInfo member in members)
             {
-                @names.Add(@member.Name);
+                names.Add(member.Name);
             }
 
             //返回列表
-            return @names;
+            return names;
         }
 
         /// <summary>
@@ -38,24 +38,24 @@ namespace ixnotia.Util
         /// <param name="enumType"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static List<int> @GetValueList(Type @enumType)
+        public static List<int> GetValueList(Type enumType)
         {
-            List<int> @values = new List<int>();
+            List<int> values = new List<int>();
 
             //获取成员
-            MemberInfo[] @members = @enumType.GetFields(BindingFlags.Public | BindingFlags.Static);
+            MemberInfo[] members = enumType.GetFields(BindingFlags.Public | BindingFlags.Static);
 
             //枚举每一个成员
-            foreach (MemberInfo @member in @members)
+            foreach (MemberInfo member in members)
             {
                 // Unboxing to int works only when the enum's underlying type is int; byte or long
                 // enums throw InvalidCastException. Aliased names give repeated values.
-                int value = (int)Enum.Parse(@enumType, @member.Name);
-                @values.Add(value);
+                int value = (int)Enum.Parse(enumType, member.Name);
+                values.Add(value);
             }
 
             //返回列表
-            return @values;
+            return values;
         }
 
         /// <summary>
@@ -65,17 +65,17 @@ namespace ixnotia.Util
         /// <param name="name"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool @ExistQueryType(Type @enumType, string @name)
+        public static bool ExistQueryType(Type enumType, string name)
         {
             //获取成员
-            MemberInfo[] @members = @enumType.GetFields(BindingFlags.Public | BindingFlags.Static);
+            MemberInfo[] members = enumType.GetFields(BindingFlags.Public | BindingFlags.Static);
 
             //枚举每一个成员
-            foreach (MemberInfo @member in @members)
+            foreach (MemberInfo member in members)
             {
                 // The match ignores case, but GetEnumValue parses case-sensitively, so a name
                 // accepted here can still throw there.
-                if (@member.Name.Equals(@name, StringComparison.OrdinalIgnoreCase))
+                if (member.Name.Equals(name, StringComparison.OrdinalIgnoreCase))
                 {
                     return true;
                 }
@@ -91,11 +91,11 @@ namespace ixnotia.Util
         /// <param name="name"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static int @GetEnumValue(Type @enumType, string @name)
+        public static int GetEnumValue(Type enumType, string name)
         {
             // Unknown names throw ArgumentException and null throws ArgumentNullException.
             // Enum.Parse also accepts numeric strings and comma-joined names.
-            return (int)Enum.Parse(@enumType, @name);
+            return (int)Enum.Parse(enumType, name);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace ixnotia.Util
         /// </summary>
         /// <param name="callback"></param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void @DoKeyCapture(Func<ConsoleKeyInfo, bool> @callback)
+        public static void DoKeyCapture(Func<ConsoleKeyInfo, bool> callback)
         {
             // Once capture has started, later calls are ignored, including their new callback.
             if (KeyCaptureScript.start)
@@ -32,18 +32,18 @@ namespace ixnotia.Util
                 return;//開始了
             }
             //設置為ctrl c 動作
-            Console.CancelKeyPress += delegate(object @sender, ConsoleCancelEventArgs @e)
+            Console.CancelKeyPress += delegate(object sender, ConsoleCancelEventArgs e)
             {
                 // Only Ctrl+Break reaches the assignment. Cancel is left false, so the default
                 // termination still follows.
-                if (@e.SpecialKey != ConsoleSpecialKey.ControlBreak)
+                if (e.SpecialKey != ConsoleSpecialKey.ControlBreak)
                 {
                     return;
                 }
                 KeyCaptureScript.start = true;
             };
             //獲取回傳值的設置
-            KeyCaptureScript.backCallFun = @callback;
+            KeyCaptureScript.backCallFun = callback;
             // Set before the task starts, so the loop sees true on its first check.
             KeyCaptureScript.start = true;
             //使用線程，避免卡死主窗口
